@@ -1,0 +1,447 @@
+using System;
+using evnerel.fusion.Utils;
+using evnerel.fusion;
+using StringBuffer = evnerel.fusion.Utils.StringBuffer;
+
+namespace evnerel.fusion
+{
+  public abstract class ModelConstraint : Constraint
+  {
+    // Cache of the linear part of the constraint rows.
+    protected internal ConstraintCache Cache;
+    // Fixed terms of the constraint rows.
+    protected internal double []  Cache_bfix;
+
+    // Name of the constraint
+    protected internal string    Name;      /* Constraint name           */
+    // Indexes for the rows in the native constraint (task)
+    protected internal int [] Nativeindexes;
+
+    // Used for ragged array of PSD constraint triplets.
+    private int[] Barsubi = null;
+    private int[] Barsubj = null;
+    private int[][] Barsymmatidx = null;
+
+    protected internal ModelConstraint(Model    model_,
+                                       string  name_,
+                                       Set  shape_,
+                                       int [] nidxs_,
+                                       long [] ptrb, int [] subj, double [] cof, double [] bfix,
+                                       int [] barsubi_, int [] barsubj_, int[][] barsymmatidx_)
+      : base(model_,shape_)
+    {
+      Cache        = new ConstraintCache(ptrb,cof,subj,bfix);
+      Nativeindexes   = nidxs_;
+      Name         = name_;
+
+      if (bfix != null)
+        Cache_bfix = (double[])evnerel.fusion.Utils.Tools.Arraycopy(bfix);
+      else
+        Cache_bfix    = new double[nidxs_.Length];
+
+      if (barsubi_ != null && barsubj_ != null && barsymmatidx_ != null)
+      {
+        Barsubi = barsubi_;
+        Barsubj = barsubj_;
+        Barsymmatidx = barsymmatidx_;
+      }
+      else
+      {
+        Barsubi = new int[0];
+        Barsubj = new int[0];
+        Barsymmatidx    = new int[0][];
+      }
+    }
+
+    ////// Implementation section
+    // Implementation of Fusion API
+    public override Constraint Slice(int first, int last)
+    {
+      long [] strides = { 1 };
+      return new SliceConstraint(this, Shape.Slice(first,last), first, strides);
+    }
+
+    public override Constraint Slice(int[] first, int[] last)
+    {
+      if ( first.Length != last.Length )
+	{ throw new LengthError("Mismatching array lengths"); }
+
+      Set slice = Shape.Slice(first, last);
+
+      long [] strides = new long[Shape.Nd];
+      strides[Shape.Nd-1] = 1;
+
+      for (int i = Shape.Nd-1; i > 0; --i)
+	strides[i-1] = strides[i]*Shape.Dim(i);
+
+      long first_shifted = 0;
+      for (int i = 0, _tmp10 = strides.Length; i < _tmp10; ++i)
+	first_shifted += strides[i]*first[i];
+
+      return new SliceConstraint(this, slice, first_shifted, strides);
+    }
+
+
+    protected internal override void Add_l
+        (long [] subi, long [] ptrb, int [] subj, int [] subk, int [] subl,
+         double [] cof, double [] bfix,
+         long subibase, int srcoffset, int num)
+    {
+      // Terms with a nonnegative subj are linear terms, terms with
+      // a negative subj refer to semidefinite variables.
+
+
+      // Check that the target indexes are strictly increasing
+      {
+        int expected = 0;
+        while (expected+1 < subi.Length &&
+               subi[expected] < subi[expected+1])
+          ++expected;
+        ++expected;
+        if (expected < subi.Length)
+          throw new UnimplementedError("Not supported: Non-contiguous index ranges in ModelConstraint.add_l");
+      }
+
+      // Permutation for sorting
+      long [] origperm = new long[(int)(ptrb[srcoffset+num]-ptrb[srcoffset])];
+      for (long r = 0, _tmp11 = ptrb[srcoffset+num]-ptrb[srcoffset]; r < _tmp11; ++r)
+        origperm[(int)r] = ptrb[srcoffset]+r;
+
+      // Sort within each item (only permute entries of origperm)
+      for (int i = 0, _tmp12 = num; i < _tmp12; ++i)
+        CommonTools.ArgQsort(origperm, subj, null,
+                             ptrb[srcoffset+i], ptrb[srcoffset+i+1]-ptrb[srcoffset+i]);
+
+
+      // Count the linear and the semidefinite terms.
+      int nsd = 0;
+      int ndx = 0;
+      for (long i = ptrb[srcoffset], _tmp13 = ptrb[srcoffset+num]; i < _tmp13; ++i)
+        if (subj[(int)i] >= 0)
+          ++nsd;
+        else
+          ++ndx;
+
+
+      ///////////////////////////////////////
+      // Linear part
+      if (nsd>0 || bfix != null)
+      {
+        long [] _ptrb       = new long[Cache.Nrows+1];
+        int [] _subj        = new int[nsd];
+        double [] _cof      = new double[nsd];
+        double [] _bfix     = null;
+
+        if (bfix != null)
+        {
+          _bfix            = new double[Cache.Nrows];
+          for (int r = 0, _tmp14 = num; r < _tmp14; ++r)
+            _bfix[(int)(subi[r+srcoffset]-subibase)] = bfix[srcoffset+r];
+        }
+
+        _ptrb[0] = 0;
+        for (int i = 0, ri = srcoffset, _tmp15 = Cache.Nrows; i < _tmp15; ++i)
+        {
+          if (ri < num && subi[ri]-subibase==i)
+          {
+            long nnz = _ptrb[i];
+            for (long j = ptrb[ri], _tmp16 = ptrb[ri+1]; j < _tmp16; ++j)
+              if (subj[(int)j] >= 0)
+              {
+                _subj[nnz] = subj[(int)j]; _cof[nnz] = cof[(int)j]; ++nnz;
+              }
+            _ptrb[i+1] = nnz;
+            ++ri;
+          }
+          else
+            _ptrb[i+1] = _ptrb[i];
+        }
+
+        Cache.Add(_ptrb,_subj,_cof,_bfix);
+
+        long num_todo    = Cache.NumUnsorted();
+        int [] todo_si   = new int[(int)num_todo];
+        int [] todo_sj   = new int[(int)num_todo];
+        double [] todo_v = new double[(int)num_todo];
+
+        int todoidx = (int)Cache.Flush(todo_si,todo_sj,todo_v,null);
+
+        for (int i = 0, _tmp17 = (int)todoidx; i < _tmp17; ++i)
+          todo_si[i] = Nativeindexes[todo_si[i]];
+
+        Model.Task_putaijlist(todo_si,todo_sj,todo_v,(long)todoidx);
+
+        if (bfix != null)
+          Add_fx(subi, Cache.Bfix,
+                 subibase, srcoffset,num);
+      }
+
+      //////////////////////////////////////////
+      // Semidefinite part
+      if (ndx>0)
+      {
+        int numdim  = 0;
+        long startix = ptrb[srcoffset];
+
+        // Count number of semidefinite terms
+        for (int i = 0, _tmp18 = num; i < _tmp18; ++i)
+          if (subj[origperm[ptrb[srcoffset]-startix]] < 0)
+          {
+            numdim = 1;
+            for (long j = ptrb[srcoffset+i]-startix+1, _tmp19 = ptrb[srcoffset+i+1]-startix; j < _tmp19; ++j)
+              if ((subj[origperm[j]] < 0 && subj[origperm[j]] != subj[origperm[j-1]]))
+                ++numdim;
+          }
+
+        int [] barsubi_  = new int[numdim];
+        int [] barsubk_  = new int[numdim];
+        int [] symmatidx = new int[numdim];
+
+        long _tmp_p = ptrb[srcoffset]; // Position in ptrb
+        int _tmp_dim = 0;
+
+
+        for (int i = 0, _tmp20 = num; i < _tmp20; ++i)
+        {
+          long isubp = ptrb[srcoffset+i]   - _tmp_p;
+          long iendp = ptrb[srcoffset+i+1] - _tmp_p;
+          if (subj[origperm[isubp]] < 0)
+          {
+            while (isubp < iendp && subj[origperm[isubp]] < 0)
+            {
+              barsubi_[_tmp_dim] = (int)subi[srcoffset+i];
+              barsubk_[_tmp_dim] = 1-subj[origperm[isubp]];
+
+              long jsubp_p = isubp;
+
+              while (isubp < iendp &&
+                     subj[origperm[isubp]]<0 &&
+                     subj[origperm[isubp]] == subj[origperm[jsubp_p]])
+                ++isubp;
+
+              int [] _tmp_subk = null, _tmp_subl = null;
+              double [] _tmp_cof = null;
+              if (isubp-jsubp_p > 1)
+              {
+                CommonTools.ArgQsort(origperm, subk, subl, jsubp_p, isubp-jsubp_p);
+                int _tmp_ndim = 1;
+                for (long j = isubp-jsubp_p, _tmp22 = 1; _tmp22 < j; ++_tmp22)
+                  if (subk[origperm[isubp+_tmp22-1]] != subk[origperm[isubp+_tmp22]] ||
+                      subl[origperm[isubp+_tmp22-1]] != subl[origperm[isubp+_tmp22]])
+                    ++_tmp_ndim;
+
+                _tmp_subk = new int[_tmp_ndim];
+                _tmp_subl = new int[_tmp_ndim];
+                _tmp_cof  = new double[_tmp_ndim];
+
+                _tmp_subk[0] = subk[origperm[0]];
+                _tmp_subl[0] = subl[origperm[0]];
+                _tmp_cof[0]  = cof[origperm[0]];
+
+                int _tmp_dimp = 0;
+                for (long j = isubp-jsubp_p, _tmp23 = 1; _tmp23 < j; ++_tmp23)
+                {
+                  if (_tmp_subk[origperm[isubp+_tmp23-1]]!=_tmp_subk[origperm[isubp+_tmp23]] ||
+                      _tmp_subl[origperm[isubp+_tmp23-1]]!=_tmp_subl[origperm[isubp+_tmp23]])
+                  {
+                    ++_tmp_dimp;
+                    _tmp_subk[_tmp_dimp] = subk[origperm[isubp+_tmp23]];
+                    _tmp_subl[_tmp_dimp] = subl[origperm[isubp+_tmp23]];
+                  }
+                  _tmp_cof[_tmp_dimp]   = _tmp_cof[_tmp_dimp] + cof[origperm[isubp+_tmp23]];
+                }
+              }
+              else
+              {
+                _tmp_subk = new int[]{subk[origperm[jsubp_p]]};
+                _tmp_subl = new int[]{subl[origperm[jsubp_p]]};
+                _tmp_cof  = new double[]{cof[origperm[jsubp_p]]};
+              }
+
+              int _tmpreal_dim = Model.Task_append_barmatrix
+                (Model.Task_barvardim(barsubk_[isubp]),
+                 _tmp_subk,
+                 _tmp_subl,
+                 _tmp_cof);
+
+              symmatidx[_tmp_dim] = _tmpreal_dim;
+              ++_tmp_dim;
+            } /* while: off-diagonal group */
+          }
+        } /* for: instance */
+
+
+        // Merge the new entries into Barsubi
+
+
+        // Single merge step
+        {
+          int num_tot = 0;
+
+          {
+            int i = 0; int j = 0;
+            while (i < Barsubi.Length && j < barsubi_.Length)
+            {
+              if (Barsubi[i]   < barsubi_[j] ||
+                  (Barsubi[i] == barsubi_[j] &&
+                   Barsubj[i] < barsubk_[j]))
+                ++i;
+              else if (Barsubi[i] > barsubi_[j] ||
+                       (Barsubi[i]   == barsubi_[j] &&
+                        Barsubj[i] > barsubk_[j]))
+                ++j;
+              else { ++i; ++j; }
+
+              ++num_tot;
+            }
+          }
+
+
+          int [] barsubi_p  = Barsubi;
+          int [] barsubj_p  = Barsubj;
+          int [][] barsymmatidx_p = Barsymmatidx;
+
+          if (num_tot > Barsubi.Length)
+          {
+            Barsubi = new int[num_tot];
+            Barsubj = new int[num_tot];
+            Barsymmatidx    = new int[num_tot][];
+          }
+
+
+          {
+            int i = 0;
+            int j = 0;
+            int p = 0;
+            while (i < Barsubi.Length && j < barsubi_.Length)
+            {
+              if (Barsubi[i] < barsubi_[j] ||
+                  (Barsubi[i]  == barsubi_[j] &&
+                   Barsubj[i] < barsubk_[j]))
+              {
+                // Point from the old array is smallest.
+                Barsubi[p] = barsubi_p[i];
+                Barsubj[p] = barsubj_p[i];
+                Barsymmatidx[p] = barsymmatidx_p[i];
+                ++i;
+              }
+              else if (Barsubi[i] > barsubi_[j] ||
+                       (Barsubi[i]  == barsubi_[j] &&
+                        Barsubj[i] > barsubk_[j]))
+              {
+                // Point from the new array is smallest.
+                Barsubi[p] = barsubi_[j];
+                Barsubj[p] = barsubk_[j];
+                Barsymmatidx[p] = new int[]{symmatidx[j]};
+
+                // use single matrix entry
+                Model.Task_putbaraij(Barsubi[p],Barsubj[p],Barsymmatidx[p]);
+                ++j;
+              }
+              else
+              {
+                Barsubi[p] = barsubi_[j];
+                Barsubj[p] = barsubk_[j];
+
+                // Combine matrix entries
+                Barsymmatidx[p] = new int[barsymmatidx_p[i].Length+1];
+                for (int k = 0, _tmp25 = barsymmatidx_p[i].Length; k < _tmp25; ++k)
+                  Barsymmatidx[p][k] = barsymmatidx_p[i][k];
+                Barsymmatidx[p][barsymmatidx_p[i].Length] = symmatidx[j];
+
+                Model.Task_putbaraij(Barsubi[p],Barsubj[p],Barsymmatidx[p]);
+                ++i; ++j;
+              }
+
+              ++p;
+            }
+          }
+        } /* merge */
+      } /* if(num_dx) */
+    } /* add_l */
+
+
+    // Converts an array of indices i to human readable strings
+    protected internal override void ToStringArray(long[] subi, long dstidx, string[] result) {
+      for (int k = 0, _tmp26 = subi.Length; k < _tmp26; ++k)
+	if ( subi[k]<0 || subi[k]>= Shape.Size )
+	  throw new IndexError("Constraint index out of bounds");
+
+      if (subi.LongLength+dstidx > result.LongLength)
+	throw new LengthError("Result array is too small to hold the result");
+
+      // Build array per instance
+
+      StringBuffer tmp = new StringBuffer();
+
+      int cacheptr = 0;
+      for (int k = 0, _tmp27 = subi.Length; k < _tmp27; ++k)
+      {
+        long  idx     = subi[k];
+        int nativei  = Nativeindexes[idx];
+
+        int itemstart = cacheptr;
+        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] == idx)
+          ++cacheptr;
+
+        tmp.Clear().A(Name).A("[").A(Shape.IndexToString(idx)).A("] : ");
+        for (int i = cacheptr, _tmp28 = itemstart; _tmp28 < i; ++_tmp28)
+	{
+          double cofi = Cache.Cof[_tmp28];
+          if (cofi > 0.0)
+	    tmp.A(" + ").A(cofi).A(" ");
+          else if (cofi < 0.0)
+	    tmp.A(" - ").A(-cofi).A(" ");
+          Model.NativeVarToStr(Cache.Subj[_tmp28],tmp);
+	}
+
+        if (Cache_bfix != null)
+	{
+          if (Cache_bfix[idx] > 0.0)
+            tmp.A(" + ").A(Cache_bfix[idx]);
+          else if (Cache_bfix[idx] < 0.0)
+            tmp.A(" + ").A(Cache_bfix[idx]);
+	}
+
+        tmp.A(" ");
+        DomainToString(idx,tmp);
+
+	result[k+dstidx] = tmp.ToString();
+      }
+    }
+
+    public override string ToString() {
+      string[]  tmp = new string[Shape.Size];
+      ToStringArray(evnerel.fusion.Utils.Tools.Range(Shape.Size),(long)0,tmp);
+
+      StringBuffer buf = new StringBuffer();
+      buf.A(tmp[0]);
+
+      for (int j = 1, _tmp29 = tmp.Length; j < _tmp29; ++j)
+      {
+	buf.A("\n"); buf.A(tmp[j]);
+      }
+
+      return buf.ToString();
+    }
+
+    /**
+     * Fix the built-in (fixed) constraint values
+     * to the values now in <code>bfix</code>.
+     * @param subi
+     * @param bfix
+     * @param subibase
+     * @param srcoffset
+     * @param num
+     */
+    protected internal abstract void Add_fx(long [] subi, double [] bfix,
+                                            long subibase, int srcoffset,int num);
+
+    /**
+     * Internal use only
+     * @param i Constraint index to make readable
+     * @param sb Target StringBuffer
+     */
+    protected internal abstract void DomainToString(long i, StringBuffer sb);
+  }
+}
