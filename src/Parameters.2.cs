@@ -7,7 +7,7 @@ namespace evnerel
     /// <summary>
     /// Implements method for changing parameters in a model.
     /// </summary>
-    public class Parameters
+    public partial class Parameters
     {
       /// <summary>
       /// Maps a user-facing parameter name to a solver key and forwards the value to the model's

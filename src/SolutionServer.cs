@@ -784,9 +784,9 @@ namespace evnerel
           // offset of column c, row r≥c is c*n + r - c(c+1)/2. For n=3 the order is (0,0)=0,
           // (1,0)=1, (2,0)=2, (1,1)=3, (2,1)=4, (2,2)=5, so (1,2) reads offset 3+2-1=4.
           if (l > j)
-            target[i] = barx[Coneidx+k][j*Conesize+l-j*(j+1)/2];
+            target[offset+i] = barx[Coneidx+k][j*Conesize+l-j*(j+1)/2];
           else
-            target[i] = barx[Coneidx+k][l*Conesize+j-l*(l+1)/2];
+            target[offset+i] = barx[Coneidx+k][l*Conesize+j-l*(l+1)/2];
         }
       }
 
@@ -814,9 +814,9 @@ namespace evnerel
           long l = x - j*Conesize;
 
           if (l > j)
-            target[i] = barx[Coneidx+k][j*Conesize+l-j*(j+1)/2];
+            target[offset+i] = barx[Coneidx+k][j*Conesize+l-j*(j+1)/2];
           else
-            target[i] = barx[Coneidx+k][l*Conesize+j-l*(l+1)/2];
+            target[offset+i] = barx[Coneidx+k][l*Conesize+j-l*(l+1)/2];
           cnt.Inc();
         }
       }
@@ -838,9 +838,9 @@ namespace evnerel
 
           // Upper and lower entries map to the same packed offset, as in Level_values.
           if (l > j) 
-            target[i] = bary[Coneidx+k][j*Conesize+l-j*(j+1)/2];
+            target[offset+i] = bary[Coneidx+k][j*Conesize+l-j*(j+1)/2];
           else
-            target[i] = bary[Coneidx+k][l*Conesize+j-l*(l+1)/2];
+            target[offset+i] = bary[Coneidx+k][l*Conesize+j-l*(l+1)/2];
         }
       }
 
@@ -864,9 +864,9 @@ namespace evnerel
           long l = x - j*Conesize;
 
           if (l > j)
-            target[i] = bary[Coneidx+k][j*Conesize+l-j*(j+1)/2];
+            target[offset+i] = bary[Coneidx+k][j*Conesize+l-j*(j+1)/2];
           else
-            target[i] = bary[Coneidx+k][l*Conesize+j-l*(l+1)/2];
+            target[offset+i] = bary[Coneidx+k][l*Conesize+j-l*(l+1)/2];
           cnt.Inc();
         }
       }

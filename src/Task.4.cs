@@ -83,7 +83,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcsubi.Length;
+                            numqcnz = qcsubi.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcsubi.Length)
                         {
@@ -95,7 +95,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcsubj.Length;
+                            numqcnz = qcsubj.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcsubj.Length)
                         {
@@ -107,7 +107,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcval.Length;
+                            numqcnz = qcval.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcval.Length)
                         {
@@ -125,6 +125,8 @@ namespace evnerel
                 if (qcsubj == null) throw new NullArrayException("Array argument \"qcsubj\" may not be null");
 
                 if (qcval == null) throw new NullArrayException("Array argument \"qcval\" may not be null");
+
+                if (qcsubk.Length != numqcnz) throw new ArrayLengthException("putqcon", "qcsubk");
 
                 // The native side reads numqcnz entries from each array, so the arrays must hold
                 // at least that many.
@@ -150,15 +152,15 @@ namespace evnerel
 
                 // With an explicit count, each array needs at least numqcnz entries, and longer
                 // arrays are accepted. For example, numqcnz 2 with arrays of length 5 passes. A
-                // null array fails here as a length error, so the null checks below only add
-                // something for qcsubk.
+                // null array fails here as a length error.
+                if (qcsubk == null || qcsubk.Length < numqcnz) throw new ArrayLengthException("putqcon", "qcsubk");
+
                 if (qcsubi == null || qcsubi.Length < numqcnz) throw new ArrayLengthException("putqcon", "qcsubi");
 
                 if (qcsubj == null || qcsubj.Length < numqcnz) throw new ArrayLengthException("putqcon", "qcsubj");
 
                 if (qcval == null || qcval.Length < numqcnz) throw new ArrayLengthException("putqcon", "qcval");
 
-                // qcsubk is the only array with no length check against numqcnz.
                 if (qcsubk == null) throw new NullArrayException("Array argument \"qcsubk\" may not be null");
 
                 if (qcsubi == null) throw new NullArrayException("Array argument \"qcsubi\" may not be null");
@@ -196,7 +198,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcsubi.Length;
+                            numqcnz = qcsubi.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcsubi.Length)
                         {
@@ -208,7 +210,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcsubj.Length;
+                            numqcnz = qcsubj.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcsubj.Length)
                         {
@@ -220,7 +222,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqcnz = qcval.Length;
+                            numqcnz = qcval.Length; lengthSet = true;
                         }
                         else if (numqcnz != qcval.Length)
                         {
@@ -298,7 +300,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqonz = qosubi.Length;
+                            numqonz = qosubi.Length; lengthSet = true;
                         }
                         else if (numqonz != qosubi.Length)
                         {
@@ -310,7 +312,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqonz = qosubj.Length;
+                            numqonz = qosubj.Length; lengthSet = true;
                         }
                         else if (numqonz != qosubj.Length)
                         {
@@ -322,7 +324,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            numqonz = qoval.Length;
+                            numqonz = qoval.Length; lengthSet = true;
                         }
                         else if (numqonz != qoval.Length)
                         {
@@ -542,7 +544,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            num = subj.Length;
+                            num = subj.Length; lengthSet = true;
                         }
                         else if (num != subj.Length)
                         {
@@ -554,7 +556,7 @@ namespace evnerel
                     {
                         if (!lengthSet)
                         {
-                            num = vartype.Length;
+                            num = vartype.Length; lengthSet = true;
                         }
                         else if (num != vartype.Length)
                         {

@@ -45,11 +45,11 @@ namespace evnerel
     /// </summary>
     private double[] dinf_data;
     /// <summary>
-    /// Integer information items, filled from MSK_XX_getintinf.
+    /// Integer information items, filled by the progress callback.
     /// </summary>
     private int[] iinf_data;
     /// <summary>
-    /// 64-bit information items, filled from MSK_XX_getlintinf. It is kept separate because those
+    /// 64-bit information items, filled by the progress callback. It is kept separate because those
     /// values do not fit in an int.
     /// </summary>
     private long[] liinf_data;
@@ -64,8 +64,8 @@ namespace evnerel
     /// </summary>
     private GCHandle progressFuncHandle;
     /// <summary>
-    /// Handle that refers to this Task instance, so native callbacks can get back to it through an
-    /// IntPtr. The handle must be freed when the task is disposed, or the Task is never collected.
+    /// Weak handle that refers to this Task instance, so the response callback can get back to it
+    /// through an IntPtr. It is freed when the handler is removed, at the latest by Dispose.
     /// </summary>
     private GCHandle task_handle;
     /// <summary>
@@ -84,6 +84,244 @@ namespace evnerel
     /// registered.
     /// </summary>
     private ResponseCallbackType responseFuncHandle;
+
+    /// <summary>
+    /// Native stream function: the handle given at link time and a NUL-terminated UTF-8 string.
+    /// </summary>
+    private unsafe delegate void StreamCBType(IntPtr handle, byte* msg);
+    /// <summary>
+    /// Native progress function. dinf, iinf and liinf hold one entry per member of dinfitem,
+    /// iinfitem and liinfitem; a nonzero return asks the optimizer to stop.
+    /// </summary>
+    private unsafe delegate int ProgressCBType(IntPtr task, IntPtr handle, callbackcode caller, double* dinf, int* iinf, long* liinf);
+    /// <summary>
+    /// Native response function: a non-ok code and its message. The code returned goes back to the
+    /// native caller.
+    /// </summary>
+    private unsafe delegate rescode ResponseCallbackType(IntPtr handle, rescode r, byte* msg);
+
+    /// <summary>
+    /// Called from native code with the weak handle of a stream, as Env's stream function.
+    /// </summary>
+    private static unsafe void _streamCB(IntPtr handle, byte* msg)
+    {
+      try
+      {
+        Stream strm = (Stream)((GCHandle)handle).Target;
+        if (strm != null)
+        {
+          strm.streamCB(Utils.UTF8_to_String(msg));
+        }
+      }
+      catch (System.Exception)
+      {
+        // Nothing may unwind into the native caller.
+      }
+    }
+
+    /// <summary>
+    /// Called from native code with progressHandle, a weak handle to the task. The information
+    /// items are copied into the task's buffers and handed to its Progress object.
+    /// </summary>
+    private static unsafe int _progressCB(IntPtr task, IntPtr handle, callbackcode caller, double* dinf, int* iinf, long* liinf)
+    {
+      try
+      {
+        Task t = (Task)((GCHandle)handle).Target;
+        if (t != null && t.pgsCB != null)
+        {
+          Marshal.Copy((IntPtr)dinf, t.dinf_data, 0, t.dinf_data.Length);
+          Marshal.Copy((IntPtr)iinf, t.iinf_data, 0, t.iinf_data.Length);
+          Marshal.Copy((IntPtr)liinf, t.liinf_data, 0, t.liinf_data.Length);
+          return t.pgsCB.progressCB(caller, t.dinf_data, t.iinf_data, t.liinf_data);
+        }
+      }
+      catch (System.Exception)
+      {
+        // Swallowed like the stream function's; the optimizer goes on.
+      }
+      return 0;
+    }
+
+    /// <summary>
+    /// Called from native code with task_handle, a weak handle to the task. Without a handler, or
+    /// when it throws, the code is returned unchanged.
+    /// </summary>
+    private static unsafe rescode _responseCB(IntPtr handle, rescode r, byte* msg)
+    {
+      try
+      {
+        Task t = (Task)((GCHandle)handle).Target;
+        if (t != null && t.response_obj != null)
+        {
+          return t.response_obj.responseCB(r, Utils.UTF8_to_String(msg));
+        }
+      }
+      catch (System.Exception)
+      {
+      }
+      return r;
+    }
+
+    /// <summary>
+    /// Create a new, empty task in the environment env.
+    /// </summary>
+    /// <param name="maxnumcon">Preallocation hint for the number of constraints.</param>
+    /// <param name="maxnumvar">Preallocation hint for the number of variables.</param>
+    public Task(Env env, int maxnumcon, int maxnumvar)
+    {
+      native_task = IntPtr.Zero;
+      rescode r = MSK_XX_maketask(env.Native, maxnumcon, maxnumvar, out native_task);
+      handle_res(r);
+      init_streams();
+    }
+
+    /// <summary>
+    /// Adopts a native task handle made from parent, such as an infeasible subproblem; the new
+    /// Task owns it and links the streams that parent has linked.
+    /// </summary>
+    private Task(Task parent, IntPtr nativetask)
+    {
+      native_task = nativetask;
+      init_streams();
+      for (int i = 0; i < strmCB.Length; ++i)
+      {
+        if (parent.strmCB[i] != null)
+        {
+          set_Stream((streamtype)i, parent.strmCB[i]);
+        }
+      }
+    }
+
+    /// <summary>
+    /// Four stream slots, indexed by (int)streamtype, and the one delegate that they share.
+    /// </summary>
+    private unsafe void init_streams()
+    {
+      strmCB = new Stream[4];
+      strmHandle = new GCHandle[4];
+      strmFuncHandle = GCHandle.Alloc(new StreamCBType(_streamCB));
+    }
+
+    /// <summary>
+    /// Native pointer to the task structure.
+    /// </summary>
+    public IntPtr Native { get { return native_task; } }
+
+    /// <summary>
+    /// Maps a native result to an exception by its response class, as Env does: errors throw
+    /// Error, warnings and termination codes throw Warning.
+    /// </summary>
+    private void handle_res(rescode res)
+    {
+      rescodetype rc = rescodetype.ok;
+      MSK_XX_getresponseclass(res, out rc);
+      switch (rc)
+      {
+        case rescodetype.err: throw new Error(res);
+        case rescodetype.trm: throw new Warning(res);
+        case rescodetype.wrn: throw new Warning(res);
+        default: break;
+      }
+    }
+
+    /// <summary>
+    /// Dispose the task. Streams and callbacks are unlinked before their handles are freed.
+    /// </summary>
+    public void Dispose()
+    {
+      if (native_task != IntPtr.Zero)
+      {
+        for (int i = 0; i < strmCB.Length; ++i)
+        {
+          set_Stream((streamtype)i, null);
+        }
+        set_Progress(null);
+        set_ResponseHandler(null);
+        strmFuncHandle.Free();
+        MSK_XX_deletetask(ref native_task);
+      }
+    }
+
+    /// <summary>
+    /// Set Stream callback for a given stream.
+    /// </summary>
+    /// <param name="whichstream">The stream to set callback for.</param>
+    /// <param name="stream">A stream object that provides the callback function. Null for unlinking the function.</param>
+    public void set_Stream(streamtype whichstream, Stream stream)
+    {
+      int idx = (int)whichstream;
+      if (strmCB[idx] != null)
+      {
+        MSK_XX_unlinkfuncfromtaskstream(native_task, whichstream);
+        strmCB[idx] = null;
+        strmHandle[idx].Free();
+      }
+
+      if (stream != null)
+      {
+        strmCB[idx] = stream;
+        strmHandle[idx] = GCHandle.Alloc(stream, GCHandleType.Weak);
+        MSK_XX_linkfunctotaskstream(native_task, whichstream, (IntPtr)strmHandle[idx], (StreamCBType)strmFuncHandle.Target);
+      }
+    }
+
+    /// <summary>
+    /// Set the progress callback object, called during optimize. Null removes it.
+    /// </summary>
+    /// <param name="p">The progress object, or null.</param>
+    public unsafe void set_Progress(Progress p)
+    {
+      if (pgsCB != null)
+      {
+        MSK_XX_putcallbackfunc(native_task, null, IntPtr.Zero);
+        pgsCB.disconnect();
+        pgsCB = null;
+        progressHandle.Free();
+        progressFuncHandle.Free();
+      }
+
+      if (p != null)
+      {
+        if (dinf_data == null)
+        {
+          dinf_data = new double[Enum.GetValues<dinfitem>().Length];
+          iinf_data = new int[Enum.GetValues<iinfitem>().Length];
+          liinf_data = new long[Enum.GetValues<liinfitem>().Length];
+        }
+        pgsCB = p;
+        progressHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+        progressFuncHandle = GCHandle.Alloc(new ProgressCBType(_progressCB));
+        handle_res((rescode)MSK_XX_putcallbackfunc(native_task, (ProgressCBType)progressFuncHandle.Target, (IntPtr)progressHandle));
+        p.connect(this);
+      }
+    }
+
+    /// <summary>
+    /// Set the response handler, which receives the non-ok codes with their message. Null removes
+    /// it.
+    /// </summary>
+    /// <param name="r">The response object, or null.</param>
+    public unsafe void set_ResponseHandler(Response r)
+    {
+      if (response_obj != null)
+      {
+        MSK_XX_putresponsefunc(native_task, null, IntPtr.Zero);
+        response_obj.disconnect();
+        response_obj = null;
+        responseFuncHandle = null;
+        task_handle.Free();
+      }
+
+      if (r != null)
+      {
+        response_obj = r;
+        task_handle = GCHandle.Alloc(this, GCHandleType.Weak);
+        responseFuncHandle = new ResponseCallbackType(_responseCB);
+        handle_res(MSK_XX_putresponsefunc(native_task, responseFuncHandle, (IntPtr)task_handle));
+        r.connect(this);
+      }
+    }
 
     /// <summary>
     /// Get the last error.

@@ -3,7 +3,7 @@ namespace evnerel
 {
   namespace fusion
   {
-    public class UnimplementedError : Exception
+    public class UnimplementedError : System.Exception
     {
       public UnimplementedError(String msg) : base(msg) { }
     }

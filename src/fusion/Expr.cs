@@ -61,7 +61,7 @@ namespace evnerel.fusion
     protected internal Expr(long[] ptrb_, Variable v, long[] subj_,
         double[] cof_, double[] bfix_,
         Set shape_, long[] inst_, int unchecked_) :
-      base(v, shape_)
+      base(Model_from(v), shape_)
     {
       this.X = v;
       this.Ptrb = ptrb_;
@@ -368,7 +368,7 @@ namespace evnerel.fusion
         }
         else if (expr1.Inst == null && expr1.Bfix != null)
         {
-          bfix = Tools.Arraycopy<double>(expr1.Bfix);
+          bfix = Tools.Arraycopy(expr1.Bfix);
           if (expr2.Bfix != null)
           {
             for (int i = expr2.Bfix.Length, p = 0; i > 0; --i, ++p)
@@ -377,7 +377,7 @@ namespace evnerel.fusion
         }
         else if (expr2.Inst == null && expr2.Bfix != null)
         {
-          bfix = Tools.Arraycopy<double>(expr2.Bfix);
+          bfix = Tools.Arraycopy(expr2.Bfix);
           if (expr1.Bfix != null)
             for (int i = expr1.Bfix.Length, p = 0; i > 0; --i, ++p)
               bfix[expr1.Inst[p]] += expr1.Bfix[p];
@@ -579,7 +579,7 @@ namespace evnerel.fusion
         }
         else if (expr1.Inst == null && expr1.Bfix != null)
         {
-          bfix = Tools.Arraycopy<double>(expr1.Bfix);
+          bfix = Tools.Arraycopy(expr1.Bfix);
           if (expr2.Bfix != null)
           {
             for (int i = expr2.Bfix.Length, p = 0; i > 0; --i, ++p)
@@ -918,7 +918,7 @@ namespace evnerel.fusion
             ptrb[j] = ncopy_shift + ncopy; //we are using it as a pointer
           }
 
-          if (lhs.Bfix != null) Tools.Arraycopy<double>(lhs.Bfix, 0, bfix, 0, bfix.Length);
+          if (lhs.Bfix != null) Tools.Arraycopy(lhs.Bfix, 0, bfix, 0, bfix.Length);
         }
         else
         {
@@ -2852,7 +2852,7 @@ namespace evnerel.fusion
           // guarantees.
           int array_len = m * p * q;
           double[] v1 = mx.GetDataAsArray();
-          long[] newptrb = Tools.Range(0, array_len + 1, p);
+          long[] newptrb = Tools.Range(0L, array_len + 1, p);
           long[] newsubj = new long[array_len];
           double[] newval = new double[array_len];
           int rp = 0;
@@ -4124,8 +4124,8 @@ namespace evnerel.fusion
       if (M is DenseMatrix)
       {
         DenseMatrix MM = (DenseMatrix)M;
-        ptrb = Tools.Range(0, MM.Dimi * MM.Dimj + 1);
-        subj = Tools.Range(0, MM.Dimi * MM.Dimj);
+        ptrb = Tools.Range(0L, MM.Dimi * MM.Dimj + 1);
+        subj = Tools.Range(0L, MM.Dimi * MM.Dimj);
         cof = MM.Data;
         r = new Expr(ptrb, X, subj, cof, null, shape, null);
       }

@@ -86,7 +86,7 @@ public class Model : BaseModel {
       {
         // Inst writes a non-negative column for a linear term. For a semidefinite term it writes a
         // negative code, with the matrix position in barj and barm.
-        v.Inst(vsubj, (int)ptrb[j], (int)ptrb[j+1], vn, 0, acolindex, barj, barm);
+        v.Inst(vsubj, (int)ptrb[j], (int)ptrb[j+1], 0, ptrb[j], acolindex, barj, barm);
       }
 
       // This is the number of packed lower-triangular entries over all blocks. For example, n=3
@@ -565,7 +565,7 @@ public class Model : BaseModel {
 
     /* This is the handler to the constraint function for a vectorized PSD object */
     private Constraint Constraint_(String name,Expression expr,PSDDomain dom) {
-      if (dom.Key == PSDKey.IsNonsymPSD)
+      if (dom.Key == PSDKey.IsSymPSD)
         return Nonsym_sdpconstraint(name,expr,dom);
       else if (dom.Key == PSDKey.IsTrilPSD)
       {
@@ -2051,7 +2051,7 @@ public class Model : BaseModel {
 
     protected internal virtual double[][] GetSolution_barx(SolutionType which)
     {
-      return this.Get_sol_cache(which,false).Barx;
+      return this.Get_sol_cache(which,true).Barx;
     }
     protected internal virtual double[][] GetSolution_bars(SolutionType which)
     {

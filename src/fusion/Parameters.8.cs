@@ -1,6 +1,6 @@
 namespace evnerel.fusion
 {
-    public class Parameters
+    public partial class Parameters
     {
         /// <summary>
         /// Constructor makes an empty parameter set.

@@ -7,7 +7,7 @@ namespace evnerel.fusion {
     /// result on. An enum member whose integer value is -1 would be indistinguishable from "not
     /// found".
     /// </summary>
-    public class Parameters {
+    public partial class Parameters {
         /// <summary>
         /// Checks the names one by one and returns on the first match. Because the names within one
         /// method are distinct, the order of the checks never changes the result, only how many
@@ -75,7 +75,7 @@ namespace evnerel.fusion {
         private static int String_to_sensitivitytype_value(string v) {
             if (evnerel.fusion.Utils.Tools.Equals(v, "optimalPartition"))
             {
-                return (int)evnerel.sensitivitytype.optimalPartition;
+                return (int)evnerel.sensitivitytype.optimal_partition;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "basis"))
             {
@@ -103,7 +103,7 @@ namespace evnerel.fusion {
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "primalDual"))
             {
-                return (int)evnerel.intpnthotstart.primalDual;
+                return (int)evnerel.intpnthotstart.primal_dual;
             }
             return -1;
         }
@@ -115,107 +115,107 @@ namespace evnerel.fusion {
         private static int String_to_sparam_value(string v) {
             if (evnerel.fusion.Utils.Tools.Equals(v, "paramCommentSign"))
             {
-                return (int)evnerel.sparam.paramCommentSign;
+                return (int)evnerel.sparam.param_comment_sign;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioDebugString"))
             {
-                return (int)evnerel.sparam.mioDebugString;
+                return (int)evnerel.sparam.mio_debug_string;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "feasrepairNamePrefix"))
             {
-                return (int)evnerel.sparam.feasrepairNamePrefix;
+                return (int)evnerel.sparam.feasrepair_name_prefix;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "basSolFileName"))
             {
-                return (int)evnerel.sparam.basSolFileName;
+                return (int)evnerel.sparam.bas_sol_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsObjName"))
             {
-                return (int)evnerel.sparam.readMpsObjName;
+                return (int)evnerel.sparam.read_mps_obj_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "feasrepairNameWsumviol"))
             {
-                return (int)evnerel.sparam.feasrepairNameWsumviol;
+                return (int)evnerel.sparam.feasrepair_name_wsumviol;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "feasrepairNameSeparator"))
             {
-                return (int)evnerel.sparam.feasrepairNameSeparator;
+                return (int)evnerel.sparam.feasrepair_name_separator;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "paramWriteFileName"))
             {
-                return (int)evnerel.sparam.paramWriteFileName;
+                return (int)evnerel.sparam.param_write_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intSolFileName"))
             {
-                return (int)evnerel.sparam.intSolFileName;
+                return (int)evnerel.sparam.int_sol_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsRhsName"))
             {
-                return (int)evnerel.sparam.readMpsRhsName;
+                return (int)evnerel.sparam.read_mps_rhs_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "statFileName"))
             {
-                return (int)evnerel.sparam.statFileName;
+                return (int)evnerel.sparam.stat_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeLpGenVarName"))
             {
-                return (int)evnerel.sparam.writeLpGenVarName;
+                return (int)evnerel.sparam.write_lp_gen_var_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "dataFileName"))
             {
-                return (int)evnerel.sparam.dataFileName;
+                return (int)evnerel.sparam.data_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsRanName"))
             {
-                return (int)evnerel.sparam.readMpsRanName;
+                return (int)evnerel.sparam.read_mps_ran_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterXcLow"))
             {
-                return (int)evnerel.sparam.solFilterXcLow;
+                return (int)evnerel.sparam.sol_filter_xc_low;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterXcUpr"))
             {
-                return (int)evnerel.sparam.solFilterXcUpr;
+                return (int)evnerel.sparam.sol_filter_xc_upr;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsBouName"))
             {
-                return (int)evnerel.sparam.readMpsBouName;
+                return (int)evnerel.sparam.read_mps_bou_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterXxUpr"))
             {
-                return (int)evnerel.sparam.solFilterXxUpr;
+                return (int)evnerel.sparam.sol_filter_xx_upr;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "statName"))
             {
-                return (int)evnerel.sparam.statName;
+                return (int)evnerel.sparam.stat_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "paramReadFileName"))
             {
-                return (int)evnerel.sparam.paramReadFileName;
+                return (int)evnerel.sparam.param_read_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "itrSolFileName"))
             {
-                return (int)evnerel.sparam.itrSolFileName;
+                return (int)evnerel.sparam.itr_sol_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "sensitivityFileName"))
             {
-                return (int)evnerel.sparam.sensitivityFileName;
+                return (int)evnerel.sparam.sensitivity_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "debugFileName"))
             {
-                return (int)evnerel.sparam.debugFileName;
+                return (int)evnerel.sparam.debug_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "statKey"))
             {
-                return (int)evnerel.sparam.statKey;
+                return (int)evnerel.sparam.stat_key;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "sensitivityResFileName"))
             {
-                return (int)evnerel.sparam.sensitivityResFileName;
+                return (int)evnerel.sparam.sensitivity_res_file_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterXxLow"))
             {
-                return (int)evnerel.sparam.solFilterXxLow;
+                return (int)evnerel.sparam.sol_filter_xx_low;
             }
             // No match among the string parameters gives -1, so a caller can tell that a name
             // belongs to another parameter kind.
@@ -230,691 +230,691 @@ namespace evnerel.fusion {
         private static int String_to_iparam_value(string v) {
             if (evnerel.fusion.Utils.Tools.Equals(v, "simStabilityPriority"))
             {
-                return (int)evnerel.iparam.simStabilityPriority;
+                return (int)evnerel.iparam.sim_stability_priority;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simPrimalPhaseoneMethod"))
             {
-                return (int)evnerel.iparam.simPrimalPhaseoneMethod;
+                return (int)evnerel.iparam.sim_primal_phaseone_method;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "infeasReportAuto"))
             {
-                return (int)evnerel.iparam.infeasReportAuto;
+                return (int)evnerel.iparam.infeas_report_auto;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioNodeOptimizer"))
             {
-                return (int)evnerel.iparam.mioNodeOptimizer;
+                return (int)evnerel.iparam.mio_node_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIgnoreIncompatiblePsdItems"))
             {
-                return (int)evnerel.iparam.writeIgnoreIncompatiblePsdItems;
+                return (int)evnerel.iparam.write_ignore_incompatible_psd_items;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveLevel"))
             {
-                return (int)evnerel.iparam.presolveLevel;
+                return (int)evnerel.iparam.presolve_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logNonconvex"))
             {
-                return (int)evnerel.iparam.logNonconvex;
+                return (int)evnerel.iparam.log_nonconvex;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioMtUserCb"))
             {
-                return (int)evnerel.iparam.mioMtUserCb;
+                return (int)evnerel.iparam.mio_mt_user_cb;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveUse"))
             {
-                return (int)evnerel.iparam.presolveUse;
+                return (int)evnerel.iparam.presolve_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSensitivityOpt"))
             {
-                return (int)evnerel.iparam.logSensitivityOpt;
+                return (int)evnerel.iparam.log_sensitivity_opt;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteSolItg"))
             {
-                return (int)evnerel.iparam.opfWriteSolItg;
+                return (int)evnerel.iparam.opf_write_sol_itg;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeBasHead"))
             {
-                return (int)evnerel.iparam.writeBasHead;
+                return (int)evnerel.iparam.write_bas_head;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioBranchPrioritiesUse"))
             {
-                return (int)evnerel.iparam.mioBranchPrioritiesUse;
+                return (int)evnerel.iparam.mio_branch_priorities_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioCutLevelTree"))
             {
-                return (int)evnerel.iparam.mioCutLevelTree;
+                return (int)evnerel.iparam.mio_cut_level_tree;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "feasrepairOptimize"))
             {
-                return (int)evnerel.iparam.feasrepairOptimize;
+                return (int)evnerel.iparam.feasrepair_optimize;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsRelax"))
             {
-                return (int)evnerel.iparam.readMpsRelax;
+                return (int)evnerel.iparam.read_mps_relax;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteParameters"))
             {
-                return (int)evnerel.iparam.opfWriteParameters;
+                return (int)evnerel.iparam.opf_write_parameters;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readCon"))
             {
-                return (int)evnerel.iparam.readCon;
+                return (int)evnerel.iparam.read_con;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIntVariables"))
             {
-                return (int)evnerel.iparam.writeIntVariables;
+                return (int)evnerel.iparam.write_int_variables;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logConcurrent"))
             {
-                return (int)evnerel.iparam.logConcurrent;
+                return (int)evnerel.iparam.log_concurrent;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntOrderMethod"))
             {
-                return (int)evnerel.iparam.intpntOrderMethod;
+                return (int)evnerel.iparam.intpnt_order_method;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteSolItr"))
             {
-                return (int)evnerel.iparam.opfWriteSolItr;
+                return (int)evnerel.iparam.opf_write_sol_itr;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSensitivity"))
             {
-                return (int)evnerel.iparam.logSensitivity;
+                return (int)evnerel.iparam.log_sensitivity;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readQnz"))
             {
-                return (int)evnerel.iparam.readQnz;
+                return (int)evnerel.iparam.read_qnz;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logInfeasAna"))
             {
-                return (int)evnerel.iparam.logInfeasAna;
+                return (int)evnerel.iparam.log_infeas_ana;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simPrimalSelection"))
             {
-                return (int)evnerel.iparam.simPrimalSelection;
+                return (int)evnerel.iparam.sim_primal_selection;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIntConstraints"))
             {
-                return (int)evnerel.iparam.writeIntConstraints;
+                return (int)evnerel.iparam.write_int_constraints;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "sensitivityType"))
             {
-                return (int)evnerel.iparam.sensitivityType;
+                return (int)evnerel.iparam.sensitivity_type;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simDualRestrictSelection"))
             {
-                return (int)evnerel.iparam.simDualRestrictSelection;
+                return (int)evnerel.iparam.sim_dual_restrict_selection;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logMioFreq"))
             {
-                return (int)evnerel.iparam.logMioFreq;
+                return (int)evnerel.iparam.log_mio_freq;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteSolBas"))
             {
-                return (int)evnerel.iparam.opfWriteSolBas;
+                return (int)evnerel.iparam.opf_write_sol_bas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioRootOptimizer"))
             {
-                return (int)evnerel.iparam.mioRootOptimizer;
+                return (int)evnerel.iparam.mio_root_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeFreeCon"))
             {
-                return (int)evnerel.iparam.writeFreeCon;
+                return (int)evnerel.iparam.write_free_con;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveElimFill"))
             {
-                return (int)evnerel.iparam.presolveElimFill;
+                return (int)evnerel.iparam.presolve_elim_fill;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nonconvexMaxIterations"))
             {
-                return (int)evnerel.iparam.nonconvexMaxIterations;
+                return (int)evnerel.iparam.nonconvex_max_iterations;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioLocalBranchNumber"))
             {
-                return (int)evnerel.iparam.mioLocalBranchNumber;
+                return (int)evnerel.iparam.mio_local_branch_number;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeGenericNames"))
             {
-                return (int)evnerel.iparam.writeGenericNames;
+                return (int)evnerel.iparam.write_generic_names;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "warningLevel"))
             {
-                return (int)evnerel.iparam.warningLevel;
+                return (int)evnerel.iparam.warning_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logBiFreq"))
             {
-                return (int)evnerel.iparam.logBiFreq;
+                return (int)evnerel.iparam.log_bi_freq;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "concurrentPriorityDualSimplex"))
             {
-                return (int)evnerel.iparam.concurrentPriorityDualSimplex;
+                return (int)evnerel.iparam.concurrent_priority_dual_simplex;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logPresolve"))
             {
-                return (int)evnerel.iparam.logPresolve;
+                return (int)evnerel.iparam.log_presolve;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeLpStrictFormat"))
             {
-                return (int)evnerel.iparam.writeLpStrictFormat;
+                return (int)evnerel.iparam.write_lp_strict_format;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeSolConstraints"))
             {
-                return (int)evnerel.iparam.writeSolConstraints;
+                return (int)evnerel.iparam.write_sol_constraints;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntOffColTrh"))
             {
-                return (int)evnerel.iparam.intpntOffColTrh;
+                return (int)evnerel.iparam.intpnt_off_col_trh;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readAnz"))
             {
-                return (int)evnerel.iparam.readAnz;
+                return (int)evnerel.iparam.read_anz;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioMode"))
             {
-                return (int)evnerel.iparam.mioMode;
+                return (int)evnerel.iparam.mio_mode;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "primalRepairOptimizer"))
             {
-                return (int)evnerel.iparam.primalRepairOptimizer;
+                return (int)evnerel.iparam.primal_repair_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readLpDropNewVarsInBou"))
             {
-                return (int)evnerel.iparam.readLpDropNewVarsInBou;
+                return (int)evnerel.iparam.read_lp_drop_new_vars_in_bou;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSim"))
             {
-                return (int)evnerel.iparam.logSim;
+                return (int)evnerel.iparam.log_sim;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mtSpincount"))
             {
-                return (int)evnerel.iparam.mtSpincount;
+                return (int)evnerel.iparam.mt_spincount;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solutionCallback"))
             {
-                return (int)evnerel.iparam.solutionCallback;
+                return (int)evnerel.iparam.solution_callback;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simScalingMethod"))
             {
-                return (int)evnerel.iparam.simScalingMethod;
+                return (int)evnerel.iparam.sim_scaling_method;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSimFreq"))
             {
-                return (int)evnerel.iparam.logSimFreq;
+                return (int)evnerel.iparam.log_sim_freq;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveMaxNumReductions"))
             {
-                return (int)evnerel.iparam.presolveMaxNumReductions;
+                return (int)evnerel.iparam.presolve_max_num_reductions;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeLpQuotedNames"))
             {
-                return (int)evnerel.iparam.writeLpQuotedNames;
+                return (int)evnerel.iparam.write_lp_quoted_names;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logFactor"))
             {
-                return (int)evnerel.iparam.logFactor;
+                return (int)evnerel.iparam.log_factor;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "autoUpdateSolInfo"))
             {
-                return (int)evnerel.iparam.autoUpdateSolInfo;
+                return (int)evnerel.iparam.auto_update_sol_info;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsWidth"))
             {
-                return (int)evnerel.iparam.readMpsWidth;
+                return (int)evnerel.iparam.read_mps_width;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "timingLevel"))
             {
-                return (int)evnerel.iparam.timingLevel;
+                return (int)evnerel.iparam.timing_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logOrder"))
             {
-                return (int)evnerel.iparam.logOrder;
+                return (int)evnerel.iparam.log_order;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioCutLevelRoot"))
             {
-                return (int)evnerel.iparam.mioCutLevelRoot;
+                return (int)evnerel.iparam.mio_cut_level_root;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "paramReadIgnError"))
             {
-                return (int)evnerel.iparam.paramReadIgnError;
+                return (int)evnerel.iparam.param_read_ign_error;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "basisSolveUsePlusOne"))
             {
-                return (int)evnerel.iparam.basisSolveUsePlusOne;
+                return (int)evnerel.iparam.basis_solve_use_plus_one;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "biIgnoreNumError"))
             {
-                return (int)evnerel.iparam.biIgnoreNumError;
+                return (int)evnerel.iparam.bi_ignore_num_error;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioNodeSelection"))
             {
-                return (int)evnerel.iparam.mioNodeSelection;
+                return (int)evnerel.iparam.mio_node_selection;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "anaSolPrintViolated"))
             {
-                return (int)evnerel.iparam.anaSolPrintViolated;
+                return (int)evnerel.iparam.ana_sol_print_violated;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solReadWidth"))
             {
-                return (int)evnerel.iparam.solReadWidth;
+                return (int)evnerel.iparam.sol_read_width;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntMaxNumRefinementSteps"))
             {
-                return (int)evnerel.iparam.intpntMaxNumRefinementSteps;
+                return (int)evnerel.iparam.intpnt_max_num_refinement_steps;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSimMinor"))
             {
-                return (int)evnerel.iparam.logSimMinor;
+                return (int)evnerel.iparam.log_sim_minor;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simMaxIterations"))
             {
-                return (int)evnerel.iparam.simMaxIterations;
+                return (int)evnerel.iparam.sim_max_iterations;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntMaxIterations"))
             {
-                return (int)evnerel.iparam.intpntMaxIterations;
+                return (int)evnerel.iparam.intpnt_max_iterations;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "cacheLicense"))
             {
-                return (int)evnerel.iparam.cacheLicense;
+                return (int)evnerel.iparam.cache_license;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logBi"))
             {
-                return (int)evnerel.iparam.logBi;
+                return (int)evnerel.iparam.log_bi;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntMaxNumCor"))
             {
-                return (int)evnerel.iparam.intpntMaxNumCor;
+                return (int)evnerel.iparam.intpnt_max_num_cor;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeLpLineWidth"))
             {
-                return (int)evnerel.iparam.writeLpLineWidth;
+                return (int)evnerel.iparam.write_lp_line_width;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "compressStatfile"))
             {
-                return (int)evnerel.iparam.compressStatfile;
+                return (int)evnerel.iparam.compress_statfile;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solReadNameWidth"))
             {
-                return (int)evnerel.iparam.solReadNameWidth;
+                return (int)evnerel.iparam.sol_read_name_width;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licenseDebug"))
             {
-                return (int)evnerel.iparam.licenseDebug;
+                return (int)evnerel.iparam.license_debug;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licTrhExpiryWrn"))
             {
-                return (int)evnerel.iparam.licTrhExpiryWrn;
+                return (int)evnerel.iparam.lic_trh_expiry_wrn;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "anaSolBasis"))
             {
-                return (int)evnerel.iparam.anaSolBasis;
+                return (int)evnerel.iparam.ana_sol_basis;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveEliminatorMaxNumTries"))
             {
-                return (int)evnerel.iparam.presolveEliminatorMaxNumTries;
+                return (int)evnerel.iparam.presolve_eliminator_max_num_tries;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeGenericNamesIo"))
             {
-                return (int)evnerel.iparam.writeGenericNamesIo;
+                return (int)evnerel.iparam.write_generic_names_io;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "concurrentNumOptimizers"))
             {
-                return (int)evnerel.iparam.concurrentNumOptimizers;
+                return (int)evnerel.iparam.concurrent_num_optimizers;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simRefactorFreq"))
             {
-                return (int)evnerel.iparam.simRefactorFreq;
+                return (int)evnerel.iparam.sim_refactor_freq;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simDualSelection"))
             {
-                return (int)evnerel.iparam.simDualSelection;
+                return (int)evnerel.iparam.sim_dual_selection;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simSolveForm"))
             {
-                return (int)evnerel.iparam.simSolveForm;
+                return (int)evnerel.iparam.sim_solve_form;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "checkConvexity"))
             {
-                return (int)evnerel.iparam.checkConvexity;
+                return (int)evnerel.iparam.check_convexity;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "qoSeparableReformulation"))
             {
-                return (int)evnerel.iparam.qoSeparableReformulation;
+                return (int)evnerel.iparam.qo_separable_reformulation;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIgnoreIncompatibleItems"))
             {
-                return (int)evnerel.iparam.writeIgnoreIncompatibleItems;
+                return (int)evnerel.iparam.write_ignore_incompatible_items;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readTaskIgnoreParam"))
             {
-                return (int)evnerel.iparam.readTaskIgnoreParam;
+                return (int)evnerel.iparam.read_task_ignore_param;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioOptimizerMode"))
             {
-                return (int)evnerel.iparam.mioOptimizerMode;
+                return (int)evnerel.iparam.mio_optimizer_mode;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logIntpnt"))
             {
-                return (int)evnerel.iparam.logIntpnt;
+                return (int)evnerel.iparam.log_intpnt;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logMio"))
             {
-                return (int)evnerel.iparam.logMio;
+                return (int)evnerel.iparam.log_mio;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simHotstart"))
             {
-                return (int)evnerel.iparam.simHotstart;
+                return (int)evnerel.iparam.sim_hotstart;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logParam"))
             {
-                return (int)evnerel.iparam.logParam;
+                return (int)evnerel.iparam.log_param;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeDataFormat"))
             {
-                return (int)evnerel.iparam.writeDataFormat;
+                return (int)evnerel.iparam.write_data_format;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simExploitDupvec"))
             {
-                return (int)evnerel.iparam.simExploitDupvec;
+                return (int)evnerel.iparam.sim_exploit_dupvec;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioBranchDir"))
             {
-                return (int)evnerel.iparam.mioBranchDir;
+                return (int)evnerel.iparam.mio_branch_dir;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntFactorDebugLvl"))
             {
-                return (int)evnerel.iparam.intpntFactorDebugLvl;
+                return (int)evnerel.iparam.intpnt_factor_debug_lvl;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licensePauseTime"))
             {
-                return (int)evnerel.iparam.licensePauseTime;
+                return (int)evnerel.iparam.license_pause_time;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioPresolveAggregate"))
             {
-                return (int)evnerel.iparam.mioPresolveAggregate;
+                return (int)evnerel.iparam.mio_presolve_aggregate;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeTaskIncSol"))
             {
-                return (int)evnerel.iparam.writeTaskIncSol;
+                return (int)evnerel.iparam.write_task_inc_sol;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "biMaxIterations"))
             {
-                return (int)evnerel.iparam.biMaxIterations;
+                return (int)evnerel.iparam.bi_max_iterations;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simHotstartLu"))
             {
-                return (int)evnerel.iparam.simHotstartLu;
+                return (int)evnerel.iparam.sim_hotstart_lu;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveLindepRelWorkTrh"))
             {
-                return (int)evnerel.iparam.presolveLindepRelWorkTrh;
+                return (int)evnerel.iparam.presolve_lindep_rel_work_trh;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteSolutions"))
             {
-                return (int)evnerel.iparam.opfWriteSolutions;
+                return (int)evnerel.iparam.opf_write_solutions;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logFeasRepair"))
             {
-                return (int)evnerel.iparam.logFeasRepair;
+                return (int)evnerel.iparam.log_feas_repair;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveLindepUse"))
             {
-                return (int)evnerel.iparam.presolveLindepUse;
+                return (int)evnerel.iparam.presolve_lindep_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntHotstart"))
             {
-                return (int)evnerel.iparam.intpntHotstart;
+                return (int)evnerel.iparam.intpnt_hotstart;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteHeader"))
             {
-                return (int)evnerel.iparam.opfWriteHeader;
+                return (int)evnerel.iparam.opf_write_header;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioContSol"))
             {
-                return (int)evnerel.iparam.mioContSol;
+                return (int)evnerel.iparam.mio_cont_sol;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIntHead"))
             {
-                return (int)evnerel.iparam.writeIntHead;
+                return (int)evnerel.iparam.write_int_head;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntStartingPoint"))
             {
-                return (int)evnerel.iparam.intpntStartingPoint;
+                return (int)evnerel.iparam.intpnt_starting_point;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeSolBarvariables"))
             {
-                return (int)evnerel.iparam.writeSolBarvariables;
+                return (int)evnerel.iparam.write_sol_barvariables;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simMaxNumSetbacks"))
             {
-                return (int)evnerel.iparam.simMaxNumSetbacks;
+                return (int)evnerel.iparam.sim_max_num_setbacks;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "concurrentPriorityPrimalSimplex"))
             {
-                return (int)evnerel.iparam.concurrentPriorityPrimalSimplex;
+                return (int)evnerel.iparam.concurrent_priority_primal_simplex;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsObjSense"))
             {
-                return (int)evnerel.iparam.readMpsObjSense;
+                return (int)evnerel.iparam.read_mps_obj_sense;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logSimNetworkFreq"))
             {
-                return (int)evnerel.iparam.logSimNetworkFreq;
+                return (int)evnerel.iparam.log_sim_network_freq;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntDiffStep"))
             {
-                return (int)evnerel.iparam.intpntDiffStep;
+                return (int)evnerel.iparam.intpnt_diff_step;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simScaling"))
             {
-                return (int)evnerel.iparam.simScaling;
+                return (int)evnerel.iparam.sim_scaling;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeLpTermsPerLine"))
             {
-                return (int)evnerel.iparam.writeLpTermsPerLine;
+                return (int)evnerel.iparam.write_lp_terms_per_line;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "sensitivityAll"))
             {
-                return (int)evnerel.iparam.sensitivityAll;
+                return (int)evnerel.iparam.sensitivity_all;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIgnoreIncompatibleConicItems"))
             {
-                return (int)evnerel.iparam.writeIgnoreIncompatibleConicItems;
+                return (int)evnerel.iparam.write_ignore_incompatible_conic_items;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "biIgnoreMaxIter"))
             {
-                return (int)evnerel.iparam.biIgnoreMaxIter;
+                return (int)evnerel.iparam.bi_ignore_max_iter;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveLindepAbsWorkTrh"))
             {
-                return (int)evnerel.iparam.presolveLindepAbsWorkTrh;
+                return (int)evnerel.iparam.presolve_lindep_abs_work_trh;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntSolveForm"))
             {
-                return (int)evnerel.iparam.intpntSolveForm;
+                return (int)evnerel.iparam.intpnt_solve_form;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfMaxTermsPerLine"))
             {
-                return (int)evnerel.iparam.opfMaxTermsPerLine;
+                return (int)evnerel.iparam.opf_max_terms_per_line;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writePrecision"))
             {
-                return (int)evnerel.iparam.writePrecision;
+                return (int)evnerel.iparam.write_precision;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simBasisFactorUse"))
             {
-                return (int)evnerel.iparam.simBasisFactorUse;
+                return (int)evnerel.iparam.sim_basis_factor_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeXmlMode"))
             {
-                return (int)evnerel.iparam.writeXmlMode;
+                return (int)evnerel.iparam.write_xml_mode;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntRegularizationUse"))
             {
-                return (int)evnerel.iparam.intpntRegularizationUse;
+                return (int)evnerel.iparam.intpnt_regularization_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "biCleanOptimizer"))
             {
-                return (int)evnerel.iparam.biCleanOptimizer;
+                return (int)evnerel.iparam.bi_clean_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioPresolveProbing"))
             {
-                return (int)evnerel.iparam.mioPresolveProbing;
+                return (int)evnerel.iparam.mio_presolve_probing;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licenseAllowOveruse"))
             {
-                return (int)evnerel.iparam.licenseAllowOveruse;
+                return (int)evnerel.iparam.license_allow_overuse;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "infeasPreferPrimal"))
             {
-                return (int)evnerel.iparam.infeasPreferPrimal;
+                return (int)evnerel.iparam.infeas_prefer_primal;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeIgnoreIncompatibleNlItems"))
             {
-                return (int)evnerel.iparam.writeIgnoreIncompatibleNlItems;
+                return (int)evnerel.iparam.write_ignore_incompatible_nl_items;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeBasVariables"))
             {
-                return (int)evnerel.iparam.writeBasVariables;
+                return (int)evnerel.iparam.write_bas_variables;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logStorage"))
             {
-                return (int)evnerel.iparam.logStorage;
+                return (int)evnerel.iparam.log_storage;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioPresolveUse"))
             {
-                return (int)evnerel.iparam.mioPresolveUse;
+                return (int)evnerel.iparam.mio_presolve_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readLpQuotedNames"))
             {
-                return (int)evnerel.iparam.readLpQuotedNames;
+                return (int)evnerel.iparam.read_lp_quoted_names;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntBasis"))
             {
-                return (int)evnerel.iparam.intpntBasis;
+                return (int)evnerel.iparam.intpnt_basis;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logCutSecondOpt"))
             {
-                return (int)evnerel.iparam.logCutSecondOpt;
+                return (int)evnerel.iparam.log_cut_second_opt;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsKeepInt"))
             {
-                return (int)evnerel.iparam.readMpsKeepInt;
+                return (int)evnerel.iparam.read_mps_keep_int;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioMaxNumSolutions"))
             {
-                return (int)evnerel.iparam.mioMaxNumSolutions;
+                return (int)evnerel.iparam.mio_max_num_solutions;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeSolVariables"))
             {
-                return (int)evnerel.iparam.writeSolVariables;
+                return (int)evnerel.iparam.write_sol_variables;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "sensitivityOptimizer"))
             {
-                return (int)evnerel.iparam.sensitivityOptimizer;
+                return (int)evnerel.iparam.sensitivity_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeMpsInt"))
             {
-                return (int)evnerel.iparam.writeMpsInt;
+                return (int)evnerel.iparam.write_mps_int;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licenseWait"))
             {
-                return (int)evnerel.iparam.licenseWait;
+                return (int)evnerel.iparam.license_wait;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "concurrentPriorityFreeSimplex"))
             {
-                return (int)evnerel.iparam.concurrentPriorityFreeSimplex;
+                return (int)evnerel.iparam.concurrent_priority_free_simplex;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readKeepFreeCon"))
             {
-                return (int)evnerel.iparam.readKeepFreeCon;
+                return (int)evnerel.iparam.read_keep_free_con;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logFile"))
             {
-                return (int)evnerel.iparam.logFile;
+                return (int)evnerel.iparam.log_file;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "concurrentPriorityIntpnt"))
             {
-                return (int)evnerel.iparam.concurrentPriorityIntpnt;
+                return (int)evnerel.iparam.concurrent_priority_intpnt;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simNonSingular"))
             {
-                return (int)evnerel.iparam.simNonSingular;
+                return (int)evnerel.iparam.sim_non_singular;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeDataParam"))
             {
-                return (int)evnerel.iparam.writeDataParam;
+                return (int)evnerel.iparam.write_data_param;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simDegen"))
             {
-                return (int)evnerel.iparam.simDegen;
+                return (int)evnerel.iparam.sim_degen;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteHints"))
             {
-                return (int)evnerel.iparam.opfWriteHints;
+                return (int)evnerel.iparam.opf_write_hints;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "presolveEliminatorUse"))
             {
-                return (int)evnerel.iparam.presolveEliminatorUse;
+                return (int)evnerel.iparam.presolve_eliminator_use;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "allocAddQnz"))
             {
-                return (int)evnerel.iparam.allocAddQnz;
+                return (int)evnerel.iparam.alloc_add_qnz;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioHotstart"))
             {
-                return (int)evnerel.iparam.mioHotstart;
+                return (int)evnerel.iparam.mio_hotstart;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readMpsFormat"))
             {
-                return (int)evnerel.iparam.readMpsFormat;
+                return (int)evnerel.iparam.read_mps_format;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "paramReadCaseName"))
             {
-                return (int)evnerel.iparam.paramReadCaseName;
+                return (int)evnerel.iparam.param_read_case_name;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logOptimizer"))
             {
-                return (int)evnerel.iparam.logOptimizer;
+                return (int)evnerel.iparam.log_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioMaxNumBranches"))
             {
-                return (int)evnerel.iparam.mioMaxNumBranches;
+                return (int)evnerel.iparam.mio_max_num_branches;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simPrimalCrash"))
             {
-                return (int)evnerel.iparam.simPrimalCrash;
+                return (int)evnerel.iparam.sim_primal_crash;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioConstructSol"))
             {
-                return (int)evnerel.iparam.mioConstructSol;
+                return (int)evnerel.iparam.mio_construct_sol;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "autoSortABeforeOpt"))
             {
-                return (int)evnerel.iparam.autoSortABeforeOpt;
+                return (int)evnerel.iparam.auto_sort_a_before_opt;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioStrongBranch"))
             {
-                return (int)evnerel.iparam.mioStrongBranch;
+                return (int)evnerel.iparam.mio_strong_branch;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simDualPhaseoneMethod"))
             {
-                return (int)evnerel.iparam.simDualPhaseoneMethod;
+                return (int)evnerel.iparam.sim_dual_phaseone_method;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simInteger"))
             {
-                return (int)evnerel.iparam.simInteger;
+                return (int)evnerel.iparam.sim_integer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioUseMultithreadedOptimizer"))
             {
-                return (int)evnerel.iparam.mioUseMultithreadedOptimizer;
+                return (int)evnerel.iparam.mio_use_multithreaded_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simPrimalRestrictSelection"))
             {
-                return (int)evnerel.iparam.simPrimalRestrictSelection;
+                return (int)evnerel.iparam.sim_primal_restrict_selection;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readCone"))
             {
-                return (int)evnerel.iparam.readCone;
+                return (int)evnerel.iparam.read_cone;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "optimizer"))
             {
@@ -922,39 +922,39 @@ namespace evnerel.fusion {
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "maxNumWarnings"))
             {
-                return (int)evnerel.iparam.maxNumWarnings;
+                return (int)evnerel.iparam.max_num_warnings;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "licenseSuppressExpireWrns"))
             {
-                return (int)evnerel.iparam.licenseSuppressExpireWrns;
+                return (int)evnerel.iparam.license_suppress_expire_wrns;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeSolIgnoreInvalidNames"))
             {
-                return (int)evnerel.iparam.writeSolIgnoreInvalidNames;
+                return (int)evnerel.iparam.write_sol_ignore_invalid_names;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeSolHead"))
             {
-                return (int)evnerel.iparam.writeSolHead;
+                return (int)evnerel.iparam.write_sol_head;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeBasConstraints"))
             {
-                return (int)evnerel.iparam.writeBasConstraints;
+                return (int)evnerel.iparam.write_bas_constraints;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logExpand"))
             {
-                return (int)evnerel.iparam.logExpand;
+                return (int)evnerel.iparam.log_expand;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioFeaspumpLevel"))
             {
-                return (int)evnerel.iparam.mioFeaspumpLevel;
+                return (int)evnerel.iparam.mio_feaspump_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "infeasGenericNames"))
             {
-                return (int)evnerel.iparam.infeasGenericNames;
+                return (int)evnerel.iparam.infeas_generic_names;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logResponse"))
             {
-                return (int)evnerel.iparam.logResponse;
+                return (int)evnerel.iparam.log_response;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "log"))
             {
@@ -962,83 +962,83 @@ namespace evnerel.fusion {
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "infeasReportLevel"))
             {
-                return (int)evnerel.iparam.infeasReportLevel;
+                return (int)evnerel.iparam.infeas_report_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "writeDataCompressed"))
             {
-                return (int)evnerel.iparam.writeDataCompressed;
+                return (int)evnerel.iparam.write_data_compressed;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simSwitchOptimizer"))
             {
-                return (int)evnerel.iparam.simSwitchOptimizer;
+                return (int)evnerel.iparam.sim_switch_optimizer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readDataCompressed"))
             {
-                return (int)evnerel.iparam.readDataCompressed;
+                return (int)evnerel.iparam.read_data_compressed;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterKeepRanged"))
             {
-                return (int)evnerel.iparam.solFilterKeepRanged;
+                return (int)evnerel.iparam.sol_filter_keep_ranged;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "opfWriteProblem"))
             {
-                return (int)evnerel.iparam.opfWriteProblem;
+                return (int)evnerel.iparam.opf_write_problem;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "numThreads"))
             {
-                return (int)evnerel.iparam.numThreads;
+                return (int)evnerel.iparam.num_threads;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logCheckConvexity"))
             {
-                return (int)evnerel.iparam.logCheckConvexity;
+                return (int)evnerel.iparam.log_check_convexity;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readDataFormat"))
             {
-                return (int)evnerel.iparam.readDataFormat;
+                return (int)evnerel.iparam.read_data_format;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simDualCrash"))
             {
-                return (int)evnerel.iparam.simDualCrash;
+                return (int)evnerel.iparam.sim_dual_crash;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "readVar"))
             {
-                return (int)evnerel.iparam.readVar;
+                return (int)evnerel.iparam.read_var;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "logHead"))
             {
-                return (int)evnerel.iparam.logHead;
+                return (int)evnerel.iparam.log_head;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simReformulation"))
             {
-                return (int)evnerel.iparam.simReformulation;
+                return (int)evnerel.iparam.sim_reformulation;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "simSaveLu"))
             {
-                return (int)evnerel.iparam.simSaveLu;
+                return (int)evnerel.iparam.sim_save_lu;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntFactorMethod"))
             {
-                return (int)evnerel.iparam.intpntFactorMethod;
+                return (int)evnerel.iparam.intpnt_factor_method;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioMaxNumRelaxs"))
             {
-                return (int)evnerel.iparam.mioMaxNumRelaxs;
+                return (int)evnerel.iparam.mio_max_num_relaxs;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "solFilterKeepBasic"))
             {
-                return (int)evnerel.iparam.solFilterKeepBasic;
+                return (int)evnerel.iparam.sol_filter_keep_basic;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioHeuristicLevel"))
             {
-                return (int)evnerel.iparam.mioHeuristicLevel;
+                return (int)evnerel.iparam.mio_heuristic_level;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "mioKeepBasis"))
             {
-                return (int)evnerel.iparam.mioKeepBasis;
+                return (int)evnerel.iparam.mio_keep_basis;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "intpntScaling"))
             {
-                return (int)evnerel.iparam.intpntScaling;
+                return (int)evnerel.iparam.intpnt_scaling;
             }
             // Names of string parameters, and any misspelling, end here with -1.
             return -1;
@@ -1051,11 +1051,11 @@ namespace evnerel.fusion {
         private static int String_to_solsta_value(string v) {
             if (evnerel.fusion.Utils.Tools.Equals(v, "dualInfeasCer"))
             {
-                return (int)evnerel.solsta.dualInfeasCer;
+                return (int)evnerel.solsta.dual_infeas_cer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "primInfeasCer"))
             {
-                return (int)evnerel.solsta.primInfeasCer;
+                return (int)evnerel.solsta.prim_infeas_cer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "unknown"))
             {
@@ -1063,35 +1063,35 @@ namespace evnerel.fusion {
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearOptimal"))
             {
-                return (int)evnerel.solsta.nearOptimal;
+                return (int)evnerel.solsta.near_optimal;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearPrimInfeasCer"))
             {
-                return (int)evnerel.solsta.nearPrimInfeasCer;
+                return (int)evnerel.solsta.near_prim_infeas_cer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "primFeas"))
             {
-                return (int)evnerel.solsta.primFeas;
+                return (int)evnerel.solsta.prim_feas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearIntegerOptimal"))
             {
-                return (int)evnerel.solsta.nearIntegerOptimal;
+                return (int)evnerel.solsta.near_integer_optimal;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearDualFeas"))
             {
-                return (int)evnerel.solsta.nearDualFeas;
+                return (int)evnerel.solsta.near_dual_feas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "integerOptimal"))
             {
-                return (int)evnerel.solsta.integerOptimal;
+                return (int)evnerel.solsta.integer_optimal;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearDualInfeasCer"))
             {
-                return (int)evnerel.solsta.nearDualInfeasCer;
+                return (int)evnerel.solsta.near_dual_infeas_cer;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearPrimAndDualFeas"))
             {
-                return (int)evnerel.solsta.nearPrimAndDualFeas;
+                return (int)evnerel.solsta.near_prim_and_dual_feas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "optimal"))
             {
@@ -1099,15 +1099,15 @@ namespace evnerel.fusion {
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "primAndDualFeas"))
             {
-                return (int)evnerel.solsta.primAndDualFeas;
+                return (int)evnerel.solsta.prim_and_dual_feas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "nearPrimFeas"))
             {
-                return (int)evnerel.solsta.nearPrimFeas;
+                return (int)evnerel.solsta.near_prim_feas;
             }
             else if (evnerel.fusion.Utils.Tools.Equals(v, "dualFeas"))
             {
-                return (int)evnerel.solsta.dualFeas;
+                return (int)evnerel.solsta.dual_feas;
             }
             // Any status name not listed returns -1, which is not a solsta member.
             return -1;
