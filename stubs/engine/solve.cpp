@@ -17,9 +17,6 @@
 #include <dsdp5.h>
 #include <glpk.h>
 
-extern "C" void dgesvd_(const char* jobu, const char* jobvt, const int* m, const int* n, double* a,
-                        const int* lda, double* s, double* u, const int* ldu, double* vt,
-                        const int* ldvt, double* work, const int* lwork, int* info);
 extern "C" void dsyev_(const char* jobz, const char* uplo, const int* n, double* a, const int* lda,
                        double* w, double* work, const int* lwork, int* info);
 
@@ -48,9 +45,11 @@ typedef std::map<std::pair<int, int>, double> Matrix;
 double bound_dual_obj(const Problem& p, const Result& r) {
   double d = 0.0;
   for (int i = 0; i < p.numcon; ++i)
-    d += (has_lo(p.bkc[i]) ? p.blc[i] * r.slc[i] : 0.0) - (has_up(p.bkc[i]) ? p.buc[i] * r.suc[i] : 0.0);
+    d += (has_lo(p.bkc[i]) ? p.blc[i] * r.slc[i] : 0.0) -
+         (has_up(p.bkc[i]) ? p.buc[i] * r.suc[i] : 0.0);
   for (int j = 0; j < p.numvar; ++j)
-    d += (has_lo(p.bkx[j]) ? p.blx[j] * r.slx[j] : 0.0) - (has_up(p.bkx[j]) ? p.bux[j] * r.sux[j] : 0.0);
+    d += (has_lo(p.bkx[j]) ? p.blx[j] * r.slx[j] : 0.0) -
+         (has_up(p.bkx[j]) ? p.bux[j] * r.sux[j] : 0.0);
   return d;
 }
 
@@ -164,10 +163,12 @@ void ray(const Problem& p, const Matrix& a, Result& r) {
   Matrix f = a;
   for (int j = 0; j < p.numvar; ++j) f[{p.numcon, j}] = p.c[j];
   glp_prob* lp = glpk_problem(GLP_MIN, p.numcon + 1, p.numvar, f);
-  for (int i = 0; i < p.numcon; ++i) glp_set_row_bnds(lp, i + 1, glpk_cone_type(p.bkc[i]), 0.0, 0.0);
+  for (int i = 0; i < p.numcon; ++i)
+    glp_set_row_bnds(lp, i + 1, glpk_cone_type(p.bkc[i]), 0.0, 0.0);
   double target = p.maximize ? 1.0 : -1.0;
   glp_set_row_bnds(lp, p.numcon + 1, GLP_FX, target, target);
-  for (int j = 0; j < p.numvar; ++j) glp_set_col_bnds(lp, j + 1, glpk_cone_type(p.bkx[j]), 0.0, 0.0);
+  for (int j = 0; j < p.numvar; ++j)
+    glp_set_col_bnds(lp, j + 1, glpk_cone_type(p.bkx[j]), 0.0, 0.0);
   if (glpk_simplex(lp) == 0 && glp_get_status(lp) == GLP_OPT) {
     for (int i = 0; i < p.numcon; ++i) r.xc[i] = glp_get_row_prim(lp, i + 1);
     for (int j = 0; j < p.numvar; ++j) r.xx[j] = glp_get_col_prim(lp, j + 1);
@@ -326,45 +327,42 @@ bool factor(const std::vector<Problem::QTerm>& qs, double s, std::vector<Lin>& f
   return true;
 }
 
-// The equalities E y = f (q x m, by columns) by their singular value decomposition E = U S V'.
-struct Svd {
-  int q = 0, m = 0, rank = 0;
-  std::vector<double> u, s, vt;         // U: q x min(q, m), V': m x m
-  // The least-norm solution of E y = f, or of E'y = f if transposed.
-  std::vector<double> solve(const std::vector<double>& f, bool transposed) const {
-    std::vector<double> x(transposed ? q : m, 0.0);
-    for (int k = 0; k < rank; ++k) {
-      double t = 0.0;
-      if (transposed) {
-        for (int j = 0; j < m; ++j) t += vt[k + j * m] * f[j];
-        for (int i = 0; i < q; ++i) x[i] += u[i + k * q] * t / s[k];
-      } else {
-        for (int i = 0; i < q; ++i) t += u[i + k * q] * f[i];
-        for (int j = 0; j < m; ++j) x[j] += vt[k + j * m] * t / s[k];
+// Gauss-Jordan elimination of the equalities E y = f (dense, by rows), with t recording the row
+// operations: afterwards e = T E and f = T f (the old f), and row i either pins its pivot
+// variable piv[i] (1 there, 0 at the other pivots) or is zero (piv[i] = -1).
+struct Elim {
+  std::vector<std::vector<double>> e, t;
+  std::vector<double> f;
+  std::vector<int> piv;
+
+  void run() {
+    int q = (int)e.size(), m = q > 0 ? (int)e[0].size() : 0;
+    std::vector<bool> used(m, false);
+    std::vector<double> scale(q, 0.0);
+    piv.assign(q, -1);
+    for (int i = 0; i < q; ++i)
+      for (double v : e[i]) scale[i] = std::max(scale[i], std::fabs(v));
+    for (int i = 0; i < q; ++i) {
+      double big = 0.0;
+      for (int k = 0; k < m; ++k)
+        if (!used[k] && std::fabs(e[i][k]) > big) { big = std::fabs(e[i][k]); piv[i] = k; }
+      if (big <= 1e-9 * scale[i]) { piv[i] = -1; continue; }
+      int j = piv[i];
+      used[j] = true;
+      double d = e[i][j];
+      for (auto& v : e[i]) v /= d;
+      for (auto& v : t[i]) v /= d;
+      f[i] /= d;
+      for (int h = 0; h < q; ++h) {
+        double v = e[h][j];
+        if (h == i || v == 0.0) continue;
+        for (int k = 0; k < m; ++k) e[h][k] -= v * e[i][k];
+        for (int k = 0; k < q; ++k) t[h][k] -= v * t[i][k];
+        f[h] -= v * f[i];
       }
     }
-    return x;
   }
 };
-
-Svd svd(std::vector<double> e, int q, int m) {
-  Svd d;
-  d.q = q;
-  d.m = m;
-  int k = std::min(q, m), lwork = -1, info = 0;
-  double size = 0.0;
-  d.u.resize(q * k);
-  d.s.resize(k);
-  d.vt.resize(m * m);
-  dgesvd_("S", "A", &q, &m, e.data(), &q, d.s.data(), d.u.data(), &q, d.vt.data(), &m, &size,
-          &lwork, &info);
-  lwork = (int)size;
-  std::vector<double> work(lwork);
-  dgesvd_("S", "A", &q, &m, e.data(), &q, d.s.data(), d.u.data(), &q, d.vt.data(), &m,
-          work.data(), &lwork, &info);
-  while (info == 0 && d.rank < k && d.s[d.rank] > 1e-10 * d.s[0]) ++d.rank;
-  return d;
-}
 
 // DSDP's bounds on its variables: a task whose primal runs into them is taken as unbounded.
 const double ybound = 1e7;
@@ -472,49 +470,53 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     blocks.push_back(q);
   }
 
-  // The equalities E y = f are taken out, since DSDP needs an interior: y = y0 + N z with z DSDP's
-  // variables (N = I when there are none). Their multipliers come from what remains of c.
-  int neq = (int)eqs.size(), mz = m;
-  std::vector<double> y0(m, 0.0), nz;   // nz: N, m x mz by columns
-  Svd sv;
+  // The equalities E y = f are taken out, since DSDP needs an interior: DSDP's variables z are the
+  // y that no equality pins, and the pinned ones follow from them (y = y0 + N z). The equalities'
+  // multipliers come from what remains of c.
+  int neq = (int)eqs.size(), mz = 0;
+  double fscale = 1.0;
+  Elim el;
+  std::vector<double> y0(m, 0.0);
+  std::vector<int> zi(m, -1);           // the z of each free y
   auto eq_dual = [&](const Row& w, double v) {  // multiplier v (minimizing) of an equality
     std::vector<double>* su = w.dual == &r.slc ? &r.suc : &r.sux;
     (v >= 0.0 ? (*w.dual)[w.at] : (*su)[w.at]) += df * std::fabs(v);
   };
-  if (neq > 0) {
-    std::vector<double> e(neq * m, 0.0), f(neq);
-    for (int i = 0; i < neq; ++i) {
-      f[i] = -eqs[i].e.c;
-      for (auto& t : eqs[i].e.a) e[i + t.first * neq] += t.second;
-    }
-    sv = svd(e, neq, m);
-    y0 = sv.solve(f, false);
-    double worst = 0.0, scale = 1.0;
-    for (int i = 0; i < neq; ++i) {
-      worst = std::max(worst, std::fabs(eval(eqs[i].e, y0)));
-      scale = std::max(scale, std::fabs(f[i]));
-    }
-    if (worst > 1e-9 * scale) {         // no y solves them; f - E y0 certifies it
-      for (int i = 0; i < neq; ++i) eq_dual(eqs[i], -eval(eqs[i].e, y0) / worst);
-      for (int i = 0; i < p.numcon; ++i) r.y[i] = r.slc[i] - r.suc[i];
+  el.e.assign(neq, std::vector<double>(m, 0.0));
+  el.t.assign(neq, std::vector<double>(neq, 0.0));
+  for (int i = 0; i < neq; ++i) {
+    el.f.push_back(-eqs[i].e.c);
+    fscale = std::max(fscale, std::fabs(eqs[i].e.c));
+    el.t[i][i] = 1.0;
+    for (auto& t : eqs[i].e.a) el.e[i][t.first] += t.second;
+  }
+  el.run();
+  std::vector<int> pivrow(m, -1);
+  for (int i = 0; i < neq; ++i) {
+    if (el.piv[i] >= 0) {
+      pivrow[el.piv[i]] = i;
+      y0[el.piv[i]] = el.f[i];
+    } else if (std::fabs(el.f[i]) > 1e-9 * fscale) {
+      // 0 = f_i: no y solves them, and row i of T certifies it.
+      double sign = el.f[i] > 0.0 ? 1.0 : -1.0;
+      for (int h = 0; h < neq; ++h) eq_dual(eqs[h], sign * el.t[i][h]);
+      for (int h = 0; h < p.numcon; ++h) r.y[h] = r.slc[h] - r.suc[h];
       r.prosta = prosta_prim_infeas;
       r.solsta = solsta_prim_infeas_cer;
       r.dobj = bound_dual_obj(p, r);
       return 0;
     }
-    mz = m - sv.rank;
-    nz.resize(m * mz);
-    for (int k = 0; k < mz; ++k)
-      for (int j = 0; j < m; ++j) nz[j + k * m] = sv.vt[sv.rank + k + j * m];
   }
-  auto to_z = [&](const Aff& e) {
-    if (neq == 0) return e;
+  for (int j = 0; j < m; ++j)
+    if (pivrow[j] < 0) zi[j] = mz++;
+  auto to_z = [&](const Aff& e) {       // y = y0 + N z: a pivot y is f_i less its row's free part
     Aff z;
     z.c = eval(e, y0);
-    for (int k = 0; k < mz; ++k) {
-      double s = 0.0;
-      for (auto& t : e.a) s += t.second * nz[t.first + k * m];
-      if (std::fabs(s) > 1e-12) z.a[k] = s;
+    for (auto& t : e.a) {
+      if (zi[t.first] >= 0) { z.a[zi[t.first]] += t.second; continue; }
+      const std::vector<double>& row = el.e[pivrow[t.first]];
+      for (int k = 0; k < m; ++k)
+        if (zi[k] >= 0 && row[k] != 0.0) z.a[zi[k]] -= t.second * row[k];
     }
     return z;
   };
@@ -542,7 +544,10 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     for (auto& mat : mats) {
       ints.emplace_back();
       vals.emplace_back();
-      for (auto& e : mat.second) { ints.back().push_back(e.first); vals.back().push_back(e.second); }
+      for (auto& e : mat.second) {
+        ints.back().push_back(e.first);
+        vals.back().push_back(e.second);
+      }
       SDPConeSetASparseVecMat(sdp, k, mat.first, blocks[k].n, 1.0, 0, ints.back().data(),
                               vals.back().data(), (int)vals.back().size());
     }
@@ -568,7 +573,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     LPConeSetData(lpc, (int)rows.size(), ik.data(), ints.back().data(), vals.back().data());
   }
   DSDPSetYBounds(d, -ybound, ybound);
-  DSDPSetGapTolerance(d, 1e-10);
+  DSDPSetGapTolerance(d, 1e-12);
   DSDPSetPTolerance(d, 1e-8);
   DSDPSetRTolerance(d, 1e-8);
   DSDPSetMaxIts(d, 500);
@@ -578,9 +583,11 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
 
   std::vector<double> z(mz), y = y0;
   DSDPGetY(d, z.data(), mz);
-  for (int k = 0; k < mz; ++k)
-    if (neq == 0) y[k] = z[k];
-    else for (int j = 0; j < m; ++j) y[j] += nz[j + k * m] * z[k];
+  for (int j = 0; j < m; ++j) {
+    if (zi[j] >= 0) { y[j] = z[zi[j]]; continue; }
+    for (int k = 0; k < m; ++k)
+      if (zi[k] >= 0) y[j] -= el.e[pivrow[j]][k] * z[zi[k]];
+  }
   DSDPSolutionType type;
   DSDPTerminationReason why;
   DSDPGetSolutionType(d, &type);
@@ -616,12 +623,13 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     }
   }
   DSDPDestroy(d);
-  if (neq > 0) {                          // E'lambda = g
-    std::vector<double> lambda = sv.solve(g, true);
-    for (int i = 0; i < neq; ++i) {
-      eq_dual(eqs[i], lambda[i]);
-      cx += eqs[i].e.c * lambda[i];
-    }
+  // E'lambda = g: (T E)'mu = g at the pivots gives mu, and lambda = T'mu.
+  for (int h = 0; h < neq; ++h) {
+    double lambda = 0.0;
+    for (int i = 0; i < neq; ++i)
+      if (el.piv[i] >= 0) lambda += el.t[i][h] * g[el.piv[i]];
+    eq_dual(eqs[h], lambda);
+    cx += eqs[h].e.c * lambda;
   }
   for (int i = 0; i < p.numcon; ++i) r.y[i] = r.slc[i] - r.suc[i];
   r.dobj = p.cfix - df * cx;
@@ -639,21 +647,20 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     resize_solution(p, r, true);
     for (auto& s : r.bars) s.assign(s.size(), 0.0);
     for (int j = 0; j < m; ++j) dmax = std::max(dmax, std::fabs(y[j] - y0[j]));
-    for (int j = 0; j < m; ++j) y[j] = (y[j] - y0[j]) / dmax;
+    for (int j = 0; j < m; ++j) y[j] = (y[j] - y0[j]) / (dmax > 0.0 ? dmax : 1.0);
     r.dobj = 0.0;
   } else if (type == DSDP_INFEASIBLE) {
     // DSDP's dual, the task's primal, is infeasible: its multipliers, scaled, certify it.
+    trmcode = 0;
     r.prosta = prosta_prim_infeas;
     r.solsta = solsta_prim_infeas_cer;
-    for (auto* v : {&r.y, &r.slc, &r.suc, &r.slx, &r.sux, &r.snx})
+    std::vector<std::vector<double>*> duals = {&r.y, &r.slc, &r.suc, &r.slx, &r.sux, &r.snx};
+    for (auto& s : r.bars) duals.push_back(&s);
+    for (auto* v : duals)
       for (double e : *v) dmax = std::max(dmax, std::fabs(e));
-    for (auto& s : r.bars)
-      for (double e : s) dmax = std::max(dmax, std::fabs(e));
-    for (auto* v : {&r.y, &r.slc, &r.suc, &r.slx, &r.sux, &r.snx})
-      for (double& e : *v) e /= dmax;
-    for (auto& s : r.bars)
-      for (double& e : s) e /= dmax;
-    r.dobj = (r.dobj - p.cfix) / dmax;
+    for (auto* v : duals)
+      for (double& e : *v) e /= dmax > 0.0 ? dmax : 1.0;
+    r.dobj = (r.dobj - p.cfix) / (dmax > 0.0 ? dmax : 1.0);
     y.assign(m, 0.0);
   }
   // The primal values (a ray's without the constant and quadratic parts).
@@ -661,7 +668,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   for (int j = 0; j < p.numvar; ++j) r.xx[j] = y[j];
   for (int i = 0; i < p.numcon; ++i)
     r.xc[i] = eval(con[i], y) + (qk.count(i) && !ray ? quad_value(qk[i], y) : 0.0);
-  r.pobj = (ray ? 0.0 : p.cfix) + eval(obj, y) + (qk.count(-1) && !ray ? quad_value(qk[-1], y) : 0.0);
+  r.pobj = eval(obj, y) + (ray ? 0.0 : p.cfix + (qk.count(-1) ? quad_value(qk[-1], y) : 0.0));
   for (int j = 0; j < (int)p.barvardim.size(); ++j)
     r.barx[j].assign(y.begin() + baroff[j], y.begin() + baroff[j] + r.bars[j].size());
   // Optimal when DSDP converged, or stopped on short steps with the gap closed all the same.
