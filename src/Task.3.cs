@@ -23,7 +23,7 @@ namespace evnerel
       // Every call locks on the Task instance itself, so calls on one Task from several threads
       // run one at a time. Code elsewhere that takes lock(task) joins the same serialization.
       // Monitor is re-entrant, so a thread already holding the lock can call in again.
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -57,7 +57,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -78,7 +78,7 @@ namespace evnerel
       [MarshalAs(UnmanagedType.I1)] StringBuilder str
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -109,7 +109,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -125,7 +125,7 @@ namespace evnerel
     /// </summary>
     public void commitchanges()
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -144,7 +144,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -167,7 +167,7 @@ namespace evnerel
       double aij
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -187,7 +187,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -211,7 +211,7 @@ namespace evnerel
       double[] valij
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -307,7 +307,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -328,7 +328,7 @@ namespace evnerel
       double[] valij
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -392,7 +392,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -417,7 +417,7 @@ namespace evnerel
       double[] valj
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -492,7 +492,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -513,7 +513,7 @@ namespace evnerel
       double[] valj
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -567,7 +567,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -592,7 +592,7 @@ namespace evnerel
       double[] vali
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -666,7 +666,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -687,7 +687,7 @@ namespace evnerel
       double[] vali
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -741,7 +741,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -775,7 +775,7 @@ namespace evnerel
       double[] aval
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -886,7 +886,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -909,7 +909,7 @@ namespace evnerel
       double[] aval
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -987,7 +987,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1022,7 +1022,7 @@ namespace evnerel
       double[] aval
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1130,7 +1130,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1152,7 +1152,7 @@ namespace evnerel
       double[] aval
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1227,7 +1227,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1250,7 +1250,7 @@ namespace evnerel
       double[] weights
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1326,7 +1326,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1345,7 +1345,7 @@ namespace evnerel
       out long nz
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1365,7 +1365,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1383,7 +1383,7 @@ namespace evnerel
       out long nz
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1401,7 +1401,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1425,7 +1425,7 @@ namespace evnerel
     {
       // The capacity is queried first because the native call needs to know how many slots idxj
       // provides. idxj must hold at least getnumbarcnz entries.
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1470,7 +1470,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1491,7 +1491,7 @@ namespace evnerel
       long[] idxij
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1537,7 +1537,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1556,7 +1556,7 @@ namespace evnerel
       long idx
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -1578,8 +1578,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -1598,7 +1598,7 @@ namespace evnerel
       out long num
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1618,7 +1618,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1638,7 +1638,7 @@ namespace evnerel
       out int j
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1659,7 +1659,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1686,7 +1686,7 @@ namespace evnerel
       double[] weights
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1749,7 +1749,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1768,7 +1768,7 @@ namespace evnerel
       long idx
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -1790,8 +1790,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -1810,7 +1810,7 @@ namespace evnerel
       out long num
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1829,7 +1829,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1851,7 +1851,7 @@ namespace evnerel
       out int j
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -1874,7 +1874,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -1902,7 +1902,7 @@ namespace evnerel
       double[] weights
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -1956,8 +1956,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -1984,7 +1984,7 @@ namespace evnerel
       double[] weights
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2045,7 +2045,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -2074,7 +2074,7 @@ namespace evnerel
     {
       // num is caller-supplied. Each of the four arrays must have at least num entries, and only
       // the first num are sent.
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2176,7 +2176,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -2207,7 +2207,7 @@ namespace evnerel
     {
       // All five arrays must be non-null and hold at least num entries. Each is checked in
       // argument order, and the first one that fails is named.
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2325,7 +2325,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -2342,7 +2342,7 @@ namespace evnerel
     public long getnumbarcblocktriplets(
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -2364,8 +2364,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -2382,7 +2382,7 @@ namespace evnerel
       out long num
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2401,7 +2401,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -2426,7 +2426,7 @@ namespace evnerel
       double[] valijkl
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -2526,8 +2526,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -2552,7 +2552,7 @@ namespace evnerel
       double[] valijkl
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2649,7 +2649,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     
@@ -2666,7 +2666,7 @@ namespace evnerel
     public long getnumbarablocktriplets(
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       long result;
       
       rescode res = rescode.ok;
@@ -2688,8 +2688,8 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
       return result;
+      } finally { Monitor.Exit(this); }
     }
     
 
@@ -2706,7 +2706,7 @@ namespace evnerel
       out long num
       )
     {
-      Monitor.Enter(this);
+      Monitor.Enter(this); try {
       
       rescode res = rescode.ok;
       IntPtr task = Native;
@@ -2725,7 +2725,7 @@ namespace evnerel
       
       
       
-      Monitor.Exit(this);
+      } finally { Monitor.Exit(this); }
       
     }
     

@@ -291,13 +291,13 @@ namespace evnerel {
         checkoutlicense(feature feature)
         {
             // Locking on this serializes native calls made through the same environment object.
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             res = MSK_XX_checkoutlicense(envhandle_, feature);
             // A failed checkout raises Error or Warning from handle_res.
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -306,14 +306,14 @@ namespace evnerel {
         public void
         checkinlicense(feature feature)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             // Dispose calls this for four features in a row, and any one that fails throws out of
             // Dispose.
             res = MSK_XX_checkinlicense(envhandle_, feature);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -371,14 +371,14 @@ namespace evnerel {
         public void
         echointro(int longver)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             // longver is passed on unchanged to choose how much of the intro is printed.
             res = MSK_XX_echointro(envhandle_,
                           longver);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace evnerel {
                [MarshalAs(UnmanagedType.LPStr)] String filename,
                int append)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             byte[] filename_ = null;
@@ -464,7 +464,7 @@ namespace evnerel {
                                  filename_,
                                  append);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -476,12 +476,12 @@ namespace evnerel {
         {
             // Runs native initialization of the environment; a failing result is raised as an
             // exception.
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             res = MSK_XX_initenv(envhandle_);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace evnerel {
         void
         putdllpath([MarshalAs(UnmanagedType.LPStr)] String dllpath)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             byte[] dllpath_ = null;
@@ -503,7 +503,7 @@ namespace evnerel {
             res = MSK_XX_putdllpath(envhandle_,
                            dllpath_);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -513,13 +513,13 @@ namespace evnerel {
         void
         putlicensedebug(int licdebug)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             res = MSK_XX_putlicensedebug(envhandle_,
                                 licdebug);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace evnerel {
         void
         putlicensecode(int[] code)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             int code_len_ = 0;
@@ -547,7 +547,7 @@ namespace evnerel {
             res = MSK_XX_putlicensecode(envhandle_,
                                code);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -557,14 +557,14 @@ namespace evnerel {
         void
         putlicensewait(int licwait)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             // licwait is passed on unchanged to control license manager behavior.
             res = MSK_XX_putlicensewait(envhandle_,
                                licwait);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -574,7 +574,7 @@ namespace evnerel {
         void
         putlicensepath([MarshalAs(UnmanagedType.LPStr)] String licensepath)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             byte[] licensepath_ = null;
@@ -585,7 +585,7 @@ namespace evnerel {
             res = MSK_XX_putlicensepath(envhandle_,
                                licensepath_);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>
@@ -596,14 +596,14 @@ namespace evnerel {
         void
         putkeepdlls(int keepdlls)
         {
-            Monitor.Enter(this);
+            Monitor.Enter(this); try {
             rescode res = rescode.ok;
             IntPtr envhandle_ = Native;
             // keepdlls is passed as a plain integer flag.
             res = MSK_XX_putkeepdlls(envhandle_,
                             keepdlls);
             handle_res(res);
-            Monitor.Exit(this);
+            } finally { Monitor.Exit(this); }
         }
 
         /// <summary>

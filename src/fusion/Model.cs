@@ -284,9 +284,9 @@ public class Model : BaseModel {
           {
             idispos[0] = i; 
             idisidx[0] = j; 
-            idisval[0] = -1;
-            // Each matrix has a single -1 at (i,j), so the row picks out that one entry of the
-            // slack. One matrix is shared by all m blocks.
+            // An off-diagonal entry stands for both (i,j) and (j,i), so it gets -1/2 and the row
+            // picks out that one entry of the slack with -1. One matrix is shared by all m blocks.
+            idisval[0] = (i == j) ? -1.0 : -0.5;
             int Aid = Task_append_barmatrix(n,idispos,idisidx,idisval);
 
             for (int k = 0; k < m; k++)
@@ -363,7 +363,7 @@ public class Model : BaseModel {
       int nout = m*(n*(n+1)/2);
 
       if (dom.Shape != null)
-        if (dom.Shape.Nd != fe.Shape.Nd || dom.Shape.Dim(0) != n || dom.Shape.Dim(2) != m)
+        if (dom.Shape.Dim(0) != n || dom.Shape.Dim(1) != n || dom.Shape.Dim(2) != m)
           throw new DomainError("Expression shape does not match domain");
 
 
@@ -581,7 +581,7 @@ public class Model : BaseModel {
         int nout = m*(n*(n+1)/2);
 
         if (dom.Shape != null)
-          if (dom.Shape.Nd != fe.Shape.Nd || dom.Shape.Dim(0) != n || dom.Shape.Dim(2) != m)
+          if (dom.Shape.Dim(0) != n || dom.Shape.Dim(1) != n || dom.Shape.Dim(2) != m)
             throw new DomainError("Expression shape does not match domain");
 
         // perm lists the lower-triangular positions k <= j of every block in full-matrix
@@ -1468,7 +1468,7 @@ public class Model : BaseModel {
         int[] acclist = null;
 
         /* Create the linear variable */
-        int n = (int)shp.Size;
+        int n = (int)vshp.Size;
         int var0 = 0; 
 
         if (sparse)

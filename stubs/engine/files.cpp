@@ -1,10 +1,12 @@
 // Engine stand-in: the files. writedata and readdata choose a format by the file's extension (a
-// trailing .gz: gzip through zlib), readdataformat by its dataformat and compresstype codes:
-// - .lp and .mps (free MPS): linear and integer problems, through GLPK's own writers and readers;
+// trailing .gz: gzip through zlib), readdataformat by its dataformat code:
+// - .lp and .mps (free MPS): linear and integer problems, through GLPK's own writers and readers.
+//   What they hold is what GLPK holds: lp names made valid LP names and variables in the order
+//   they first appear, mps numbers in 12 characters;
 // - .opf, .task and any other extension, and a task that GLPK can't hold (cones, bar variables,
-//   quadratic terms) even when its name ends in .lp or .mps: the stand-in's own text format,
-//   which holds all of the task and reads back to the same task. A file that begins with its
-//   header line is read in it whatever its name.
+//   quadratic terms, free constraints) even when its name ends in .lp or .mps: the stand-in's own
+//   text format, which holds all of the task and reads back to the same task. A file that begins
+//   with its header line is read in it whatever its name.
 // writetask and readtask use the own format; parameter, solution and branch-priority files are
 // plain text of the same kind.
 //
@@ -62,8 +64,7 @@ static const char* dirs[3] = {"free", "up", "down"};  // branchdir
 struct Out {
   std::string s;
   Out& key(const std::string& k) {
-    if (!s.empty()) s += '\n';
-    s += k;
+    s += (s.empty() ? "" : "\n") + k;
     return *this;
   }
   Out& word(const std::string& w) {
@@ -81,16 +82,12 @@ struct Out {
   }
   Out& num(double v) {
     char b[32];
-    snprintf(b, sizeof b, " %.17g", v);
-    s += b;
-    return *this;
+    snprintf(b, sizeof b, "%.17g", v);
+    return word(b);
   }
   Out& cnt(int64_t v) { return word(std::to_string(v)); }
-  Out& code(const char* type, int v) {
-    std::string n = enum_name(type, v);
-    return word(n.empty() ? std::to_string(v) : n);
-  }
-  std::string text() const { return s + '\n'; }
+  Out& code(const char* type, int v) { return word(enum_name(type, v)); }
+  std::string text() const { return s.empty() ? s : s + '\n'; }
 };
 
 // Reads the fields of a file; a missing or malformed field sets bad (and gives 0 or the lowest
@@ -148,16 +145,11 @@ struct In {
     return bad ? lo : v;
   }
   int index(int64_t n) { return (int)integer(0, n - 1); }
-  // A member of enum type of src/Enums.cs, by its name or its value.
+  // A member of enum type of src/Enums.cs, by its name.
   int code(const char* type) {
-    std::string w = word();
     int v = 0;
-    if (!enum_value(type, w, v)) {
-      char* e;
-      v = (int)strtol(w.c_str(), &e, 10);
-      if (w.empty() || *e || enum_name(type, v).empty()) bad = true;
-    }
-    return bad ? 0 : v;
+    if (!enum_value(type, word(), v)) bad = true;
+    return v;
   }
   int dir() {
     std::string w = word();
@@ -191,7 +183,7 @@ static int spill(Task* t, const std::string& path, const std::string& text, bool
   return 0;
 }
 
-// A new empty temporary file, for GLPK's side of a gzip file.
+// A new empty temporary file, for GLPK's side of a file.
 static std::string tempfile() {
   char b[] = "/tmp/engine-stub-XXXXXX";
   int fd = mkstemp(b);
@@ -206,6 +198,11 @@ static int filename(Task* t, const char* filename, const char* par, std::string&
   path = filename ? filename : par && enum_value("sparam", par, k) ? t->sparam[k] : "";
   if (path.empty()) return task_res(t, err_invalid_file_name, "no file name is given");
   return 0;
+}
+
+// The error for a file that can't be parsed, at in's place.
+static int badfile(Task* t, int code, const std::string& path, const In& in, const char* what) {
+  return task_res(t, code, path + " line " + std::to_string(in.line()) + ": " + what);
 }
 
 enum Format { LP, MPS, OPF, TASKF };
@@ -417,9 +414,11 @@ static bool getown(In& in, Task* n) {
 
 // ---- GLPK's lp and mps ----
 
+// Whether GLPK's lp and mps writers hold t: no cones, bar variables or quadratic terms, and no
+// free constraints (the lp writer leaves them out, the mps writer then the objective).
 static bool glpkable(const Task* t) {
-  for (auto& q : t->qcon)
-    if (!q.empty()) return false;
+  for (int i = 0; i < t->numcon(); i++)
+    if (t->bkc[i] == BK_FR || !t->qcon[i].empty()) return false;
   return t->cones.empty() && t->barvardim.empty() && t->qobj.empty();
 }
 
@@ -506,45 +505,86 @@ static void fromglpk(glp_prob* lp, Task* n) {
   }
 }
 
-// GLPK's messages go to the task's log.
+// GLPK's messages go to the task's log, naming the file rather than the temporary one.
+struct GlpkLog {
+  Task* t;
+  std::string temp, path;
+};
+
 static int glpklog(void* info, const char* s) {
-  task_write(static_cast<Task*>(info), 0, s);
+  GlpkLog* g = static_cast<GlpkLog*>(info);
+  std::string text = s;
+  size_t k = text.find(g->temp);
+  if (k != std::string::npos) text.replace(k, g->temp.size(), g->path);
+  task_write(g->t, 0, text);
   return 1;
 }
 
-// Writes t to path in GLPK's lp or mps format; a gzip file through a temporary file.
-static int writeglpk(Task* t, const std::string& path, bool mps, bool gz) {
-  std::string out = gz ? tempfile() : path;
-  glp_prob* lp = toglpk(t);
-  glp_term_hook(glpklog, t);
-  int r = out.empty() ? 1
-          : mps       ? glp_write_mps(lp, GLP_MPS_FILE, nullptr, out.c_str())
-                      : glp_write_lp(lp, nullptr, out.c_str());
-  glp_term_hook(nullptr, nullptr);
-  glp_delete_prob(lp);
-  if (r || !gz) {
-    if (gz && !out.empty()) unlink(out.c_str());
-    return r ? task_res(t, err_file_open, "cannot write the file " + path) : 0;
+// GLPK's lp writer puts a ranged row i as "expr - ~r_i = lb" with 0 <= ~r_i <= ub - lb: the row
+// is made ranged again and the column removed.
+static void unslack(glp_prob* lp) {
+  std::vector<int> del(1);
+  int ind[2];
+  double val[2];
+  for (int j = 1; j <= glp_get_num_cols(lp); j++) {
+    const char* name = glp_get_col_name(lp, j);
+    if (!name || strncmp(name, "~r_", 3) || glp_get_mat_col(lp, j, nullptr, nullptr) != 1) continue;
+    glp_get_mat_col(lp, j, ind, val);
+    if (val[1] != -1.0 || glp_get_row_type(lp, ind[1]) != GLP_FX) continue;
+    double lb = glp_get_row_lb(lp, ind[1]);
+    glp_set_row_bnds(lp, ind[1], GLP_DB, lb, lb + glp_get_col_ub(lp, j));
+    del.push_back(j);
   }
-  std::string text;
-  r = slurp(t, out, text);
-  unlink(out.c_str());
-  return r ? r : spill(t, path, text, true);
+  if (del.size() > 1) glp_del_cols(lp, (int)del.size() - 1, del.data());
 }
 
-// Reads path (text holds it, gz: it was gzip) in GLPK's lp or mps format into n.
-static bool readglpk(Task* t, Task* n, const std::string& path, const std::string& text, bool mps,
-                     bool gz) {
-  std::string in = gz ? tempfile() : path;
-  if (in.empty() || (gz && spill(t, in, text, false))) return false;
-  glp_prob* lp = glp_create_prob();
-  glp_term_hook(glpklog, t);
-  int r = mps ? glp_read_mps(lp, GLP_MPS_FILE, nullptr, in.c_str())
-              : glp_read_lp(lp, nullptr, in.c_str());
+// Writes t to path in GLPK's lp or mps format, through a temporary file. GLPK's mps holds no
+// objective sense: a maximization gets an OBJSENSE section, as other MPS readers take it.
+static int writeglpk(Task* t, const std::string& path, bool mps, bool gz) {
+  GlpkLog g{t, tempfile(), path};
+  if (g.temp.empty()) return task_res(t, err_file_write, "cannot make a temporary file");
+  glp_prob* lp = toglpk(t);
+  glp_term_hook(glpklog, &g);
+  int r = mps ? glp_write_mps(lp, GLP_MPS_FILE, nullptr, g.temp.c_str())
+              : glp_write_lp(lp, nullptr, g.temp.c_str());
   glp_term_hook(nullptr, nullptr);
-  if (r == 0) fromglpk(lp, n);
   glp_delete_prob(lp);
-  if (gz) unlink(in.c_str());
+  std::string text;
+  if (r == 0) r = slurp(t, g.temp, text);
+  unlink(g.temp.c_str());
+  if (r) return task_res(t, err_file_write, "cannot write the file " + path);
+  if (mps && t->sense == SENSE_MAX) text.insert(text.find("\nROWS") + 1, "OBJSENSE\n    MAX\n");
+  return spill(t, path, text, gz);
+}
+
+// Reads text, the content of path, in GLPK's lp or mps format into n, through a temporary file.
+// What GLPK's writers put aside comes back: lp's constant term (a comment) and ranged rows, and
+// mps's OBJSENSE section.
+static bool readglpk(Task* t, Task* n, const std::string& path, std::string text, bool mps) {
+  size_t k = text.find("OBJSENSE");
+  bool max = false;
+  if (mps && k != std::string::npos && (k == 0 || text[k - 1] == '\n')) {
+    size_t e = text.find_first_not_of(" \t\r\n", k + 8);
+    max = e != std::string::npos && text.compare(e, 3, "MAX") == 0;
+    text.erase(k, text.find('\n', e) + 1 - k);
+  }
+  GlpkLog g{t, tempfile(), path};
+  if (g.temp.empty() || spill(t, g.temp, text, false)) return false;
+  glp_prob* lp = glp_create_prob();
+  glp_term_hook(glpklog, &g);
+  int r = mps ? glp_read_mps(lp, GLP_MPS_FILE, nullptr, g.temp.c_str())
+              : glp_read_lp(lp, nullptr, g.temp.c_str());
+  glp_term_hook(nullptr, nullptr);
+  unlink(g.temp.c_str());
+  if (r == 0) {
+    if (!mps) unslack(lp);
+    fromglpk(lp, n);
+    if (max) n->sense = SENSE_MAX;
+    const char* constant = "\\* constant term = ";
+    if (!mps && (k = text.find(constant)) != std::string::npos)
+      n->cfix = strtod(text.c_str() + k + strlen(constant), nullptr);
+  }
+  glp_delete_prob(lp);
   return r == 0;
 }
 
@@ -559,7 +599,7 @@ static int writedata(Task* t, const std::string& path, Format f, bool gz, bool s
 }
 
 // Reads path in format f into t, replacing its problem data; t stays as it was on failure.
-static int readdata(Task* t, const std::string& path, Format f, bool gz) {
+static int readdata(Task* t, const std::string& path, Format f) {
   std::string text;
   CHECK(slurp(t, path, text));
   Task n = *t;
@@ -567,11 +607,11 @@ static int readdata(Task* t, const std::string& path, Format f, bool gz) {
   n.response = nullptr;               // errors are reported once, on t
   bool own = f == OPF || f == TASKF || text.compare(0, strlen(header), header) == 0;
   In in(text);
-  if (own ? !getown(in, &n) : !readglpk(t, &n, path, text, f == MPS, gz)) {
+  if (own ? !getown(in, &n) : !readglpk(t, &n, path, text, f == MPS)) {
     int code = own ? (f == OPF ? err_opf_format : err_file_read) : f == MPS ? err_mps_file
                                                                             : err_lp_format;
-    return task_res(t, code, own ? path + " line " + std::to_string(in.line()) + ": invalid data"
-                                 : path + " is not a valid " + formatname[f] + " file");
+    if (own) return badfile(t, code, path, in, "invalid data");
+    return task_res(t, code, path + " is not a valid " + formatname[f] + " file");
   }
   n.response = t->response;
   n.readfile = path;
@@ -583,7 +623,7 @@ static int readdata(Task* t, const std::string& path, Format f, bool gz) {
 EXPORT int MSK_XX_writedata(void* task, const char* name) {
   TASK;
   std::string path;
-  CHECK(filename(t, name, "data_file_name", path));
+  CHECK(filename(t, name, nullptr, path));
   bool gz;
   Format f = byname(path, gz);
   int k;
@@ -594,18 +634,17 @@ EXPORT int MSK_XX_writedata(void* task, const char* name) {
 EXPORT int MSK_XX_readdataautoformat(void* task, const char* name) {
   TASK;
   std::string path;
-  CHECK(filename(t, name, "data_file_name", path));
+  CHECK(filename(t, name, nullptr, path));
   bool gz;
-  Format f = byname(path, gz);
-  return readdata(t, path, f, gz);
+  return readdata(t, path, byname(path, gz));
 }
 
 // format: dataformat (extension 0, mps 1, lp 2, op 3, xml 4, free_mps 5, task 6); compress:
-// compresstype (none 0, free 1 = by the extension, gzip 2).
+// compresstype (none 0, free 1, gzip 2), checked only: zlib reads gzip and plain files alike.
 EXPORT int MSK_XX_readdataformat(void* task, const char* name, int32_t format, int32_t compress) {
   TASK;
   std::string path;
-  CHECK(filename(t, name, "data_file_name", path));
+  CHECK(filename(t, name, nullptr, path));
   bool gz;
   Format f = byname(path, gz);
   static const int formats[7] = {-1, MPS, LP, OPF, -2, MPS, TASKF};
@@ -613,9 +652,7 @@ EXPORT int MSK_XX_readdataformat(void* task, const char* name, int32_t format, i
     return task_res(t, err_invalid_format_type, "unsupported data format " + std::to_string(format));
   if (compress < 0 || compress > 2)
     return task_res(t, err_invalid_compression, "invalid compression " + std::to_string(compress));
-  if (formats[format] >= 0) f = (Format)formats[format];
-  if (compress != 1) gz = compress == 2;
-  return readdata(t, path, f, gz);
+  return readdata(t, path, formats[format] >= 0 ? (Format)formats[format] : f);
 }
 
 EXPORT int MSK_XX_writetask(void* task, const char* name) {
@@ -631,7 +668,7 @@ EXPORT int MSK_XX_readtask(void* task, const char* name) {
   TASK;
   std::string path;
   CHECK(filename(t, name, nullptr, path));
-  return readdata(t, path, TASKF, false);
+  return readdata(t, path, TASKF);
 }
 
 EXPORT int MSK_XX_writeparamfile(void* task, const char* name) {
@@ -640,7 +677,7 @@ EXPORT int MSK_XX_writeparamfile(void* task, const char* name) {
   CHECK(filename(t, name, "param_write_file_name", path));
   Out o;
   putparams(o, t);
-  CHECK(spill(t, path, o.s.empty() ? "" : o.text(), false));
+  CHECK(spill(t, path, o.text(), false));
   task_write(t, 0, "Parameters written to " + path + "\n");
   return 0;
 }
@@ -657,8 +694,7 @@ EXPORT int MSK_XX_readparamfile(void* task) {
   In in(text);
   while (in.more()) {
     std::string key = in.word(), value = in.word();
-    int r = in.bad ? task_res(t, err_file_read,
-                              path + " line " + std::to_string(in.line()) + ": missing value")
+    int r = in.bad ? badfile(t, err_file_read, path, in, "missing value")
                    : task_putparam(t, key, value);
     if (r) {
       t->iparam = ip, t->dparam = dp, t->sparam = sp;
@@ -674,15 +710,13 @@ static int badsol(Task* t, int whichsol) {
   return task_res(t, err_invalid_whichsol, "invalid solution type " + std::to_string(whichsol));
 }
 
-static const char* solfile[3] = {"itr_sol_file_name", "bas_sol_file_name", "int_sol_file_name"};
-
 EXPORT int MSK_XX_writesolution(void* task, int32_t whichsol, const char* name) {
   TASK;
   CHECK(badsol(t, whichsol));
   if (!t->sol[whichsol].defined)
     return task_res(t, err_undef_solution, "the solution to write is not defined");
   std::string path;
-  CHECK(filename(t, name, solfile[whichsol], path));
+  CHECK(filename(t, name, nullptr, path));
   Out o;
   putsol(o, t, whichsol);
   CHECK(spill(t, path, o.text(), false));
@@ -695,16 +729,14 @@ EXPORT int MSK_XX_readsolution(void* task, int32_t whichsol, const char* name) {
   TASK;
   CHECK(badsol(t, whichsol));
   std::string path, text;
-  CHECK(filename(t, name, solfile[whichsol], path));
+  CHECK(filename(t, name, nullptr, path));
   CHECK(slurp(t, path, text));
   In in(text);
   Solution s;
   int w;
   in.expect("solution");
   getsol(in, t, s, w);
-  if (in.more() || in.bad)
-    return task_res(t, err_file_read, path + " line " + std::to_string(in.line()) +
-                                          ": not a solution of this task");
+  if (in.more() || in.bad) return badfile(t, err_file_read, path, in, "not a solution of this task");
   t->sol[whichsol] = s;
   task_write(t, 0, "Solution read from " + path + "\n");
   return 0;
@@ -717,7 +749,7 @@ EXPORT int MSK_XX_writebranchpriorities(void* task, const char* name) {
   Out o;
   for (int j = 0; j < t->numvar(); j++)
     o.key(std::to_string(j)).cnt(t->branchpri[j]).word(dirs[t->branchdir[j]]);
-  CHECK(spill(t, path, o.s.empty() ? "" : o.text(), false));
+  CHECK(spill(t, path, o.text(), false));
   task_write(t, 0, "Branch priorities written to " + path + "\n");
   return 0;
 }
@@ -734,9 +766,7 @@ EXPORT int MSK_XX_readbranchpriorities(void* task, const char* name) {
     int j = in.index(t->numvar()), p = (int)in.integer(0, INT_MAX), d = in.dir();
     if (!in.bad) pri[j] = p, dir[j] = d;
   }
-  if (in.bad)
-    return task_res(t, err_file_read, path + " line " + std::to_string(in.line()) +
-                                          ": invalid branch priority");
+  if (in.bad) return badfile(t, err_file_read, path, in, "invalid branch priority");
   t->branchpri = pri, t->branchdir = dir;
   task_write(t, 0, "Branch priorities read from " + path + "\n");
   return 0;

@@ -238,7 +238,7 @@ void solve_lp(const Problem& p, const Matrix& a, Result& r) {
   glp_delete_prob(lp);
 }
 
-void solve_milp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
+void solve_milp(const Problem& p, const Matrix& a, Result& r) {
   glp_prob* lp = glpk_load(p, a);
   glp_iocp parm;
   glp_init_iocp(&parm);
@@ -261,7 +261,6 @@ void solve_milp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   } else if (ret == GLP_ENOPFS || ret == GLP_EBOUND || status == GLP_NOFEAS) {
     r.prosta = prosta_prim_infeas;
   }
-  if (ret == GLP_EITLIM) trmcode = trm_max_iterations;
   glp_delete_prob(lp);
 }
 
@@ -577,9 +576,11 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   DSDPSetPTolerance(d, 1e-8);
   DSDPSetRTolerance(d, 1e-8);
   DSDPSetMaxIts(d, 500);
-  DSDPSetup(d);
-  DSDPSolve(d);
-  DSDPComputeX(d);
+  if (DSDPSetup(d) != 0 || DSDPSolve(d) != 0 || DSDPComputeX(d) != 0) {
+    DSDPDestroy(d);
+    trmcode = trm_numerical_problem;
+    return 0;                           // no solution: statuses unknown
+  }
 
   std::vector<double> z(mz), y = y0;
   DSDPGetY(d, z.data(), mz);
@@ -697,7 +698,7 @@ int solve_problem(const Problem& p, Result& r, int& trmcode, std::string& log) {
     int res = solve_dsdp(p, a, s, trmcode);
     if (res != 0) return res;
   } else if (integer) {
-    solve_milp(p, a, s, trmcode);
+    solve_milp(p, a, s);
   } else {
     solve_lp(p, a, s);
   }

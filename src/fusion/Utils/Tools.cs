@@ -474,15 +474,20 @@ namespace evnerel.fusion.Utils
       return ret;
     }
     /// <summary>
-    /// Parsing uses the current culture and throws on text that is not a valid number.
+    /// Parsing uses the current culture and throws ValueConversionError on text that is not a
+    /// valid number.
     /// </summary>
     static public int ToInt(string v)
     {
-      return int.Parse(v);
+      int r;
+      if (!int.TryParse(v, out r)) throw new ValueConversionError("Not an integer: " + v);
+      return r;
     }
     static public double ToDouble(string v)
     {
-      return double.Parse(v);
+      double r;
+      if (!double.TryParse(v, out r)) throw new ValueConversionError("Not a number: " + v);
+      return r;
     }
   }
 }
