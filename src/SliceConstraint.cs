@@ -61,7 +61,7 @@ namespace evnerel
         for (int k = subi.Length, i = 0; i < k; i++)
         {
           int[] idx = Shape.Idxtokey(subi[i]);
-          long off = 0;
+          long off = First;
           for (int j = Shape.Nd, l = 0; l < j; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
@@ -75,7 +75,7 @@ namespace evnerel
         for (int k = idxs.Length, i = 0; i < k; i++)
         {
           int[] idx = Shape.Idxtokey(idxs[i]);
-          long off = 0;
+          long off = First;
           for (int j = Shape.Nd, l = 0; l < j; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
@@ -114,13 +114,13 @@ namespace evnerel
           {
             long newFirst = First;
             long left = start;
-            // Decomposes start into coordinates using all dimensions except the last; the
-            // remainder left is not added to newFirst.
-            for (int i = 0, k = Shape.Nd - 1; i < k; i++)
+            // Decomposes start into coordinates and moves newFirst by the matching Origin
+            // strides.
+            for (int i = 0; i < Shape.Nd; i++)
             {
               long tmp = left / strides_[i];
               left -= strides_[i] * tmp;
-              newFirst += Shape.Stride(i) * tmp;
+              newFirst += Strides[i] * tmp;
             }
             Origin.Level_values(newFirst, nsize, Strides, offset, target);
           }
@@ -151,7 +151,7 @@ namespace evnerel
               // ss[0] holds the offset of the current element from start in the request's linear
               // space. It is then split by Shape strides and mapped with Origin Strides.
               long idx_ = start + ss[0];
-              long newidx_ = 0;
+              long newidx_ = First;
               for (int j = Shape.Nd, k = 0; k < j; k++)
               {
                 long t = idx_ / Shape.Stride(k);
@@ -191,7 +191,7 @@ namespace evnerel
         for (int k = idxs.Length, i = 0; i < k; i++)
         {
           int[] idx = Shape.Idxtokey(idxs[i]);
-          long off = 0;
+          long off = First;
           for (int j = Shape.Nd, l = 0; l < j; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
@@ -226,11 +226,11 @@ namespace evnerel
           {
             long newFirst = First;
             long left = start;
-            for (int i = 0, k = Shape.Nd - 1; i < k; i++)
+            for (int i = 0; i < Shape.Nd; i++)
             {
               long tmp = left / strides_[i];
               left -= strides_[i] * tmp;
-              newFirst += Shape.Stride(i) * tmp;
+              newFirst += Strides[i] * tmp;
             }
             Origin.Dual_values(newFirst, nsize, Strides, offset, target);
           }
@@ -259,7 +259,7 @@ namespace evnerel
             for (long i = 0; i < vsize; i++)
             {
               long idx_ = start + ss[0];
-              long newidx_ = 0;
+              long newidx_ = First;
               for (int j = Shape.Nd, k = 0; k < j; k++)
               {
                 long t = idx_ / Shape.Stride(k);
@@ -303,7 +303,7 @@ namespace evnerel
         for (int k = num, i = 0; i < k; i++)
         {
           int[] idx = Shape.Idxtokey(subi[srcoffset + i]);
-          long off = 0;
+          long off = First;
           for (int j = idx.Length, l = 0; l < j; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
@@ -344,7 +344,7 @@ namespace evnerel
           for (int k = num, i = 0; i < k; i++)
           {
             int[] idx = Shape.Idxtokey(subi[srcoffset + i] - subibase);
-            long off = 0;
+            long off = First;
             for (int j = idx.Length, l = 0; l < j; l++)
               off += idx[l] * Strides[l];
             origSubi[i] = off;

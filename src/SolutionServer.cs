@@ -72,7 +72,7 @@ namespace evnerel
 
       protected internal override void DomainToString(long i, StringBuffer sb)
       {
-        Dom.DomainToString(i,sb);
+        Dom.DomainToString(i,sb,Shape);
       }
 
 
@@ -195,7 +195,7 @@ namespace evnerel
         else if (Dom.Key == RelationKey.LessThan)
           Model.Task_con_putboundlist_up(ii,vals);
         else if (Dom.Key == RelationKey.GreaterThan)
-          Model.Task_con_putboundlist_up(ii,vals);
+          Model.Task_con_putboundlist_lo(ii,vals);
       }
 
     }
@@ -691,7 +691,7 @@ namespace evnerel
       }
 
 
-      protected internal virtual String DomainToString(long i, StringBuffer sb)
+      protected internal virtual String DomainToString(long i, StringBuffer sb, Set shape)
       {
         if (Key == RelationKey.EqualsTo)
           sb.A(" = ").A(Get_rhs_item(i));
@@ -703,22 +703,23 @@ namespace evnerel
           sb.A(" : unbounded").A(Get_rhs_item(i));
         else if (Key == RelationKey.InQCone)
         {
+          // The shape is the constraint's, as a cone domain made without a size has none.
           // Converts the flat index into a multi-index, so the message names the element's
           // position and the cone dimensions.
-          int[] ii = Shape.Idxtokey(i);
+          int[] ii = shape.Idxtokey(i);
           sb.A(" : element (").A(ii[0]);
           for (int k = 1; k < ii.Length; ++k) sb.A(",").A(ii[k]);
-          sb.A(") in a quadratic cone of size (").A(Shape.Dim(0));
-          for (int k = 1; k < ii.Length; ++k) sb.A(",").A(Shape.Dim(k));
+          sb.A(") in a quadratic cone of size (").A(shape.Dim(0));
+          for (int k = 1; k < ii.Length; ++k) sb.A(",").A(shape.Dim(k));
           sb.A(")");
         }
         else if (Key == RelationKey.InRotatedQCone)
         {
-          int[] ii = Shape.Idxtokey(i);
+          int[] ii = shape.Idxtokey(i);
           sb.A(" : element (").A(ii[0]);
           for (int k = 1; k < ii.Length; ++k) sb.A(",").A(ii[k]);
-          sb.A(") in a rotated quadratic cone of size (").A(Shape.Dim(0));
-          for (int k = 1; k < ii.Length; ++k) sb.A(",").A(Shape.Dim(k));
+          sb.A(") in a rotated quadratic cone of size (").A(shape.Dim(0));
+          for (int k = 1; k < ii.Length; ++k) sb.A(",").A(shape.Dim(k));
           sb.A(")");
         }
         return sb.ToString();
@@ -953,7 +954,7 @@ namespace evnerel
 
       protected internal override void DomainToString(long i, StringBuffer sb)
       {
-        Dom.DomainToString(i,sb);
+        Dom.DomainToString(i,sb,Shape);
       }
 
       protected internal virtual void Dual_values(int[] first__, int[] last__, int offset, double[] tgt)

@@ -96,7 +96,6 @@ namespace evnerel.Tests
                 // Objective 4 + 2 x0 + 3 x2 = 4 + 2 + 300.
                 task.putclist(new[] { 0, 2 }, new[] { 2.0, 3.0 });
                 task.putcfix(4);
-                task.putobjsense(objsense.maximize);
                 task.getprimalobj(soltype.itr, out double pobj);
                 Assert.Equal(306.0, pobj);
 

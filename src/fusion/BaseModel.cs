@@ -502,18 +502,37 @@ namespace evnerel.fusion
       long[] ptbConstrAim1 = new long[n];
       int[] ridxj = new int[n];
 
+      // A row may hold a column more than once, as x - x does, while the task takes each entry
+      // of a row once, so repeated columns are summed into their first entry.
+      int[] msubj = new int[subj.Length];
+      double[] mcof = new double[subj.Length];
+      Dictionary<int, long> pos = new Dictionary<int, long>();
+      long nz = 0;
+
       // Rows are contigous and one-to-one with their indexes,
       // so listing them in order is enough.
       for (int i = 0; i < n; ++i)
       {
         ridxj[i] = i + first;
-        // Offsets are cast to int before being widened back to long, so they only carry offsets
-        // that fit in an int.
-        ptb[i] = (int)ptrb_[i];
-        ptbConstrAim1[i] = (int)ptrb_[i + 1];
+        ptb[i] = nz;
+        pos.Clear();
+        for (long k = ptrb_[i]; k < ptrb_[i + 1]; ++k)
+        {
+          long p;
+          if (pos.TryGetValue(subj[k], out p))
+            mcof[p] += cof[k];
+          else
+          {
+            pos[subj[k]] = nz;
+            msubj[nz] = subj[k];
+            mcof[nz] = cof[k];
+            ++nz;
+          }
+        }
+        ptbConstrAim1[i] = nz;
       }
 
-      task.putarowlist(ridxj, ptb, ptbConstrAim1, subj, cof);
+      task.putarowlist(ridxj, ptb, ptbConstrAim1, msubj, mcof);
     }
 
     protected internal void Task_putaijlist(int[] subi, int[] subj, double[] cof, long num)

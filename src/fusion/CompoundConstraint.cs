@@ -197,16 +197,17 @@ namespace evnerel.fusion
 				idx1[0] = Cons[c].Shape.Linearidx(multi);
 				Cons[c].Level_values(idx1, offset + t, target);
 
-				// Moves the slice counters on like an odometer: the innermost counter steps by the
-				// last stride, and when a counter wraps the next one is raised and the lower start
-				// positions are reset from it.
+				// Moves the slice counters on like an odometer: counter j runs over dimension
+				// snd-1-j, the innermost steps by the last stride, and when a counter wraps the next
+				// one is raised by its stride and the lower start positions are reset from it.
 				cdim[0]++;
 				cidx[0] += strides[snd - 1];
 				int j;
-				for (j = 0; j < snd - 1 && cdim[j] == nsize[j]; j++)
+				for (j = 0; j < snd - 1 && cdim[j] == nsize[snd - 1 - j]; j++)
 				{
 					cdim[j] = 0;
 					cdim[j + 1]++;
+					cidx[j + 1] += strides[snd - j - 2];
 				}
 				for (int p = j; p > 0; --p) cidx[p - 1] = cidx[j];
 			}
@@ -269,10 +270,11 @@ namespace evnerel.fusion
 				cdim[0]++;
 				cidx[0] += strides[snd - 1];
 				int j;
-				for (j = 0; j < snd - 1 && cdim[j] == nsize[j]; j++)
+				for (j = 0; j < snd - 1 && cdim[j] == nsize[snd - 1 - j]; j++)
 				{
 					cdim[j] = 0;
 					cdim[j + 1]++;
+					cidx[j + 1] += strides[snd - j - 2];
 				}
 				for (int p = j; p > 0; --p) cidx[p - 1] = cidx[j];
 			}

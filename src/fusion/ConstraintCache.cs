@@ -122,6 +122,7 @@ namespace evnerel.fusion
             int[] tsubj = new int[Nunordered + i_aug];
             double[] tcof = new double[Nunordered + i_aug];
             long j = 0;
+            int kept = 0;
             if (isordered)
             {
                 int i1 = 0, j1 = 0;
@@ -197,7 +198,7 @@ namespace evnerel.fusion
                     rescof[j] = tcof[k];
                     ++j; ++j1; ++k;
                 }
-
+                kept = k;
             }
             else
             {
@@ -263,9 +264,14 @@ namespace evnerel.fusion
                     rescof[j] = tcof[k];
                     ++j; ++j1; ++k;
                 }
+                kept = k;
             }
 
 
+            // Only the merged entries are kept, so no unused zero entries trail the sorted ones.
+            System.Array.Resize(ref tsubi, kept);
+            System.Array.Resize(ref tsubj, kept);
+            System.Array.Resize(ref tcof, kept);
             Subi = tsubi;
             Subj = tsubj;
             Cof = tcof;

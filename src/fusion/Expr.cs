@@ -1542,7 +1542,7 @@ namespace evnerel.fusion
       // sparse result gets consecutive positions.
       if (dim == 0)
       {
-        Variable X = new CompoundVariable(xs, 0);
+        Variable X = Variable.Vstack(xs);
 
         long[] ptrb = new long[ptrb_len + 1];
         long[] subj = new long[nnz];
@@ -1586,7 +1586,7 @@ namespace evnerel.fusion
       }
       else
       {
-        Variable X = new CompoundVariable(xs, 0);
+        Variable X = Variable.Vstack(xs);
 
         long[] ptrb = new long[ptrb_len + 1];
         long[] subj = new long[nnz];

@@ -578,34 +578,27 @@ public class Model : BaseModel {
         if (fe.Shape.Nd > 2)
           m = fe.Shape.Dim(2);
 
-        int nout = m*(n*(n+1)/2);
-
         if (dom.Shape != null)
           if (dom.Shape.Dim(0) != n || dom.Shape.Dim(1) != n || dom.Shape.Dim(2) != m)
             throw new DomainError("Expression shape does not match domain");
 
-        // perm lists the lower-triangular positions k <= j of every block in full-matrix
-        // addressing, in block, row and column order.
-        long[] perm = new long[nout];
+        // Without an instruction list, instruction t is full-matrix position t. perm lists the
+        // instructions on lower-triangular positions k <= j, in block, row and column order.
+        long[] inst = fe.Inst != null ? fe.Inst : Tools.Range(0L, fe.Ptrb.LongLength-1);
         int p = 0;
-        for (int i = 0; i < m; i++)
-        {
-          for (int j = 0; j < n; j++)
-          {
-            for (int k = 0; k <= j; k++)
-            {
-              perm[p] = (i*n*n+j*n+k);
-              ++p;
-            }
-          }
-        }
+        for (int t = 0; t < inst.Length; t++)
+          if (inst[t]%n <= inst[t]/n%n) ++p;
+        long[] perm = new long[p];
+        p = 0;
+        for (int t = 0; t < inst.Length; t++)
+          if (inst[t]%n <= inst[t]/n%n) perm[p++] = t;
 
         double[] bfix = fe.Bfix;
         // A missing constant term becomes zeros, one per element of the flattened expression.
         if (bfix == null)
           bfix = new double[fe.Ptrb.Length-1];
 
-        return Sdptrilcon(name,n,m,fe.Ptrb,fe.Inst,perm,fe.Subj,fe.Cof,bfix,fe.X);
+        return Sdptrilcon(name,n,m,fe.Ptrb,inst,perm,fe.Subj,fe.Cof,bfix,fe.X);
       }
       else if (dom.Key == PSDKey.IsLinPSD)
         return null; /* Not supported yet */

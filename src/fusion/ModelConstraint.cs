@@ -158,6 +158,8 @@ namespace evnerel.fusion
         }
 
         Cache.Add(_ptrb,_subj,_cof,_bfix);
+        // The cache now sums the constant terms; levels and names read them through Cache_bfix.
+        Cache_bfix = Cache.Bfix;
 
         long num_todo    = Cache.NumUnsorted();
         int [] todo_si   = new int[(int)num_todo];
@@ -380,6 +382,9 @@ namespace evnerel.fusion
         long  idx     = subi[k];
         int nativei  = Nativeindexes[idx];
 
+        // Rows are asked for in increasing order, but a slice may skip the first ones.
+        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] < idx)
+          ++cacheptr;
         int itemstart = cacheptr;
         while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] == idx)
           ++cacheptr;

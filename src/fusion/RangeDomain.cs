@@ -32,6 +32,6 @@ namespace evnerel.fusion
         /// must be equal.
         /// </summary>
         protected internal virtual bool Match_shape(Set shp) { if (Shape == null) return true; else if (Shape.Nd == shp.Nd) { { int p_0 = (int)0; int _p0_2 = (int)Shape.Nd; for (; p_0 < _p0_2; ++p_0) { if (shp.Dim((int)p_0) != Shape.Dim((int)p_0)) return false; } } return true; } else return false; }
-        protected internal virtual string DomainToString(long i, evnerel.fusion.Utils.StringBuffer sb) { return sb.A(" : in range [ ").A(Get_lb_item(i)).A(",").A(Get_ub_item(i)).ToString(); }
+        protected internal virtual string DomainToString(long i, evnerel.fusion.Utils.StringBuffer sb) { return sb.A(" : in range [ ").A(Get_lb_item(i)).A(",").A(Get_ub_item(i)).A(" ]").ToString(); }
     }
 }

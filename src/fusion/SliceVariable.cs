@@ -64,13 +64,13 @@ namespace evnerel.fusion
                 {
                     long first = First;
                     long remstart = start;
-                    // Walks the leading Nd-1 dimensions. It splits start into per-dimension counts
-                    // using the request strides and moves first by the matching Shape strides.
-                    for (int j = Shape.Nd - 1, ljs = 0; ljs < j; ++ljs)
+                    // Splits start into per-dimension counts using the request strides and moves
+                    // first by the matching Origin strides.
+                    for (int ljs = 0; ljs < Shape.Nd; ++ljs)
                     {
                         long k = remstart / strides_[ljs];
                         remstart -= strides_[ljs] * k;
-                        first += Shape.Stride(ljs) * k;
+                        first += Strides[ljs] * k;
                     }
 
                     Origin.Level_values(first, nsize, Strides, offset, target);
@@ -152,11 +152,11 @@ namespace evnerel.fusion
                 {
                     long first = First;
                     long remstart = start;
-                    for (int j = Shape.Nd - 1, ljs = 0; ljs < j; ++ljs)
+                    for (int ljs = 0; ljs < Shape.Nd; ++ljs)
                     {
                         long k = remstart / strides_[ljs];
                         remstart -= strides_[ljs] * k;
-                        first += Shape.Stride(ljs) * k;
+                        first += Strides[ljs] * k;
                     }
 
                     Origin.Dual_values(first, nsize, Strides, offset, target);

@@ -600,7 +600,10 @@ template <class T>
 static void squeeze(std::vector<T>& v, const std::vector<int>& to) {
   size_t n = 0;
   for (size_t i = 0; i < to.size() && i < v.size(); i++)
-    if (to[i] >= 0) v[n++] = std::move(v[i]);
+    if (to[i] >= 0) {
+      if (n != i) v[n] = std::move(v[i]);
+      n++;
+    }
   v.resize(n);
 }
 

@@ -4,9 +4,9 @@
 //   What they hold is what GLPK holds: lp names made valid LP names and variables in the order
 //   they first appear, mps numbers in 12 characters;
 // - .opf, .task and any other extension, and a task that GLPK can't hold (cones, bar variables,
-//   quadratic terms, free constraints) even when its name ends in .lp or .mps: the stand-in's own
-//   text format, which holds all of the task and reads back to the same task. A file that begins
-//   with its header line is read in it whatever its name.
+//   quadratic terms, free or no constraints) even when its name ends in .lp or .mps: the
+//   stand-in's own text format, which holds all of the task and reads back to the same task. A
+//   file that begins with its header line is read in it whatever its name.
 // writetask and readtask use the own format; parameter, solution and branch-priority files are
 // plain text of the same kind.
 //
@@ -414,9 +414,11 @@ static bool getown(In& in, Task* n) {
 
 // ---- GLPK's lp and mps ----
 
-// Whether GLPK's lp and mps writers hold t: no cones, bar variables or quadratic terms, and no
-// free constraints (the lp writer leaves them out, the mps writer then the objective).
+// Whether GLPK's lp and mps writers hold t: no cones, bar variables or quadratic terms, and
+// constraints, none free (the lp writer leaves them out, the mps writer then the objective; with
+// no rows the lp writer leaves out all, the mps writer aborts on a column without entries).
 static bool glpkable(const Task* t) {
+  if (t->numcon() == 0) return false;
   for (int i = 0; i < t->numcon(); i++)
     if (t->bkc[i] == BK_FR || !t->qcon[i].empty()) return false;
   return t->cones.empty() && t->barvardim.empty() && t->qobj.empty();
