@@ -32,7 +32,7 @@ enum { solsta_optimal = 1, solsta_prim_feas = 2, solsta_prim_infeas_cer = 5,
        solsta_dual_infeas_cer = 6, solsta_integer_optimal = 14 };
 enum { err_nonlinear_equality = 1290, err_nonlinear_ranged = 1292, err_con_q_not_psd = 1293,
        err_con_q_not_nsd = 1294, err_obj_q_not_psd = 1295, err_obj_q_not_nsd = 1296,
-       err_mio_no_optimizer = 1551 };
+       err_solver_probtype = 1259 };
 enum { trm_max_iterations = 10000, trm_stall = 10006, trm_numerical_problem = 10025 };
 
 bool has_lo(int bk) { return bk == bk_fx || bk == bk_lo || bk == bk_ra; }
@@ -689,7 +689,7 @@ int solve_problem(const Problem& p, Result& r, int& trmcode, std::string& log) {
   bool integer = false;
   for (bool b : p.isint) integer = integer || b;
   // No package here takes integer variables together with cones, bar variables or quadratic terms.
-  if (conic && integer) return err_mio_no_optimizer;
+  if (conic && integer) return err_solver_probtype;
   Matrix a;
   for (size_t k = 0; k < p.aval.size(); ++k) a[{p.asubi[k], p.asubj[k]}] += p.aval[k];
   trmcode = 0;
