@@ -757,7 +757,7 @@ namespace evnerel
       int Coneidx;
       int Numcones;
       protected internal PSDVariable(Model model_, string name_, int conesize_, int coneidx_, int num_, long varid_)
-      : base(model_,name_,new NDSet(conesize_,conesize_),varid_)
+      : base(model_,name_,num_ == 1 ? new NDSet(conesize_,conesize_) : new NDSet(conesize_,conesize_,num_),varid_)
       {
         Conesize = conesize_;
         Coneidx  = coneidx_;

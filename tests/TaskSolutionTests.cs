@@ -141,6 +141,81 @@ namespace evnerel.Tests
         }
 
         [Fact]
+        public void SdpWithALinearVariableAndTwoBarVariables()
+        {
+            // min <C,X> + x0 + <D,Y>  s.t.  c0: tr X = 1,  c1: X22 + x0 >= 0.25,  c2: tr Y = 2,  x0 >= 0,
+            // C = [2 1 0; 1 2 0; 0 0 3] (eigenvalues 1, 3, 3), D = diag(0.5, 1). <C,X> >= 1 + 2 X22, so
+            // X22 = 0 and x0 = 0.25: X = v v' for v = (1, -1, 0)/sqrt(2), Y = diag(2, 0), objective
+            // 1 + 0.25 + 1 = 2.25. Duals: x0 > 0 gives y1 = 1; C - y0 I - E22 and D - y2 I PSD, y = (1, 1, 0.5).
+            using (var env = new Env())
+            using (var task = new Task(env, 0, 0))
+            {
+                env.init();
+                task.appendvars(1);
+                task.appendcons(3);
+                task.appendbarvars(new[] { 3, 2 });
+                task.putbound(accmode.var, 0, boundkey.lo, 0, 0);
+                task.putclist(new[] { 0 }, new[] { 1.0 });
+                task.putaij(1, 0, 1.0);
+                task.putboundslice(accmode.con, 0, 3, new[] { boundkey.fx, boundkey.lo, boundkey.fx }, new[] { 1.0, 0.25, 2 }, new[] { 1.0, 0, 2 });
+                long c = task.appendsparsesymmat(3, new[] { 0, 1, 1, 2 }, new[] { 0, 0, 1, 2 }, new[] { 2.0, 1, 2, 3 });
+                long e01 = task.appendsparsesymmat(3, new[] { 0, 1 }, new[] { 0, 1 }, new[] { 1.0, 1 });
+                long e22 = task.appendsparsesymmat(3, new[] { 2 }, new[] { 2 }, new[] { 1.0 });
+                long f0 = task.appendsparsesymmat(2, new[] { 0 }, new[] { 0 }, new[] { 1.0 });
+                long f1 = task.appendsparsesymmat(2, new[] { 1 }, new[] { 1 }, new[] { 1.0 });
+                task.putbarcj(0, new[] { c }, new[] { 1.0 });
+                task.putbarcj(1, new[] { f0, f1 }, new[] { 0.5, 1 });
+                task.putbaraij(0, 0, new[] { e01, e22 }, new[] { 1.0, 1 });
+                task.putbaraij(1, 0, new[] { e22 }, new[] { 1.0 });
+                task.putbaraij(2, 1, new[] { f0, f1 }, new[] { 1.0, 1 });
+                Assert.Equal(rescode.ok, task.optimize());
+
+                double[] xx = new double[1], y = new double[3], barx = new double[6], bary = new double[3];
+                task.getsolution(soltype.itr, out prosta ps, out solsta ss, null, null, null, null, xx, y, null, null, null, null, null);
+                Assert.Equal(solsta.optimal, ss);
+                task.getbarxj(soltype.itr, 0, barx);
+                task.getbarxj(soltype.itr, 1, bary);
+                double[] expect = { 0.25, 1, 1, 0.5, 0.5, -0.5, 0, 0.5, 0, 0, 2, 0, 0 };
+                double[] got = new double[13];
+                xx.CopyTo(got, 0); y.CopyTo(got, 1); barx.CopyTo(got, 4); bary.CopyTo(got, 10);
+                for (int k = 0; k < 13; k++)
+                    Assert.Equal(expect[k], got[k], 1e-5);
+                task.getprimalobj(soltype.itr, out double pobj);
+                Assert.Equal(2.25, pobj, 1e-5);
+            }
+        }
+
+        [Fact]
+        public void OptimalPointsWithoutEndAreNoRay()
+        {
+            // min t + 0.5 u  s.t.  (t; u) in a quadratic cone (t >= |u|),  c0: u - w >= 1,  w <= 0.
+            // t + 0.5 u >= 0.5 |u| >= 0: the optimum is 0 at t = u = 0 with any w <= -1, so the optimal
+            // points run off without end while the problem is not unbounded.
+            using (var env = new Env())
+            using (var task = new Task(env, 0, 0))
+            {
+                env.init();
+                task.appendvars(3);
+                task.appendcons(1);
+                task.putboundslice(accmode.var, 0, 3, new[] { boundkey.fr, boundkey.fr, boundkey.up }, new double[3], new double[3]);
+                task.putarow(0, new[] { 1, 2 }, new[] { 1.0, -1 });
+                task.putbound(accmode.con, 0, boundkey.lo, 1, 0);
+                task.putclist(new[] { 0, 1 }, new[] { 1.0, 0.5 });
+                task.appendconesseq(new[] { conetype.quad }, new[] { 0.0 }, new[] { 2 }, 0);
+                task.optimize();
+
+                double[] xx = new double[3];
+                task.getsolution(soltype.itr, out prosta ps, out solsta ss, null, null, null, null, xx, null, null, null, null, null, null);
+                Assert.Equal((prosta.prim_and_dual_feas, solsta.optimal), (ps, ss));
+                Assert.Equal(0.0, xx[0], 1e-5);
+                Assert.Equal(0.0, xx[1], 1e-5);
+                Assert.True(xx[2] <= -1);
+                task.getprimalobj(soltype.itr, out double pobj);
+                Assert.Equal(0.0, pobj, 1e-5);
+            }
+        }
+
+        [Fact]
         public void IntegerSolutionHasNoDuals()
         {
             // max x0 + x1  s.t.  2 x0 + 2 x1 <= 3, x integer >= 0: the relaxation gives 1.5, integers 1.

@@ -236,18 +236,17 @@ namespace evnerel.fusion
             {
                 if (vals2 != null)
                 {
-                    // Any adjacent pair that compares greater counts as unsorted. Note this marks
-                    // data as unsorted when it is ascending, so the quicksort runs on ascending
-                    // input and is skipped only when the keys are non-increasing.
+                    // Any adjacent pair that compares smaller counts as unsorted, so the quicksort
+                    // is skipped only when the keys are already non-decreasing.
                     for (long i = first + 1; (i < last) && (sorted != false); ++i)
                         if (QsortCmp(vals1[idx[(int)i]], vals2[idx[(int)i]],
-                                      vals1[idx[(int)i - 1]], vals2[idx[(int)i - 1]]) > 0)
+                                      vals1[idx[(int)i - 1]], vals2[idx[(int)i - 1]]) < 0)
                             sorted = false;
                 }
                 else
                 {
                     for (long i = first + 1; (i < last) && (sorted != false); ++i)
-                        if (vals1[idx[(int)i]] > vals1[idx[(int)i - 1]])
+                        if (vals1[idx[(int)i]] < vals1[idx[(int)i - 1]])
                             sorted = false;
                 }
             }
@@ -270,13 +269,13 @@ namespace evnerel.fusion
                 {
                     for (long i = first + 1; (i < last) && (sorted != false); ++i)
                         if (QsortCmp(vals1[(int)idx[(int)i]], vals2[(int)idx[(int)i]],
-                                      vals1[(int)idx[(int)i - 1]], vals2[(int)idx[(int)i - 1]]) > 0)
+                                      vals1[(int)idx[(int)i - 1]], vals2[(int)idx[(int)i - 1]]) < 0)
                             sorted = false;
                 }
                 else
                 {
                     for (long i = first + 1; (i < last) && (sorted != false); ++i)
-                        if (vals1[(int)idx[(int)i]] > vals1[(int)idx[(int)i - 1]])
+                        if (vals1[(int)idx[(int)i]] < vals1[(int)idx[(int)i - 1]])
                             sorted = false;
                 }
             }

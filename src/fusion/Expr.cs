@@ -1498,7 +1498,8 @@ namespace evnerel.fusion
         }
         dims[dim] += e.Shape.Dim(dim);
 
-        tmpexprs[i] = exprs[i].Eval();
+        // Along a dimension other than 0 the operands are interleaved as dense blocks.
+        tmpexprs[i] = dim == 0 ? exprs[i].Eval() : exprs[i].Eval().Dense();
         instIsNull = instIsNull && tmpexprs[i].Inst == null;
         bfixNotNull = bfixNotNull || tmpexprs[i].Bfix != null;
 
@@ -2920,8 +2921,8 @@ namespace evnerel.fusion
         long newnz = (long)ldm * (long)ldn;
         double[] data = mx.GetDataAsArray();
         long[] ptrb = new long[newnz + 1];
-        long[] subj = new long[newnz * ldn];
-        double[] cof = new double[newnz * ldn];
+        long[] subj = new long[newnz * n];
+        double[] cof = new double[newnz * n];
 
         int pstr = 0;
         long x1p = 0;
@@ -4502,7 +4503,7 @@ namespace evnerel.fusion
           long[] newinst = null;
           if (nrowsnew < mx1.Dimi)
           {
-            listShape = new IntSet(nrowsnew);
+            listShape = new IntSet(mx1.Dimi);
             newinst = new long[nrowsnew];
           }
           double[] bfix = null;
@@ -4949,7 +4950,7 @@ namespace evnerel.fusion
       {
         DenseMatrix dm = (DenseMatrix)M;
         long nelem = n * dm.Dimi;
-        long[] ptrb = Tools.Range(0L, n * (1L + n), n);
+        long[] ptrb = Tools.Range(0L, dm.Dimi * (1L + n), dm.Dimi);
         long[] subj = Tools.Range(0L, nelem);
         double[] cof = new double[nelem];
         int pos = 0;

@@ -62,6 +62,26 @@ namespace evnerel.fusion {
 
     public virtual int Size() { return Ptrb.Length-1; }
 
+    /// <summary>
+    /// The expression with a row for every element of its shape: the elements that a sparse
+    /// expression (one with Inst) does not hold get empty rows.
+    /// </summary>
+    internal FlatExpr Dense()
+    {
+      if (Inst == null) return this;
+      long size = Shape.Size;
+      long[] ptrb = new long[size+1];
+      double[] bfix = Bfix == null ? null : new double[size];
+      for (int i = 0; i < Inst.Length; i++)
+      {
+        ptrb[Inst[i]+1] = Ptrb[i+1]-Ptrb[i];
+        if (bfix != null) bfix[Inst[i]] = Bfix[i];
+      }
+      for (long i = 0; i < size; i++)
+        ptrb[i+1] += ptrb[i];
+      return new FlatExpr(bfix, ptrb, Subj, X, Cof, Shape, null);
+    }
+
     public override String ToString()
     {
       evnerel.fusion.Utils.StringBuffer buf = new evnerel.fusion.Utils.StringBuffer();

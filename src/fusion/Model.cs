@@ -250,8 +250,11 @@ public class Model : BaseModel {
               int lastm = 0;
               for (long l = s; l < k; l++)
               {
+                // An off-diagonal position is halved, since the stored lower-triangular entry
+                // stands for both mirrored positions.
+                double cf = barj[sortidx[l]] == barm[sortidx[l]] ? vcof[sortidx[l]] : 0.5*vcof[sortidx[l]];
                 if (barj[sortidx[l]] == lastj && barm[sortidx[l]] == lastm)
-                  bc[nzthis] += vcof[sortidx[l]];
+                  bc[nzthis] += cf;
                 else
                 {
                   ++nzthis;
@@ -259,7 +262,7 @@ public class Model : BaseModel {
                   lastm = barm[sortidx[l]];
                   bi[nzthis] = lastj;
                   bj[nzthis] = lastm;
-                  bc[nzthis] = vcof[sortidx[l]];
+                  bc[nzthis] = cf;
                 }
               }
 
@@ -613,7 +616,7 @@ public class Model : BaseModel {
     private Constraint Constraint_(String name,Set shp,Expression expr,Domain dom)
     {
       Constraint c = null;
-      int n = (int)expr.Size();
+      int n = (int)expr.Shape.Size;
 
       // A duplicate name is rejected before the task is touched, so nothing has to be rolled back.
       if (name != null && HasConstraint(name))
@@ -639,7 +642,7 @@ public class Model : BaseModel {
         throw new DimensionError("Mismatching shape and domain");
 
       /* FIRST EVALUATE THE EXPRESSION BEFORE MODIFYING THE TASK */
-      FlatExpr fe = expr.Eval();
+      FlatExpr fe = expr.Eval().Dense();
 
       /* Variables for the final linear part */
       int[]  subj;
@@ -984,7 +987,7 @@ public class Model : BaseModel {
     private Constraint Constraint_(String name,Set shp,Expression expr,RangeDomain dom)
     {
       Constraint c = null;
-      int n = (int)expr.Size();
+      int n = (int)expr.Shape.Size;
 
       if (HasConstraint(name))
         throw new NameError(new StringBuffer().A("Duplicate constraint name '").A(name).A("'").ToString());
@@ -1000,11 +1003,11 @@ public class Model : BaseModel {
       else
       {
         cshp = dom.Shape;
-        if (cshp == null) cshp = new IntSet(1);
+        if (cshp == null) cshp = expr.Shape;
       }
 
       // The expression is evaluated before the task sizes are saved and before any append.
-      FlatExpr fe = expr.Eval();
+      FlatExpr fe = expr.Eval().Dense();
 
       int[]  subj;
       long[] ptrb;

@@ -137,18 +137,18 @@ namespace evnerel.fusion {
 
 
         /// <summary>
-        /// Reads the row duals y, adding the fixed term the same way as the level values.
+        /// Reads the row duals y; the fixed term plays no part in them.
         /// </summary>
         protected internal override void Dual_values(long[] idxs, int offset, double[] target) { 
             double[] y  = Model.GetSolution_y(SolutionType.Default);
             if (Nativeindexes != null) {
                 for (int i = 0; i < idxs.Length; ++i) {
-                    target[offset+i] = y[Nativeindexes[idxs[i]]] + Cache.Bfix[idxs[i]];
+                    target[offset+i] = y[Nativeindexes[idxs[i]]];
                 }
             } else {
                 for (int i = 0; i < idxs.Length; ++i) { 
                     if (Idxmap.HasItem(idxs[i]))
-                        target[offset+i] = y[Idxmap.GetItem(idxs[i])] + Cache.Bfix[idxs[i]];
+                        target[offset+i] = y[Idxmap.GetItem(idxs[i])];
                     else 
                         target[offset+i] = Dom.Get_ub_item(idxs[i]);
                 }
@@ -164,13 +164,13 @@ namespace evnerel.fusion {
 
             if (Nativeindexes != null) {
                 for (long i = 0; i < target_sz; ++i) {
-                    target[i+offset] = y[Nativeindexes[ic.Get()]] + Cache.Bfix[ic.Get()];
+                    target[i+offset] = y[Nativeindexes[ic.Get()]];
                     ic.Inc();
                 }
             } else {
                 for (long i = 0; i < target_sz; ++i) {
                     if (Idxmap.HasItem(ic.Get()))
-                        target[i+offset] = y[Idxmap.GetItem(ic.Get())] + Cache.Bfix[ic.Get()];
+                        target[i+offset] = y[Idxmap.GetItem(ic.Get())];
                     else
                         target[i+offset] = Dom.Get_ub_item(ic.Get());
                     ic.Inc();

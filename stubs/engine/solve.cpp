@@ -576,6 +576,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   DSDPSetPTolerance(d, 1e-8);
   DSDPSetRTolerance(d, 1e-8);
   DSDPSetMaxIts(d, 500);
+  DSDPReuseMatrix(d, 0);  // the Schur matrix anew each step: reusing it stalls some small problems
   if (DSDPSetup(d) != 0 || DSDPSolve(d) != 0 || DSDPComputeX(d) != 0) {
     DSDPDestroy(d);
     trmcode = trm_numerical_problem;
@@ -637,9 +638,14 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
 
   trmcode = why == DSDP_CONVERGED ? 0 : why == DSDP_MAX_IT ? trm_max_iterations
           : why == DSDP_SMALL_STEPS ? trm_stall : trm_numerical_problem;
-  double zmax = 0.0, dmax = 0.0;
+  double zmax = 0.0, dmax = 0.0, gain = 0.0, bmax = 0.0;
   for (double v : z) zmax = std::max(zmax, std::fabs(v));
-  if (type == DSDP_UNBOUNDED || zmax > 0.5 * ybound) {
+  for (auto& t : b.a) {                 // b'y less b'y0: what the objective gains on the way
+    gain += t.second * (y[t.first] - y0[t.first]);
+    bmax = std::max(bmax, std::fabs(t.second));
+  }
+  // A run-off that gains nothing is an unbounded set of optimal points, not a ray.
+  if (type == DSDP_UNBOUNDED || (zmax > 0.5 * ybound && gain > 1e-4 * bmax * zmax)) {
     // DSDP's dual, the task's primal, is unbounded: y ran off along a ray, and its direction
     // y - y0 certifies it.
     trmcode = 0;
