@@ -134,20 +134,39 @@ namespace evnerel.fusion
     }
 
     /// <summary>
-    /// Gets the levels of the whole variable from the latest solution computed for the model.
+    /// Checks the slice [firstidx, lastidx) of the variable and gives the start, dims and strides
+    /// that Level_values and Dual_values take for it; returns its number of elements.
     /// </summary>
-    /// <param name="offset">Offset in the result array to put the result.</param>
-    /// <param name="target">The result is placed in the vector target.</param>
-    protected internal virtual void Level_values(int offset, double[] target)
+    private int Slice_values(int[] firstidx, int[] lastidx, out long start, out int[] dims, out long[] strides)
     {
-      long[] strides = new long[Shape.Nd];
-      int[] dims = new int[Shape.Nd];
-      for (int j = 0; j < Shape.Nd; ++j)
+      if (Shape.Nd != firstidx.Length || Shape.Nd != lastidx.Length)
+        throw new SliceError("Invalid slice specification");
+
+      int size = 1;
+      start = 0;
+      dims = new int[Shape.Nd];
+      strides = new long[Shape.Nd];
+      for (int i = 0; i < Shape.Nd; ++i)
       {
-        strides[j] = Shape.Stride(j);
-        dims[j] = Shape.Dim(j);
+        if (firstidx[i] > lastidx[i] || firstidx[i] < 0 || lastidx[i] > Shape.Dim(i))
+          throw new SliceError("Slice index out of bound");
+        dims[i] = lastidx[i] - firstidx[i];
+        strides[i] = Shape.Stride(i);
+        start += firstidx[i] * strides[i];
+        size *= dims[i];
       }
-      Level_values(0, dims, strides, offset, target);
+      return size;
+    }
+
+    /// <summary>
+    /// The size of each dimension of the variable: the end of the slice that is all of it.
+    /// </summary>
+    private int[] Dims()
+    {
+      int[] dims = new int[Shape.Nd];
+      for (int i = 0; i < Shape.Nd; ++i)
+        dims[i] = Shape.Dim(i);
+      return dims;
     }
 
     /// <summary>
@@ -170,36 +189,17 @@ namespace evnerel.fusion
     /// <param name="lastidx">One after the end of the slice</param>
     public virtual double[] Level(int[] firstidx, int[] lastidx)
     {
-      if (Shape.Nd != firstidx.Length || Shape.Nd != lastidx.Length)
-        throw new SliceError("Invalid slice specification");
-
-      int size = 1;
-      for (int i = 0; i < Shape.Nd; ++i)
-      {
-        if (firstidx[i] > lastidx[i] || firstidx[i] < 0 || lastidx[i] > Shape.Dim(i))
-          throw new SliceError("Slice index out of bound");
-        size *= lastidx[i] - firstidx[i];
-      }
-
-      double[] res = new double[size];
-      if (size > 0)
-      {
-        int[] dims = new int[Shape.Nd];
-        long[] strides = new long[Shape.Nd];
-        long start = 0;
-        for (int i = 0; i < Shape.Nd; ++i)
-        {
-          dims[i] = lastidx[i] - firstidx[i];
-          strides[i] = Shape.Stride(i);
-          start += firstidx[i] * strides[i];
-        }
+      long start;
+      int[] dims;
+      long[] strides;
+      double[] res = new double[Slice_values(firstidx, lastidx, out start, out dims, out strides)];
+      if (res.Length > 0)
         Level_values(start, dims, strides, 0, res);
-      }
       return res;
     }
 
     /// <summary>
-    /// Gets the level of element index of a one-dimensional variable.
+    /// Gets the level of one element of a one-dimensional variable.
     /// </summary>
     public virtual double Level(int index)
     {
@@ -211,31 +211,12 @@ namespace evnerel.fusion
     }
 
     /// <summary>
-    /// Gets the levels of all the elements of the variable.
+    /// Gets the levels of all the elements of the variable from the latest solution computed for
+    /// the model.
     /// </summary>
     public virtual double[] Level()
     {
-      double[] res = new double[Shape.Size];
-      if (Shape.Size > 0)
-        Level_values(0, res);
-      return res;
-    }
-
-    /// <summary>
-    /// Gets the dual values of the whole variable.
-    /// </summary>
-    /// <param name="offset">Offset in the result array to put the result.</param>
-    /// <param name="target">The result is placed in the vector target.</param>
-    protected internal virtual void Dual_values(int offset, double[] target)
-    {
-      int[] dims = new int[Shape.Nd];
-      long[] strides = new long[Shape.Nd];
-      for (int j = 0; j < Shape.Nd; ++j)
-      {
-        dims[j] = Shape.Dim(j);
-        strides[j] = Shape.Stride(j);
-      }
-      Dual_values(0L, dims, strides, offset, target);
+      return Level(new int[Shape.Nd], Dims());
     }
 
     /// <summary>
@@ -243,10 +224,7 @@ namespace evnerel.fusion
     /// </summary>
     public virtual double[] Dual()
     {
-      double[] res = new double[Shape.Size];
-      if (Shape.Size > 0)
-        Dual_values(0, res);
-      return res;
+      return Shape.Size > 0 ? Dual(new int[Shape.Nd], Dims()) : new double[0];
     }
 
     /// <summary>
@@ -254,7 +232,7 @@ namespace evnerel.fusion
     /// </summary>
     public virtual double[] Dual(int firstidx, int lastidx)
     {
-      if (Shape.Nd != 1 || firstidx > lastidx || firstidx < 0 || lastidx > Shape.Dim(0))
+      if (Shape.Nd != 1 || firstidx < 0 || firstidx > lastidx || lastidx > Shape.Dim(0))
         throw new SliceError("Invalid slice specification");
 
       double[] res = new double[lastidx - firstidx];
@@ -269,27 +247,10 @@ namespace evnerel.fusion
     /// <param name="lastidx">One after the end of the slice</param>
     public virtual double[] Dual(int[] firstidx, int[] lastidx)
     {
-      if (Shape.Nd != firstidx.Length || Shape.Nd != lastidx.Length)
-        throw new SliceError("Invalid slice specification");
-
-      int size = 1;
-      for (int i = 0; i < Shape.Nd; ++i)
-      {
-        if (firstidx[i] > lastidx[i] || firstidx[i] < 0 || lastidx[i] > Shape.Dim(i))
-          throw new SliceError("Slice index out of bound");
-        size *= lastidx[i] - firstidx[i];
-      }
-
-      double[] res = new double[size];
-      int[] dims = new int[Shape.Nd];
-      long[] strides = new long[Shape.Nd];
-      long start = 0;
-      for (int i = 0; i < Shape.Nd; ++i)
-      {
-        dims[i] = lastidx[i] - firstidx[i];
-        strides[i] = Shape.Stride(i);
-        start += strides[i] * firstidx[i];
-      }
+      long start;
+      int[] dims;
+      long[] strides;
+      double[] res = new double[Slice_values(firstidx, lastidx, out start, out dims, out strides)];
       Dual_values(start, dims, strides, 0, res);
       return res;
     }

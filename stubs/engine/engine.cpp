@@ -15,7 +15,7 @@
 #include <type_traits>
 
 // rescode members of src/Enums.cs returned here.
-constexpr int err_file_open = 1052, err_null_env = 1060, err_null_task = 1061,
+constexpr int err_file_open = 1052, err_null_env = 1060,
               err_invalid_stream = 1062, err_null_pointer = 1065, err_index_is_too_small = 1203,
               err_index_is_too_large = 1204, err_param_name = 1205, err_param_name_dou = 1206,
               err_param_name_int = 1207, err_param_name_str = 1208, err_param_index = 1210,
@@ -29,7 +29,7 @@ constexpr int err_file_open = 1052, err_null_env = 1060, err_null_task = 1061,
               err_inv_qcon_subi = 1405, err_inv_qcon_subj = 1406, err_qobj_upper_triangle = 1415,
               err_qcon_upper_triangle = 1417, err_fixed_bound_values = 1425,
               err_invalid_objective_sense = 1445, err_no_primal_infeas_cer = 2000,
-              err_invalid_accmode = 2520, err_no_dual_for_itg_sol = 2950, err_internal = 3000,
+              err_invalid_accmode = 2520, err_no_dual_for_itg_sol = 2950,
               err_invalid_branch_direction = 3200, err_invalid_branch_priority = 3201,
               err_bar_var_dim = 3920, err_sym_mat_invalid_row_index = 3940,
               err_sym_mat_invalid_col_index = 3941, err_sym_mat_not_lower_tringular = 3942,
@@ -39,8 +39,6 @@ constexpr int CB_BEGIN_OPTIMIZER = 17, CB_END_OPTIMIZER = 52;  // callbackcode
 constexpr int SOLSTA_PRIM_INFEAS_CER = 5, SOLSTA_NEAR_PRIM_INFEAS_CER = 12;
 
 // clang-format off
-#define TASK Task* t = static_cast<Task*>(task); if (!t) return err_null_task
-#define CHECK(expr) do { if (int r_ = (expr)) return r_; } while (0)
 #define NEED(p) do { if (!(p)) return fail(t, err_null_pointer, "NULL argument"); } while (0)
 // clang-format on
 
@@ -63,16 +61,6 @@ static std::string fmt(const char* f, ...) {
   return buf;
 }
 
-static std::string upper(std::string s) {
-  for (char& ch : s) ch = (char)toupper((unsigned char)ch);
-  return s;
-}
-
-static std::string lower(std::string s) {
-  for (char& ch : s) ch = (char)tolower((unsigned char)ch);
-  return s;
-}
-
 // 0 if 0 <= i < n, else the index error (code, or too small / too large).
 static int badindex(Task* t, int64_t i, int64_t n, const char* what, int code = 0) {
   if (i >= 0 && i < n) return 0;
@@ -87,7 +75,7 @@ static int badslice(Task* t, int first, int last, int n) {
   return 0;
 }
 
-static int badsol(Task* t, int whichsol, bool defined) {
+int badsol(Task* t, int whichsol, bool defined) {
   if (whichsol < 0 || whichsol > 2)
     return fail(t, err_invalid_whichsol, fmt("invalid solution type %d", whichsol));
   if (defined && !t->sol[whichsol].defined)
@@ -100,28 +88,27 @@ static int badstream(Task* t, int whichstream) {
   return fail(t, err_invalid_stream, fmt("invalid stream %d", whichstream));
 }
 
-static bool haslo(int bk) { return bk == BK_LO || bk == BK_RA || bk == BK_FX; }
-static bool hasup(int bk) { return bk == BK_UP || bk == BK_RA || bk == BK_FX; }
-
 // ---- The store ----
 
-// Sizes the stored solutions to the task (new entries 0).
-static void fitsolutions(Task* t) {
+void task_fitsolution(const Task* t, Solution& s) {
   size_t m = t->numcon(), n = t->numvar(), nb = t->barvardim.size();
-  for (Solution& s : t->sol) {
-    for (auto* v : {&s.xc, &s.y, &s.slc, &s.suc}) v->resize(m);
-    for (auto* v : {&s.xx, &s.slx, &s.sux, &s.snx}) v->resize(n);
-    s.skc.resize(m);
-    s.skx.resize(n);
-    s.skn.resize(t->cones.size());
-    s.barx.resize(nb);
-    s.bars.resize(nb);
-    for (size_t j = 0; j < nb; j++) {
-      size_t d = t->barvardim[j];
-      s.barx[j].resize(d * (d + 1) / 2);
-      s.bars[j].resize(d * (d + 1) / 2);
-    }
+  for (auto* v : {&s.xc, &s.y, &s.slc, &s.suc}) v->resize(m);
+  for (auto* v : {&s.xx, &s.slx, &s.sux, &s.snx}) v->resize(n);
+  s.skc.resize(m);
+  s.skx.resize(n);
+  s.skn.resize(t->cones.size());
+  s.barx.resize(nb);
+  s.bars.resize(nb);
+  for (size_t j = 0; j < nb; j++) {
+    size_t d = t->barvardim[j];
+    s.barx[j].resize(d * (d + 1) / 2);
+    s.bars[j].resize(d * (d + 1) / 2);
   }
+}
+
+// Sizes the stored solutions to the task.
+static void fitsolutions(Task* t) {
+  for (Solution& s : t->sol) task_fitsolution(t, s);
 }
 
 static void setdefaults(Task* t) {
@@ -235,12 +222,6 @@ Problem task_problem(const Task* t) {
 
 // ---- Values computed from the data and a solution ----
 
-// Index of (k, l) in the packed lower triangle (by columns) of a d x d matrix.
-static size_t pidx(int d, int k, int l) {
-  if (k < l) std::swap(k, l);
-  return (size_t)l * d - (size_t)l * (l - 1) / 2 + (k - l);
-}
-
 // <M, X> for M by its lower triangle and X packed.
 static double inner(const Lower& m, const std::vector<double>& x, int d) {
   double s = 0.0;
@@ -255,9 +236,6 @@ static double quad(const Lower& q, const std::vector<double>& x) {
   for (auto& [ij, v] : q) s += (ij.first == ij.second ? 0.5 : 1.0) * v * x[ij.first] * x[ij.second];
   return s;
 }
-
-extern "C" void dsyev_(const char* jobz, const char* uplo, const int* n, double* a, const int* lda,
-                       double* w, double* work, const int* lwork, int* info);
 
 // Smallest eigenvalue of sg * X, X packed.
 static double mineig(const std::vector<double>& x, int d, double sg = 1.0) {

@@ -16,8 +16,13 @@ static const int32_t ok = 0, err_license_feature = 1018, err_file_open = 1052, e
 static const int32_t log_stream = 0;    // streamtype.log
 static const int32_t version[4] = {1, 0, 0, 0};
 
-static std::string upper(std::string s) {
+std::string upper(std::string s) {
   for (char& ch : s) ch = (char)toupper((unsigned char)ch);
+  return s;
+}
+
+std::string lower(std::string s) {
+  for (char& ch : s) ch = (char)tolower((unsigned char)ch);
   return s;
 }
 

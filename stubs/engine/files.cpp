@@ -47,13 +47,9 @@
 
 // rescode members of src/Enums.cs returned here.
 constexpr int err_file_open = 1052, err_file_read = 1053, err_file_write = 1054,
-              err_invalid_file_name = 1056, err_null_task = 1061, err_mps_file = 1100,
-              err_lp_format = 1160, err_opf_format = 1168, err_invalid_whichsol = 1228,
-              err_undef_solution = 1265, err_invalid_format_type = 1283,
+              err_invalid_file_name = 1056, err_mps_file = 1100, err_lp_format = 1160,
+              err_opf_format = 1168, err_invalid_format_type = 1283,
               err_invalid_compression = 1800;
-
-#define TASK Task* t = static_cast<Task*>(task); if (!t) return err_null_task
-#define CHECK(expr) do { if (int r_ = (expr)) return r_; } while (0)
 
 static const char header[] = "# engine stand-in task file";
 static const char* dirs[3] = {"free", "up", "down"};  // branchdir
@@ -209,8 +205,7 @@ enum Format { LP, MPS, OPF, TASKF };
 
 // The format that path's extension names, and whether it ends in .gz.
 static Format byname(const std::string& path, bool& gz) {
-  std::string p = path;
-  for (char& ch : p) ch = (char)tolower((unsigned char)ch);
+  std::string p = lower(path);
   auto ends = [&](const char* e) {
     size_t n = strlen(e);
     return p.size() >= n && p.compare(p.size() - n, n, e) == 0;
@@ -255,17 +250,11 @@ static void putsol(Out& o, const Task* t, int w) {
 static void getsol(In& in, const Task* t, Solution& s, int& w) {
   size_t m = t->numcon(), n = t->numvar(), nk = t->cones.size(), nb = t->barvardim.size();
   s = Solution();
+  task_fitsolution(t, s);
   s.defined = true;
   w = in.code("soltype");
   s.prosta = in.code("prosta");
   s.solsta = in.code("solsta");
-  for (auto* v : {&s.xc, &s.y, &s.slc, &s.suc}) v->resize(m);
-  for (auto* v : {&s.xx, &s.slx, &s.sux, &s.snx}) v->resize(n);
-  s.skc.resize(m);
-  s.skx.resize(n);
-  s.skn.resize(nk);
-  s.barx.resize(nb);
-  s.bars.resize(nb);
   for (size_t i = 0; i < m && !in.bad; i++) {
     in.expect("solcon");
     s.skc[i] = in.code("stakey");
@@ -280,14 +269,11 @@ static void getsol(In& in, const Task* t, Solution& s, int& w) {
     in.expect("solcone");
     s.skn[k] = in.code("stakey");
   }
-  for (size_t j = 0; j < nb && !in.bad; j++) {
-    size_t d = t->barvardim[j];
+  for (size_t j = 0; j < nb && !in.bad; j++)
     for (auto* v : {&s.barx[j], &s.bars[j]}) {
       in.expect(v == &s.barx[j] ? "solbarx" : "solbars");
-      v->resize(d * (d + 1) / 2);
       for (double& x : *v) x = in.num();
     }
-  }
 }
 
 // The whole task in the own format; the defined solutions when sols.
@@ -408,7 +394,7 @@ static bool getown(In& in, Task* n) {
       in.bad = true;
     }
   }
-  task_appendcons(n, 0);              // sizes the stored solutions to the cones read
+  for (Solution& s : n->sol) task_fitsolution(n, s);  // to the cones read
   return !in.bad;
 }
 
@@ -435,8 +421,8 @@ static const char* gname(const std::string& s) {
 // GLPK's bound type for a bound key; infinite bounds are left out.
 static int gtype(int bk, double bl, double bu, double& l, double& u) {
   l = bl, u = bk == BK_FX ? bl : bu;
-  bool lo = (bk == BK_LO || bk == BK_RA || bk == BK_FX) && std::isfinite(l);
-  bool up = (bk == BK_UP || bk == BK_RA || bk == BK_FX) && std::isfinite(u);
+  bool lo = haslo(bk) && std::isfinite(l);
+  bool up = hasup(bk) && std::isfinite(u);
   if (lo && up) return l == u ? GLP_FX : GLP_DB;
   return lo ? GLP_LO : up ? GLP_UP : GLP_FR;
 }
@@ -707,16 +693,9 @@ EXPORT int MSK_XX_readparamfile(void* task) {
   return 0;
 }
 
-static int badsol(Task* t, int whichsol) {
-  if (whichsol >= 0 && whichsol <= 2) return 0;
-  return task_res(t, err_invalid_whichsol, "invalid solution type " + std::to_string(whichsol));
-}
-
 EXPORT int MSK_XX_writesolution(void* task, int32_t whichsol, const char* name) {
   TASK;
-  CHECK(badsol(t, whichsol));
-  if (!t->sol[whichsol].defined)
-    return task_res(t, err_undef_solution, "the solution to write is not defined");
+  CHECK(badsol(t, whichsol, true));
   std::string path;
   CHECK(filename(t, name, nullptr, path));
   Out o;
@@ -729,7 +708,7 @@ EXPORT int MSK_XX_writesolution(void* task, int32_t whichsol, const char* name) 
 // Reads a solution written for a task of the same sizes into solution whichsol.
 EXPORT int MSK_XX_readsolution(void* task, int32_t whichsol, const char* name) {
   TASK;
-  CHECK(badsol(t, whichsol));
+  CHECK(badsol(t, whichsol, false));
   std::string path, text;
   CHECK(filename(t, name, nullptr, path));
   CHECK(slurp(t, path, text));

@@ -17,15 +17,10 @@
 #include <dsdp5.h>
 #include <glpk.h>
 
-extern "C" void dsyev_(const char* jobz, const char* uplo, const int* n, double* a, const int* lda,
-                       double* w, double* work, const int* lwork, int* info);
-
 namespace {
 
 // Codes of src/Enums.cs.
-enum { bk_fr = 0, bk_fx = 1, bk_lo = 2, bk_ra = 3, bk_up = 4 };
 enum { sk_bas = 1, sk_supbas = 2, sk_low = 3, sk_upr = 4, sk_fix = 5 };
-enum { soltype_itr = 0, soltype_bas = 1, soltype_itg = 2 };
 enum { prosta_prim_and_dual_feas = 1, prosta_prim_feas = 2,
        prosta_prim_infeas = 4, prosta_dual_infeas = 5, prosta_prim_infeas_or_unbounded = 11 };
 enum { solsta_optimal = 1, solsta_prim_feas = 2, solsta_prim_infeas_cer = 5,
@@ -35,23 +30,8 @@ enum { err_nonlinear_equality = 1290, err_nonlinear_ranged = 1292, err_con_q_not
        err_solver_probtype = 1259 };
 enum { trm_max_iterations = 10000, trm_stall = 10006, trm_numerical_problem = 10025 };
 
-bool has_lo(int bk) { return bk == bk_fx || bk == bk_lo || bk == bk_ra; }
-bool has_up(int bk) { return bk == bk_fx || bk == bk_ra || bk == bk_up; }
-
 // Sparse matrix keyed (row, column), 0-based.
 typedef std::map<std::pair<int, int>, double> Matrix;
-
-// lc'slc - uc'suc + lx'slx - ux'sux over the bounds that the keys use.
-double bound_dual_obj(const Problem& p, const Result& r) {
-  double d = 0.0;
-  for (int i = 0; i < p.numcon; ++i)
-    d += (has_lo(p.bkc[i]) ? p.blc[i] * r.slc[i] : 0.0) -
-         (has_up(p.bkc[i]) ? p.buc[i] * r.suc[i] : 0.0);
-  for (int j = 0; j < p.numvar; ++j)
-    d += (has_lo(p.bkx[j]) ? p.blx[j] * r.slx[j] : 0.0) -
-         (has_up(p.bkx[j]) ? p.bux[j] * r.sux[j] : 0.0);
-  return d;
-}
 
 void resize_solution(const Problem& p, Result& r, bool duals) {
   r.xc.assign(p.numcon, 0.0);
@@ -82,13 +62,13 @@ glp_prob* glpk_problem(int dir, int m, int n, const Matrix& a) {
 }
 
 int glpk_type(int bk, double l, double u) {
-  if (bk == bk_fx || (bk == bk_ra && l == u)) return GLP_FX;
-  return bk == bk_lo ? GLP_LO : bk == bk_up ? GLP_UP : bk == bk_ra ? GLP_DB : GLP_FR;
+  if (bk == BK_FX || (bk == BK_RA && l == u)) return GLP_FX;
+  return bk == BK_LO ? GLP_LO : bk == BK_UP ? GLP_UP : bk == BK_RA ? GLP_DB : GLP_FR;
 }
 
 // Bound type of the recession cone (bounds 0) of a row or column with key bk.
 int glpk_cone_type(int bk) {
-  return has_lo(bk) ? (has_up(bk) ? GLP_FX : GLP_LO) : has_up(bk) ? GLP_UP : GLP_FR;
+  return haslo(bk) ? (hasup(bk) ? GLP_FX : GLP_LO) : hasup(bk) ? GLP_UP : GLP_FR;
 }
 
 int glpk_simplex(glp_prob* lp) {
@@ -130,12 +110,12 @@ void farkas(const Problem& p, const Matrix& a, Result& r) {
     return (int)cols.size() - 1;
   };
   for (int i = 0; i < p.numcon; ++i) {
-    if (has_lo(p.bkc[i])) lo[i] = add(&r.slc, i, p.blc[i]);
-    if (has_up(p.bkc[i])) up[i] = add(&r.suc, i, -p.buc[i]);
+    if (haslo(p.bkc[i])) lo[i] = add(&r.slc, i, p.blc[i]);
+    if (hasup(p.bkc[i])) up[i] = add(&r.suc, i, -p.buc[i]);
   }
   for (int j = 0; j < p.numvar; ++j) {
-    if (has_lo(p.bkx[j])) f[{j, add(&r.slx, j, p.blx[j])}] = 1.0;
-    if (has_up(p.bkx[j])) f[{j, add(&r.sux, j, -p.bux[j])}] = -1.0;
+    if (haslo(p.bkx[j])) f[{j, add(&r.slx, j, p.blx[j])}] = 1.0;
+    if (hasup(p.bkx[j])) f[{j, add(&r.sux, j, -p.bux[j])}] = -1.0;
   }
   for (auto& e : a) {
     int i = e.first.first, j = e.first.second;
@@ -198,7 +178,7 @@ void solve_lp(const Problem& p, const Matrix& a, Result& r) {
   glp_prob* lp = glpk_load(p, a);
   int ret = glpk_simplex(lp);
   int status = glp_get_status(lp);
-  r.soltype = soltype_bas;
+  r.soltype = SOL_BAS;
   r.solver = "GLPK simplex";
   r.iterations = glp_get_it_cnt(lp);
   resize_solution(p, r, true);
@@ -223,17 +203,13 @@ void solve_lp(const Problem& p, const Matrix& a, Result& r) {
     r.prosta = prosta_prim_infeas;
     r.solsta = solsta_prim_infeas_cer;
     farkas(p, a, r);
-    r.dobj = bound_dual_obj(p, r);
   } else if (ret == 0 && status == GLP_UNBND) {
     r.prosta = prosta_dual_infeas;
     r.solsta = solsta_dual_infeas_cer;
     ray(p, a, r);
-    for (int j = 0; j < p.numvar; ++j) r.pobj += p.c[j] * r.xx[j];
   } else if (ret == 0 && status == GLP_OPT) {
     r.prosta = prosta_prim_and_dual_feas;
     r.solsta = solsta_optimal;
-    r.pobj = glp_get_obj_val(lp);
-    r.dobj = p.cfix + bound_dual_obj(p, r);
   }
   glp_delete_prob(lp);
 }
@@ -246,7 +222,7 @@ void solve_milp(const Problem& p, const Matrix& a, Result& r) {
   parm.presolve = GLP_ON;
   int ret = glp_intopt(lp, &parm);
   int status = glp_mip_status(lp);
-  r.soltype = soltype_itg;
+  r.soltype = SOL_ITG;
   r.solver = "GLPK branch and cut";
   r.iterations = glp_get_it_cnt(lp);
   resize_solution(p, r, false);
@@ -255,7 +231,6 @@ void solve_milp(const Problem& p, const Matrix& a, Result& r) {
     r.solsta = status == GLP_OPT ? solsta_integer_optimal : solsta_prim_feas;
     for (int i = 0; i < p.numcon; ++i) r.xc[i] = glp_mip_row_val(lp, i + 1);
     for (int j = 0; j < p.numvar; ++j) r.xx[j] = glp_mip_col_val(lp, j + 1);
-    r.pobj = r.dobj = glp_mip_obj_val(lp);
   } else if (ret == GLP_ENODFS) {       // the LP relaxation has no dual feasible solution
     r.prosta = prosta_prim_infeas_or_unbounded;
   } else if (ret == GLP_ENOPFS || ret == GLP_EBOUND || status == GLP_NOFEAS) {
@@ -288,9 +263,6 @@ double eval(const Aff& e, const std::vector<double>& y) {
   for (auto& t : e.a) s += t.second * y[t.first];
   return s;
 }
-
-// Index of entry (k, l), k >= l, of a d x d matrix in the task's packed lower triangle by columns.
-int packed(int k, int l, int d) { return l * d - l * (l - 1) / 2 + (k - l); }
 
 // 0.5 x'Qx for the lower-triangular terms qs.
 double quad_value(const std::vector<Problem::QTerm>& qs, const std::vector<double>& x) {
@@ -376,7 +348,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   for (int j = 0; j < p.numvar; ++j) obj.a[j] = p.c[j];
   for (auto& t : p.barterms) {
     double v = t.k == t.l ? t.v : 2.0 * t.v;
-    int y = baroff[t.j] + packed(t.k, t.l, p.barvardim[t.j]);
+    int y = baroff[t.j] + pidx(p.barvardim[t.j], t.k, t.l);
     (t.i < 0 ? obj : con[t.i]).a[y] += v;
   }
   std::vector<Block> blocks;
@@ -387,11 +359,11 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   for (auto& q : p.qterms) qk[q.k].push_back(q);
   std::map<int, std::pair<int, double>> qt;  // k -> its t and s
   for (auto& e : qk) {
-    int k = e.first, bk = k < 0 ? bk_fr : p.bkc[k];
-    if (k >= 0 && bk == bk_fr) continue;
-    if (bk == bk_fx) return err_nonlinear_equality;
-    if (bk == bk_ra) return err_nonlinear_ranged;
-    double s = (k < 0 ? !p.maximize : bk == bk_up) ? 1.0 : -1.0;
+    int k = e.first, bk = k < 0 ? BK_FR : p.bkc[k];
+    if (k >= 0 && bk == BK_FR) continue;
+    if (bk == BK_FX) return err_nonlinear_equality;
+    if (bk == BK_RA) return err_nonlinear_ranged;
+    double s = (k < 0 ? !p.maximize : bk == BK_UP) ? 1.0 : -1.0;
     std::vector<Lin> f;
     if (!factor(e.second, s, f))
       return k < 0 ? (s > 0 ? err_obj_q_not_psd : err_obj_q_not_nsd)
@@ -411,7 +383,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   for (auto& t : obj.a) b.a[t.first] = sgn * t.second;
   if (qt.count(-1)) b.a[qt[-1].first] = -1.0;       // maximize -t in either sense
 
-  r.soltype = soltype_itr;
+  r.soltype = SOL_ITR;
   r.solver = "DSDP interior point";
   resize_solution(p, r, true);
   for (int d : p.barvardim) {
@@ -423,11 +395,11 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   std::vector<Row> rows, eqs;
   auto bound_rows = [&](Aff e, int bk, double l, double u, std::vector<double>* sl,
                         std::vector<double>* su, int at) {
-    bool eq = has_lo(bk) && has_up(bk) && l == u;
+    bool eq = haslo(bk) && hasup(bk) && l == u;
     Aff lo = e;
     lo.c -= l;
-    if (has_lo(bk)) (eq ? eqs : rows).push_back({lo, sl, at});
-    if (!has_up(bk) || eq) return;
+    if (haslo(bk)) (eq ? eqs : rows).push_back({lo, sl, at});
+    if (!hasup(bk) || eq) return;
     for (auto& t : e.a) t.second = -t.second;
     e.c = u - e.c;
     rows.push_back({e, su, at});
@@ -465,7 +437,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     q.bar = j;
     q.n = p.barvardim[j];
     for (int l = 0; l < q.n; ++l)
-      for (int k = l; k < q.n; ++k) q.g[{k, l}] = single(baroff[j] + packed(k, l, q.n), 1.0);
+      for (int k = l; k < q.n; ++k) q.g[{k, l}] = single(baroff[j] + pidx(q.n, k, l), 1.0);
     blocks.push_back(q);
   }
 
@@ -502,7 +474,6 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
       for (int h = 0; h < p.numcon; ++h) r.y[h] = r.slc[h] - r.suc[h];
       r.prosta = prosta_prim_infeas;
       r.solsta = solsta_prim_infeas_cer;
-      r.dobj = bound_dual_obj(p, r);
       return 0;
     }
   }
@@ -621,7 +592,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
         g[t.first] -= t.second * v;
         if (q.cone >= 0) r.snx[t.first] += df * t.second * v;
       }
-      if (q.bar >= 0) r.bars[q.bar][packed(kk, l, q.n)] = df * x[kk * (kk + 1) / 2 + l];
+      if (q.bar >= 0) r.bars[q.bar][pidx(q.n, kk, l)] = df * x[kk * (kk + 1) / 2 + l];
     }
   }
   DSDPDestroy(d);
@@ -634,7 +605,7 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     cx += eqs[h].e.c * lambda;
   }
   for (int i = 0; i < p.numcon; ++i) r.y[i] = r.slc[i] - r.suc[i];
-  r.dobj = p.cfix - df * cx;
+  double dobj = p.cfix - df * cx;
 
   trmcode = why == DSDP_CONVERGED ? 0 : why == DSDP_MAX_IT ? trm_max_iterations
           : why == DSDP_SMALL_STEPS ? trm_stall : trm_numerical_problem;
@@ -655,7 +626,6 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
     for (auto& s : r.bars) s.assign(s.size(), 0.0);
     for (int j = 0; j < m; ++j) dmax = std::max(dmax, std::fabs(y[j] - y0[j]));
     for (int j = 0; j < m; ++j) y[j] = (y[j] - y0[j]) / (dmax > 0.0 ? dmax : 1.0);
-    r.dobj = 0.0;
   } else if (type == DSDP_INFEASIBLE) {
     // DSDP's dual, the task's primal, is infeasible: its multipliers, scaled, certify it.
     trmcode = 0;
@@ -667,7 +637,6 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
       for (double e : *v) dmax = std::max(dmax, std::fabs(e));
     for (auto* v : duals)
       for (double& e : *v) e /= dmax > 0.0 ? dmax : 1.0;
-    r.dobj = (r.dobj - p.cfix) / (dmax > 0.0 ? dmax : 1.0);
     y.assign(m, 0.0);
   }
   // The primal values (a ray's without the constant and quadratic parts).
@@ -675,12 +644,12 @@ int solve_dsdp(const Problem& p, const Matrix& a, Result& r, int& trmcode) {
   for (int j = 0; j < p.numvar; ++j) r.xx[j] = y[j];
   for (int i = 0; i < p.numcon; ++i)
     r.xc[i] = eval(con[i], y) + (qk.count(i) && !ray ? quad_value(qk[i], y) : 0.0);
-  r.pobj = eval(obj, y) + (ray ? 0.0 : p.cfix + (qk.count(-1) ? quad_value(qk[-1], y) : 0.0));
+  double pobj = eval(obj, y) + (ray ? 0.0 : p.cfix + (qk.count(-1) ? quad_value(qk[-1], y) : 0.0));
   for (int j = 0; j < (int)p.barvardim.size(); ++j)
     r.barx[j].assign(y.begin() + baroff[j], y.begin() + baroff[j] + r.bars[j].size());
   // Optimal when DSDP converged, or stopped on short steps with the gap closed all the same.
   if (type == DSDP_PDFEASIBLE && !ray &&
-      (why == DSDP_CONVERGED || std::fabs(r.pobj - r.dobj) <= 1e-8 * (1.0 + std::fabs(r.pobj)))) {
+      (why == DSDP_CONVERGED || std::fabs(pobj - dobj) <= 1e-8 * (1.0 + std::fabs(pobj)))) {
     trmcode = 0;
     r.prosta = prosta_prim_and_dual_feas;
     r.solsta = solsta_optimal;
@@ -699,16 +668,14 @@ int solve_problem(const Problem& p, Result& r, int& trmcode, std::string& log) {
   Matrix a;
   for (size_t k = 0; k < p.aval.size(); ++k) a[{p.asubi[k], p.asubj[k]}] += p.aval[k];
   trmcode = 0;
-  Result s;
   if (conic) {
-    int res = solve_dsdp(p, a, s, trmcode);
+    int res = solve_dsdp(p, a, r, trmcode);
     if (res != 0) return res;
   } else if (integer) {
-    solve_milp(p, a, s);
+    solve_milp(p, a, r);
   } else {
-    solve_lp(p, a, s);
+    solve_lp(p, a, r);
   }
-  r = s;
   log += "Solver: " + r.solver + "\nIterations: " + std::to_string(r.iterations) +
          "\nProblem status: " + enum_name("prosta", r.prosta) +
          "\nSolution status: " + enum_name("solsta", r.solsta) + "\n";

@@ -33,7 +33,6 @@ struct Result {
   std::vector<int> skc, skx;            // stakey codes (basic solution), else empty
   std::vector<double> xc, xx, y, slc, suc, slx, sux, snx;
   std::vector<std::vector<double>> barx, bars;  // per bar variable, packed lower triangle by columns
-  double pobj = 0.0, dobj = 0.0;
   int iterations = 0;
   std::string solver;                   // what solved it, for the log
 };

@@ -8,10 +8,16 @@
 #include <vector>
 
 // Codes of src/Enums.cs that the store itself uses.
-constexpr int BK_FR = 0, BK_FX = 1, BK_LO = 2, BK_RA = 3, BK_UP = 4;   // boundkey
 constexpr int ACC_CON = 0, ACC_VAR = 1;                                // accmode
 constexpr int SENSE_MAX = 0, SENSE_MIN = 1;                            // objsense
-constexpr int SOL_ITR = 0, SOL_BAS = 1, SOL_ITG = 2;                   // soltype
+constexpr int err_null_task = 1061;                                    // rescode
+
+// clang-format off
+// An entry point starts with TASK: t is its task, and a NULL task is refused. CHECK returns a
+// nonzero code.
+#define TASK Task* t = static_cast<Task*>(task); if (!t) return err_null_task
+#define CHECK(expr) do { if (int r_ = (expr)) return r_; } while (0)
+// clang-format on
 
 typedef int32_t (*progressfunc)(void* task, void* handle, int32_t caller, const double* dinf,
                                 const int32_t* iinf, const int64_t* liinf);
@@ -98,6 +104,10 @@ void task_clear(Task* task);
 void task_appendcons(Task* task, int num);
 void task_appendvars(Task* task, int num);
 void task_appendbarvars(Task* task, int num, const int* dim);
+// Sizes solution s to the task (new entries 0).
+void task_fitsolution(const Task* task, Solution& s);
+// 0 if whichsol is a soltype and, when defined, that solution is defined; else the error.
+int badsol(Task* task, int whichsol, bool defined);
 // Writes text to the task's stream whichstream and to the env's log stream.
 void task_write(Task* task, int whichstream, const std::string& text);
 // Every task entry point returns its code through this: a non-ok code is handed with msg to the
