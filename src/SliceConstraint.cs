@@ -48,6 +48,18 @@ namespace evnerel
         return Slice_(shp, _ofs, Strides);
       }
 
+      protected internal override Constraint ReduceDims()
+      {
+        // Only the strides of the dimensions that stay are kept. Where every dimension is 1, the
+        // one stride left is 0, as the single element is First itself.
+        long[] nstrides = new long[Shape.Realnd()];
+        for (int i = 0, p = 0; i < Shape.Nd; i++)
+          if (Shape.Dim(i) > 1)
+            nstrides[p++] = Strides[i];
+        Strides = nstrides;
+        return base.ReduceDims();
+      }
+
       public override long Size()
       { 
         return Shape.Size;

@@ -39,14 +39,16 @@ namespace evnerel.fusion {
      * @return a reference to
      * this object.
      */
-    private Constraint ReduceDims() {
+    protected internal virtual Constraint ReduceDims() {
       if (Shape.Nd>1) {
         int nnd = Shape.Realnd();
         int [] ndims = new int[nnd];
         int p = 0;
-        for (int i = 0; i < nnd; ++i)
+        for (int i = 0; i < Shape.Nd; ++i)
           if (Shape.Dim(i)>1)
             ndims[p++] = Shape.Dim(i);
+        if (p == 0)
+          ndims[0] = 1;
         Shape = new NDSet(ndims);
         Shape_p = Shape;
       }
@@ -69,7 +71,16 @@ namespace evnerel.fusion {
      * @returns Constraint consisting of the specified index.
      */
     public virtual Constraint Index(int idx) {
-      return Slice(idx, idx+1);
+      if (Shape.Nd == 1)
+        return Slice(idx, idx+1);
+
+      int [] first = new int[Shape.Nd];
+      int [] last  = new int[Shape.Nd];
+      for (int i = 0; i < Shape.Nd; ++i)
+        last[i] = Shape.Dim(i);
+      first[0] = idx;
+      last[0]  = idx+1;
+      return Slice(first, last).ReduceDims();
     }
 
     /**

@@ -332,6 +332,10 @@ public class Model : BaseModel {
           shp = new NDSet(n,n);
         else
           shp = new NDSet(n,n,m);
+        // The constraint keeps the constant terms of its rows, as the other constraints do: the
+        // bounds with their sign changed back.
+        for (int t = 0; t < bkc.Length; t++)
+          bkc[t] = -bkc[t];
         c = new PSDConstraint(this, name, shp, Tools.Range(kons0,kons1), n, vouts0, m, aptrb,acol,avals,bkc, null,null,null );
         AddConstraint(name, c);
         return c;

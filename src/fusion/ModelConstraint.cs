@@ -380,13 +380,17 @@ namespace evnerel.fusion
       for (int k = 0, _tmp27 = subi.Length; k < _tmp27; ++k)
       {
         long  idx     = subi[k];
-        int nativei  = Nativeindexes[idx];
+        long  row     = Row(idx);
+        int nativei  = Nativeindexes[row];
 
-        // Rows are asked for in increasing order, but a slice may skip the first ones.
-        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] < idx)
+        // Rows are mostly asked for in increasing order, but a slice may skip the first ones, and
+        // an element of a semidefinite constraint may read a row that was read before.
+        if (cacheptr > 0 && Cache.Subi[cacheptr-1] >= row)
+          cacheptr = 0;
+        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] < row)
           ++cacheptr;
         int itemstart = cacheptr;
-        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] == idx)
+        while (cacheptr < Cache.Subi.Length && Cache.Subi[cacheptr] == row)
           ++cacheptr;
 
         tmp.Clear().A(Name).A("[").A(Shape.IndexToString(idx)).A("] : ");
@@ -402,10 +406,10 @@ namespace evnerel.fusion
 
         if (Cache_bfix != null)
 	{
-          if (Cache_bfix[idx] > 0.0)
-            tmp.A(" + ").A(Cache_bfix[idx]);
-          else if (Cache_bfix[idx] < 0.0)
-            tmp.A(" + ").A(Cache_bfix[idx]);
+          if (Cache_bfix[row] > 0.0)
+            tmp.A(" + ").A(Cache_bfix[row]);
+          else if (Cache_bfix[row] < 0.0)
+            tmp.A(" + ").A(Cache_bfix[row]);
 	}
 
         tmp.A(" ");
@@ -441,6 +445,13 @@ namespace evnerel.fusion
      */
     protected internal abstract void Add_fx(long [] subi, double [] bfix,
                                             long subibase, int srcoffset,int num);
+
+    /**
+     * Internal use only
+     * @param i Constraint element index
+     * @return The row of the cache and of the native indexes that holds the element
+     */
+    protected internal virtual long Row(long i) { return i; }
 
     /**
      * Internal use only

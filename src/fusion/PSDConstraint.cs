@@ -33,15 +33,15 @@ namespace evnerel.fusion
 
       for (int i = 0, _tmp32 = idxs.Length; i < _tmp32; ++i)
       {
-        long             itemidx  = idxs[i] / conesize2 + Coneidx;
+        long             itemidx  = idxs[i] / conesize2;
         long             rem      = idxs[i] - (itemidx) * conesize2;
         long             ri      = rem / Conesize;
         long             ci      = rem - (ri * Conesize);
 
         if (ci > ri)
-          target[i] = values[itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
         else
-          target[i] = values[itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
       }
     }
 
@@ -79,7 +79,7 @@ namespace evnerel.fusion
         cidx[0] += strides[nd-1];
 
         int j = 0;
-        for (j = 0; j < nd-1 && dims[j]==nsize[j] ; ++j)
+        for (j = 0; j < nd-1 && dims[j]==nsize[nd-1-j] ; ++j)
         {
           dims[j] = 0;
           ++dims[j+1];
@@ -102,15 +102,15 @@ namespace evnerel.fusion
 
       for (int i = 0, _tmp36 = idxs.Length; i < _tmp36; ++i)
       {
-        long             itemidx  = idxs[i] / conesize2 + Coneidx;
+        long             itemidx  = idxs[i] / conesize2;
         long             rem      = idxs[i] - (itemidx) * conesize2;
         long             ri      = rem / Conesize;
         long             ci      = rem - (ri * Conesize);
 
         if (ci > ri)
-          target[i] = values[itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
         else
-          target[i] = values[itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
       }
     }
 
@@ -148,7 +148,7 @@ namespace evnerel.fusion
         cidx[0] += strides[nd-1];
 
         int j = 0;
-        for (j = 0; j < nd-1 && dims[j]==nsize[j] ; ++j)
+        for (j = 0; j < nd-1 && dims[j]==nsize[nd-1-j] ; ++j)
         {
           dims[j] = 0;
           ++dims[j+1];
@@ -173,6 +173,18 @@ namespace evnerel.fusion
         fx[i] = -bfix[(int)(subi[srcoffset+i]-subibase)];
 
       Model.Task_con_putboundlist_fx(nativei, fx);
+    }
+
+
+    // The packed row of element i: the rows of each cone follow each other, and (r,c) and (c,r)
+    // share the row of the lower triangle entry, in the order Model made them.
+    protected internal override long Row(long i) {
+      long             itemidx  = i / (Conesize*Conesize);
+      long             rem      = i - itemidx * Conesize*Conesize;
+      long             ri      = Math.Max(rem / Conesize, rem % Conesize);
+      long             ci      = Math.Min(rem / Conesize, rem % Conesize);
+
+      return itemidx*(Conesize*(Conesize+1)/2) + ri*(ri+1)/2 + ci;
     }
 
 
