@@ -70,8 +70,8 @@ namespace evnerel
       public virtual bool AtEnd()
       { 
         // True once the slowest digit passes its extent. After the final Inc, Ii[N-1] equals
-        // Dims[0], so this works as an end test only when Dims[N-1] equals Dims[0].
-        return Ii[N - 1] >= Dims[N - 1];
+        // Dims[0].
+        return Ii[N - 1] >= Dims[0];
       }
     }
   }
