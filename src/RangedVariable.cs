@@ -137,9 +137,7 @@ namespace evnerel
         }
         else
         {
-          // Indexes without a native column fall back the same way as in Level_values: the upper
-          // bound if a primal solution is reported, otherwise 0.0.
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
+          // Indexes without a native column have dual 0.0.
           for (int i = idxs.Length; i-- > 0; )
           {
             if (Idxmap.HasItem(idxs[i]))
@@ -147,11 +145,6 @@ namespace evnerel
               int nidx = Idxmap.GetItem(idxs[i]);
               target[offset + i] = slx[nidx] - sux[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(idxs[i]);
             else
               target[offset + i] = 0.0;
           }
@@ -181,8 +174,6 @@ namespace evnerel
         }
         else
         {
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
-
           for (int i = 0; i < (int)size; i++)
           {
             if (Idxmap.HasItem(sub.Get()))
@@ -190,11 +181,6 @@ namespace evnerel
               nidx = Idxmap.GetItem(sub.Get());
               target[offset + i] = slx[nidx] - sux[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(sub.Get());
             else
               target[offset + i] = 0.0;
 
@@ -222,7 +208,6 @@ namespace evnerel
         }
         else
         {
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
           for (int i = idxs.Length; i-- > 0; )
           {
             if (Idxmap.HasItem(idxs[i]))
@@ -230,11 +215,6 @@ namespace evnerel
               int nidx = Idxmap.GetItem(idxs[i]);
               target[offset + i] = slx[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(idxs[i]);
             else
               target[offset + i] = 0.0;
           }
@@ -263,8 +243,6 @@ namespace evnerel
         }
         else
         {
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
-
           for (int i = 0; i < (int)size; i++)
           {
             if (Idxmap.HasItem(sub.Get()))
@@ -272,11 +250,6 @@ namespace evnerel
               nidx = Idxmap.GetItem(sub.Get());
               target[offset + i] = slx[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(sub.Get());
             else
               target[offset + i] = 0.0;
 
@@ -302,7 +275,6 @@ namespace evnerel
         }
         else
         {
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
           for (int i = idxs.Length; i-- > 0; )
           {
             if (Idxmap.HasItem(idxs[i]))
@@ -310,11 +282,6 @@ namespace evnerel
               int nidx = Idxmap.GetItem(idxs[i]);
               target[offset + i] = sux[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(idxs[i]);
             else
               target[offset + i] = 0.0;
           }
@@ -343,8 +310,6 @@ namespace evnerel
         }
         else
         {
-          SolutionStatus state = Model.GetPrimalSolutionStatus();
-
           for (int i = 0; i < (int)size; i++)
           {
             if (Idxmap.HasItem(sub.Get()))
@@ -352,11 +317,6 @@ namespace evnerel
               nidx = Idxmap.GetItem(sub.Get());
               target[offset + i] = sux[nidx];
             }
-            else if (state == SolutionStatus.Optimal
-                     || state == SolutionStatus.NearOptimal
-                     || state == SolutionStatus.Feasible
-                     || state == SolutionStatus.NearFeasible)
-              target[offset + i] = Dom.Get_ub_item(sub.Get());
             else
               target[offset + i] = 0.0;
 
