@@ -293,13 +293,14 @@ namespace evnerel.fusion {
                 Vars[vi].Level_values(inst_idx, offset+i, target);
 
                 target_idx[0]++;
-                // Only the last stride is ever added, and the other It entries only copy It[j].
-                // Any step the outer strides would give is therefore not applied here.
+                // It[0] takes the last stride. On a wrap the next outer iterator takes its own
+                // stride, and the lower It entries copy It[j].
                 It[0] = It[0] + strides[nstrides-1]; /// last stride
                 int j=0;
-                for (; j<nstrides-1 && target_idx[j] == nsize[j]; ++j) {
+                for (; j<nstrides-1 && target_idx[j] == nsize[nstrides-1-j]; ++j) {
                     target_idx[j] = 0;
                     target_idx[j+1]++;
+                    It[j+1] = It[j+1] + strides[nstrides-j-2];
                 }
                 for (int k = j; --k >= 0; ) It[k] = It[j];
             }
@@ -361,9 +362,10 @@ namespace evnerel.fusion {
                 target_idx[0]++;
                 It[0] = It[0] + strides[nstrides-1];
                 int j = 0;
-                for (;j < nstrides - 1 && target_idx[j] == nsize[j]; ++j) {
+                for (;j < nstrides - 1 && target_idx[j] == nsize[nstrides-1-j]; ++j) {
                     target_idx[j] = 0;
                     target_idx[j+1]++;
+                    It[j+1] = It[j+1] + strides[nstrides-j-2];
                 }
                 for (int k = j; --k >= 0; ) It[k] = It[j];
             }
