@@ -102,8 +102,8 @@ namespace evnerel.fusion
         /// <returns>A sparse matrix.</returns>
         public static Matrix Sparse(int[] subi, int[] subj, double[] val)
         {
-            // Dimensions are the largest indices seen, not largest + 1, so an entry at row 2 gives
-            // nrow 2.
+            // Dimensions are the largest indices seen plus one, so an entry at row 2 gives
+            // nrow 3.
             int nrow = 0, ncol = 0;
             // The scan covers only the shortest array; the later call still throws if lengths
             // differ.
@@ -113,8 +113,8 @@ namespace evnerel.fusion
 
             for (int d = bound, i = 0; i < d; i++)
             {
-                if (nrow < subi[i]) nrow = subi[i];
-                if (ncol < subj[i]) ncol = subj[i];
+                if (nrow < subi[i] + 1) nrow = subi[i] + 1;
+                if (ncol < subj[i] + 1) ncol = subj[i] + 1;
             }
             return Sparse(nrow, ncol, subi, subj, val);
         }
@@ -135,8 +135,8 @@ namespace evnerel.fusion
 
             for (int d = bound, i = 0; i < d; i++)
             {
-                if (nrow < subi[i]) nrow = subi[i];
-                if (ncol < subj[i]) ncol = subj[i];
+                if (nrow < subi[i] + 1) nrow = subi[i] + 1;
+                if (ncol < subj[i] + 1) ncol = subj[i] + 1;
             }
             return Sparse(nrow, ncol, subi, subj, val);
         }
@@ -346,7 +346,7 @@ namespace evnerel.fusion
 
                     return new SparseMatrix(v.Dimi, v.Dimj, subi, subj, val);
                 }
-                else return new SparseMatrix(v.Dimi, v.Dimj, null, null, null);
+                else return new SparseMatrix(v.Dimi, v.Dimj, null, null, null, 0);
             }
             else
             {
@@ -374,20 +374,20 @@ namespace evnerel.fusion
         /// <returns>The resulting matrix.</returns>
         public static Matrix Diag(double[] d, int k)
         {
-            // For k >= 0, row i maps to column i+k; the matrix is d.Length square, so columns can
-            // go past the edge when k > 0.
+            // For k >= 0, row i maps to column i+k; the matrix is d.Length+k square, so all
+            // columns fit.
             if (k >= 0)
             {
                 int[] subi = Utils.Tools.Range(0, d.Length);
                 int[] subj = Utils.Tools.Range(k, d.Length + k);
-                return new SparseMatrix(d.Length, d.Length, subi, subj, d);
+                return new SparseMatrix(d.Length + k, d.Length + k, subi, subj, d);
             }
             else
             {
-                // For k < 0, rows start at k and so are negative.
-                int[] subi = Utils.Tools.Range(k, d.Length + k);
+                // For k < 0, rows start at -k and the matrix is d.Length-k square.
+                int[] subi = Utils.Tools.Range(-k, d.Length - k);
                 int[] subj = Utils.Tools.Range(0, d.Length);
-                return new SparseMatrix(d.Length, d.Length, subi, subj, d);
+                return new SparseMatrix(d.Length - k, d.Length - k, subi, subj, d);
 
             }
         }
@@ -415,15 +415,15 @@ namespace evnerel.fusion
             if (k >= 0)
             {
                 int[] subi = Utils.Tools.Range(0, d.Length);
-                // Columns count down from d.Length+k-1, so row 0 gets the rightmost column.
-                int[] subj = Utils.Tools.Range(d.Length + k - 1, k - 1);
-                return new SparseMatrix(d.Length, d.Length, subi, subj, d);
+                // Columns count down from d.Length-1, k columns left of the main anti-diagonal.
+                int[] subj = Utils.Tools.Range(d.Length - 1, -1);
+                return new SparseMatrix(d.Length + k, d.Length + k, subi, subj, d);
             }
             else
             {
-                int[] subi = Utils.Tools.Range(k, d.Length + k);
-                int[] subj = Utils.Tools.Range(d.Length - 1, -1);
-                return new SparseMatrix(d.Length, d.Length, subi, subj, d);
+                int[] subi = Utils.Tools.Range(-k, d.Length - k);
+                int[] subj = Utils.Tools.Range(d.Length - k - 1, -k - 1);
+                return new SparseMatrix(d.Length - k, d.Length - k, subi, subj, d);
 
             }
         }
