@@ -82,8 +82,8 @@ namespace evnerel.fusion {
                 for (int i = 0; i < num; ++i) {
                     // Solver bounds are the domain bounds minus the fixed term, so that lb <= expr
                     // + bfix <= ub holds.
-                    lb[i] = Dom.Get_lb_item(esubi[i])-Cache.Bfix[i];
-                    ub[i] = Dom.Get_ub_item(esubi[i])-Cache.Bfix[i];
+                    lb[i] = Dom.Get_lb_item(esubi[i])-Cache.Bfix[esubi[i]];
+                    ub[i] = Dom.Get_ub_item(esubi[i])-Cache.Bfix[esubi[i]];
                     nat_indexes[i] = Nativeindexes[esubi[i]];
                 }
                 Model.Task_con_putboundlist_ra(nat_indexes, lb, ub);
