@@ -120,7 +120,7 @@ namespace evnerel.fusion
                 else
                 {
                     // we have previously allocated enough
-                    if (numbarvar <= Barx.Length)
+                    if (Barx != null && numbarvar <= Barx.Length)
                     {
                         // Reused slots are cleared so stale matrices from an earlier larger size
                         // do not reappear.
@@ -143,12 +143,12 @@ namespace evnerel.fusion
 
                         // copy all elements from old X to new bigger X
                         double[][] tmp = new double[newsize][];
-                        for (int i = 0, endi = Barx.Length; i < endi; ++i)
+                        for (int i = 0, endi = Barx == null ? 0 : Barx.Length; i < endi; ++i)
                             tmp[i] = Barx[i];
                         Barx = tmp;
 
                         tmp = new double[newsize][];
-                        for (int i = 0, endi = Bars.Length; i < endi; ++i)
+                        for (int i = 0, endi = Bars == null ? 0 : Bars.Length; i < endi; ++i)
                             tmp[i] = Bars[i];
                         Bars = tmp;
 
@@ -164,7 +164,7 @@ namespace evnerel.fusion
                 else
                 {
                     // we have previously allocated enough
-                    if (numvar <= Xx.Length)
+                    if (Xx != null && numvar <= Xx.Length)
                     {
                         for (int i = Sol_numvar; i < numvar; ++i)
                         {
@@ -186,15 +186,15 @@ namespace evnerel.fusion
 
                         // copy all elements from old X to new bigger X
                         double[] tmp = new double[newsize];
-                        Tools.Arraycopy(Slx, 0, tmp, 0, Slx.Length);
+                        if (Slx != null) Tools.Arraycopy(Slx, 0, tmp, 0, Slx.Length);
                         Slx = tmp;
 
                         tmp = new double[newsize];
-                        Tools.Arraycopy(Sux, 0, tmp, 0, Sux.Length);
+                        if (Sux != null) Tools.Arraycopy(Sux, 0, tmp, 0, Sux.Length);
                         Sux = tmp;
 
                         tmp = new double[newsize];
-                        Tools.Arraycopy(Xx, 0, tmp, 0, Xx.Length);
+                        if (Xx != null) Tools.Arraycopy(Xx, 0, tmp, 0, Xx.Length);
                         Xx = tmp;
                         for (int i = Sol_numvar; i < numvar; ++i)
                         {
@@ -219,7 +219,7 @@ namespace evnerel.fusion
                 else
                 {
                     // we have previously allocated enough
-                    if (numcon <= Slc.Length)
+                    if (Slc != null && numcon <= Slc.Length)
                     {
                         for (int i = Sol_numcon; i < numcon; ++i)
                         {
@@ -243,19 +243,19 @@ namespace evnerel.fusion
 
                         // copy all elements from old X to new bigger X
                         double[] tmp = new double[newsize];
-                        Tools.Arraycopy(Slc, 0, tmp, 0, Slc.Length);
+                        if (Slc != null) Tools.Arraycopy(Slc, 0, tmp, 0, Slc.Length);
                         Slc = tmp;
 
                         tmp = new double[newsize];
-                        Tools.Arraycopy(Suc, 0, tmp, 0, Suc.Length);
+                        if (Suc != null) Tools.Arraycopy(Suc, 0, tmp, 0, Suc.Length);
                         Suc = tmp;
 
                         tmp = new double[newsize];
-                        Tools.Arraycopy(Xc, 0, tmp, 0, Xc.Length);
+                        if (Xc != null) Tools.Arraycopy(Xc, 0, tmp, 0, Xc.Length);
                         Xc = tmp;
 
                         tmp = new double[newsize];
-                        Tools.Arraycopy(Y, 0, tmp, 0, Y.Length);
+                        if (Y != null) Tools.Arraycopy(Y, 0, tmp, 0, Y.Length);
                         Y = tmp;
 
                         for (int i = Sol_numcon; i < numcon; ++i)
@@ -280,7 +280,7 @@ namespace evnerel.fusion
             else
             {
                 // we have previously allocated enough
-                if (numcone <= Xx.Length)
+                if (Snx != null && numcone <= Snx.Length)
                 {
                     for (int i = Sol_numcone; i < numcone; ++i)
                         Snx[i] = 0.0;
@@ -298,7 +298,7 @@ namespace evnerel.fusion
 
                     // copy all elements from old X to new bigger X
                     double[] tmp = new double[newsize];
-                    Tools.Arraycopy(Snx, 0, tmp, 0, Snx.Length);
+                    if (Snx != null) Tools.Arraycopy(Snx, 0, tmp, 0, Snx.Length);
                     Snx = tmp;
                     for (int i = Sol_numcone; i < numcone; ++i)
                         Snx[i] = 0.0;
