@@ -54,9 +54,6 @@ namespace evnerel.fusion
         Val = null;
         Nnz = 0L;
       }
-      Subi = subi_;
-      Subj = subj_;
-      Val = val_;
     }
 
     /// <summary>
@@ -105,7 +102,7 @@ namespace evnerel.fusion
     override public double Get(int i, int j)
     {
       int idl = 0;
-      int idu = Subi.Length;
+      int idu = Subi == null ? 0 : Subi.Length;
       while (idu > idl)
       {
         int mid = (idl + idu) / 2;
@@ -146,7 +143,7 @@ namespace evnerel.fusion
     {
       // Dimi*Dimj is computed in int arithmetic and has to fit in an int.
       double[] data = new double[Dimi * Dimj];
-      int len = Subi.Length;
+      int len = Subi == null ? 0 : Subi.Length;
       for (int i = 0; i < len; ++i)
       {
         data[Subi[i] * Dimj + Subj[i]] = Val[i];
@@ -178,7 +175,7 @@ namespace evnerel.fusion
     {
       StringBuffer buf = new StringBuffer();
       buf.A("SparseMatrix(").A(Dimi).A(",").A(Dimj).A(", ");
-      if (Subi.Length > 0)
+      if (Subi != null && Subi.Length > 0)
       {
         buf.A("(").A(Subi[0]).A(",").A(Subj[0]).A(",").A(Val[0]).A(")");
         for (int i = 1, len = Subi.Length; i < len; ++i)
