@@ -341,24 +341,16 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_8;
-            int    __tmp_var_9; 
             
             
             // The length check runs only when an array is given; the range itself is passed on
             // unchanged.
             if(skc!=null){
-            {
-                    int _tmp12=last;
-                    int _tmp13=first;
-                    // The slice is half-open, so it holds last minus first entries. For example,
-                    // first 3 and last 8 give 5 keys, and skc needs at least 5 elements.
-                    __tmp_var_8 = _tmp12-_tmp13;
-               }
-               {__tmp_var_9=__tmp_var_8;}
+               // The slice is half-open, so it holds last minus first entries. For example,
+               // first 3 and last 8 give 5 keys, and skc needs at least 5 elements.
                // When last is below first the difference is negative and never exceeds the length,
                // so judging the range is left to the native call.
-               if(__tmp_var_9>skc.Length){ throw new ArrayLengthException("getskcslice","skc"); }
+               if(last-first>skc.Length){ throw new ArrayLengthException("getskcslice","skc"); }
             }
             
             // handle_res turns a failing result code, such as one for a range the task does not
@@ -387,22 +379,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_10;
-            int    __tmp_var_11; 
             
             
             if(skx!=null){
-            {
-                    int _tmp14=last;
-                    int _tmp15=first;
-                    // Half-open range, so the entry count is last minus first; for example, 0 to 4
-                    // needs 4 keys.
-                    __tmp_var_10 = _tmp14-_tmp15;
-               }
-               {__tmp_var_11=__tmp_var_10;}
+               // Half-open range, so the entry count is last minus first; for example, 0 to 4
+               // needs 4 keys.
                // Only the array length is checked here; whether first and last lie inside the
                // variable range is decided by the native call.
-               if(__tmp_var_11>skx.Length){ throw new ArrayLengthException("getskxslice","skx"); }
+               if(last-first>skx.Length){ throw new ArrayLengthException("getskxslice","skx"); }
             }
             
             res_ = MSK_XX_getskxslice(task_handle_,whichsol,first,last,skx);
@@ -429,22 +413,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_12;
-            int    __tmp_var_13; 
             
             
             if(xc!=null){
-            {
-                    int _tmp16=last;
-                    int _tmp17=first;
-                    // Entry count of the half-open range; first 2 and last 7 need an xc of at
-                    // least 5.
-                    __tmp_var_12 = _tmp16-_tmp17;
-               }
-               {__tmp_var_13=__tmp_var_12;}
+               // Entry count of the half-open range; first 2 and last 7 need an xc of at
+               // least 5.
                // The array is filled from index 0, so its length is compared with the slice size,
                // not with last.
-               if(__tmp_var_13>xc.Length){ throw new ArrayLengthException("getxcslice","xc"); }
+               if(last-first>xc.Length){ throw new ArrayLengthException("getxcslice","xc"); }
             }
             
             res_ = MSK_XX_getxcslice(task_handle_,whichsol,first,last,xc);
@@ -471,21 +447,13 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_14;
-            int    __tmp_var_15; 
             
             
             if(xx!=null){
-            {
-                    int _tmp18=last;
-                    int _tmp19=first;
-                    // Entry count of the half-open range [first, last).
-                    __tmp_var_14 = _tmp18-_tmp19;
-               }
-               {__tmp_var_15=__tmp_var_14;}
+               // Entry count of the half-open range [first, last).
                // Compared with the slice size because the slice lands at the start of xx; a longer
                // array keeps its tail.
-               if(__tmp_var_15>xx.Length){ throw new ArrayLengthException("getxxslice","xx"); }
+               if(last-first>xx.Length){ throw new ArrayLengthException("getxxslice","xx"); }
             }
             
             res_ = MSK_XX_getxxslice(task_handle_,whichsol,first,last,xx);
@@ -513,21 +481,13 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_16;
-            int    __tmp_var_17; 
             
             
             if(y!=null){
-            {
-                    int _tmp20=last;
-                    int _tmp21=first;
-                    // Entry count of the half-open range of constraints.
-                    __tmp_var_16 = _tmp20-_tmp21;
-               }
-               {__tmp_var_17=__tmp_var_16;}
+               // Entry count of the half-open range of constraints.
                // Only a too-short array is rejected; the index range is checked by the native
                // call.
-               if(__tmp_var_17>y.Length){ throw new ArrayLengthException("getyslice","y"); }
+               if(last-first>y.Length){ throw new ArrayLengthException("getyslice","y"); }
             }
             
             res_ = MSK_XX_getyslice(task_handle_,whichsol,first,last,y);
@@ -554,20 +514,12 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_18;
-            int    __tmp_var_19; 
             
             
             if(slc!=null){
-            {
-                    int _tmp22=last;
-                    int _tmp23=first;
-                    // Entry count of the half-open range of constraints.
-                    __tmp_var_18 = _tmp22-_tmp23;
-               }
-               {__tmp_var_19=__tmp_var_18;}
+               // Entry count of the half-open range of constraints.
                // Only a too-short array is rejected here.
-               if(__tmp_var_19>slc.Length){ throw new ArrayLengthException("getslcslice","slc"); }
+               if(last-first>slc.Length){ throw new ArrayLengthException("getslcslice","slc"); }
             }
             
             res_ = MSK_XX_getslcslice(task_handle_,whichsol,first,last,slc);
@@ -594,20 +546,12 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_20;
-            int    __tmp_var_21; 
             
             
             if(suc!=null){
-            {
-                    int _tmp24=last;
-                    int _tmp25=first;
-                    // Entry count of the half-open range of constraints.
-                    __tmp_var_20 = _tmp24-_tmp25;
-               }
-               {__tmp_var_21=__tmp_var_20;}
+               // Entry count of the half-open range of constraints.
                // Only a too-short array is rejected here.
-               if(__tmp_var_21>suc.Length){ throw new ArrayLengthException("getsucslice","suc"); }
+               if(last-first>suc.Length){ throw new ArrayLengthException("getsucslice","suc"); }
             }
             
             res_ = MSK_XX_getsucslice(task_handle_,whichsol,first,last,suc);
@@ -634,20 +578,12 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_22;
-            int    __tmp_var_23; 
             
             
             if(slx!=null){
-            {
-                    int _tmp26=last;
-                    int _tmp27=first;
-                    // Entry count of the half-open range of variables.
-                    __tmp_var_22 = _tmp26-_tmp27;
-               }
-               {__tmp_var_23=__tmp_var_22;}
+               // Entry count of the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_23>slx.Length){ throw new ArrayLengthException("getslxslice","slx"); }
+               if(last-first>slx.Length){ throw new ArrayLengthException("getslxslice","slx"); }
             }
             
             res_ = MSK_XX_getslxslice(task_handle_,whichsol,first,last,slx);
@@ -674,20 +610,12 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_24;
-            int    __tmp_var_25; 
             
             
             if(sux!=null){
-            {
-                    int _tmp28=last;
-                    int _tmp29=first;
-                    // Entry count of the half-open range of variables.
-                    __tmp_var_24 = _tmp28-_tmp29;
-               }
-               {__tmp_var_25=__tmp_var_24;}
+               // Entry count of the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_25>sux.Length){ throw new ArrayLengthException("getsuxslice","sux"); }
+               if(last-first>sux.Length){ throw new ArrayLengthException("getsuxslice","sux"); }
             }
             
             res_ = MSK_XX_getsuxslice(task_handle_,whichsol,first,last,sux);
@@ -714,20 +642,12 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_26;
-            int    __tmp_var_27; 
             
             
             if(snx!=null){
-            {
-                    int _tmp30=last;
-                    int _tmp31=first;
-                    // Entry count of the half-open range of variables.
-                    __tmp_var_26 = _tmp30-_tmp31;
-               }
-               {__tmp_var_27=__tmp_var_26;}
+               // Entry count of the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_27>snx.Length){ throw new ArrayLengthException("getsnxslice","snx"); }
+               if(last-first>snx.Length){ throw new ArrayLengthException("getsnxslice","snx"); }
             }
             
             res_ = MSK_XX_getsnxslice(task_handle_,whichsol,first,last,snx);
@@ -1228,23 +1148,15 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_40;
-            int    __tmp_var_41; 
             
             
             // The length check runs only when an array is given; the range is passed on unchanged.
             if(skc!=null){
-            {
-                    int _tmp32=last;
-                    int _tmp33=first;
-                    // Keys are read for the half-open range, so last minus first of them are
-                    // needed; first 5 and last 9 need 4.
-                    __tmp_var_40 = _tmp32-_tmp33;
-               }
-               {__tmp_var_41=__tmp_var_40;}
+               // Keys are read for the half-open range, so last minus first of them are
+               // needed; first 5 and last 9 need 4.
                // The keys are taken from the start of skc, so its length is compared with the
                // slice size.
-               if(__tmp_var_41>skc.Length){ throw new ArrayLengthException("putskcslice","skc"); }
+               if(last-first>skc.Length){ throw new ArrayLengthException("putskcslice","skc"); }
             }
             
             res_ = MSK_XX_putskcslice(task_handle_,whichsol,first,last,skc);
@@ -1271,22 +1183,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_42;
-            int    __tmp_var_43; 
             
             
             if(skx==null){ throw new NullArrayException("Array argument \"skx\" may not be null"); }
             
             if(skx!=null){
-            {
-                    int _tmp34=last;
-                    int _tmp35=first;
-                    // Keys needed for the half-open range [first, last).
-                    __tmp_var_42 = _tmp34-_tmp35;
-               }
-               {__tmp_var_43=__tmp_var_42;}
+               // Keys needed for the half-open range [first, last).
                // Only a too-short array is rejected; the range is judged by the native call.
-               if(__tmp_var_43>skx.Length){ throw new ArrayLengthException("putskxslice","skx"); }
+               if(last-first>skx.Length){ throw new ArrayLengthException("putskxslice","skx"); }
             }
             
             res_ = MSK_XX_putskxslice(task_handle_,whichsol,first,last,skx);
@@ -1313,24 +1217,16 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_44;
-            int    __tmp_var_45; 
             
             
             if(xc==null){ throw new NullArrayException("Array argument \"xc\" may not be null"); }
             
             if(xc!=null){
-            {
-                    int _tmp36=last;
-                    int _tmp37=first;
-                    // Values needed for the half-open range; first 0 and last 3 read xc[0] to
-                    // xc[2].
-                    __tmp_var_44 = _tmp36-_tmp37;
-               }
-               {__tmp_var_45=__tmp_var_44;}
+               // Values needed for the half-open range; first 0 and last 3 read xc[0] to
+               // xc[2].
                // A negative difference passes this check, leaving the range itself to the native
                // call.
-               if(__tmp_var_45>xc.Length){ throw new ArrayLengthException("putxcslice","xc"); }
+               if(last-first>xc.Length){ throw new ArrayLengthException("putxcslice","xc"); }
             }
             
             res_ = MSK_XX_putxcslice(task_handle_,whichsol,first,last,xc);
@@ -1357,22 +1253,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_46;
-            int    __tmp_var_47; 
             
             
             if(xx==null){ throw new NullArrayException("Array argument \"xx\" may not be null"); }
             
             if(xx!=null){
-            {
-                    int _tmp38=last;
-                    int _tmp39=first;
-                    // Values needed for the half-open range [first, last).
-                    __tmp_var_46 = _tmp38-_tmp39;
-               }
-               {__tmp_var_47=__tmp_var_46;}
+               // Values needed for the half-open range [first, last).
                // Only a too-short array is rejected here.
-               if(__tmp_var_47>xx.Length){ throw new ArrayLengthException("putxxslice","xx"); }
+               if(last-first>xx.Length){ throw new ArrayLengthException("putxxslice","xx"); }
             }
             
             res_ = MSK_XX_putxxslice(task_handle_,whichsol,first,last,xx);
@@ -1400,22 +1288,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_48;
-            int    __tmp_var_49; 
             
             
             if(y==null){ throw new NullArrayException("Array argument \"y\" may not be null"); }
             
             if(y!=null){
-            {
-                    int _tmp40=last;
-                    int _tmp41=first;
-                    // Values needed for the half-open range of constraints.
-                    __tmp_var_48 = _tmp40-_tmp41;
-               }
-               {__tmp_var_49=__tmp_var_48;}
+               // Values needed for the half-open range of constraints.
                // Only a too-short array is rejected here.
-               if(__tmp_var_49>y.Length){ throw new ArrayLengthException("putyslice","y"); }
+               if(last-first>y.Length){ throw new ArrayLengthException("putyslice","y"); }
             }
             
             res_ = MSK_XX_putyslice(task_handle_,whichsol,first,last,y);
@@ -1442,22 +1322,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_50;
-            int    __tmp_var_51; 
             
             
             if(slc==null){ throw new NullArrayException("Array argument \"slc\" may not be null"); }
             
             if(slc!=null){
-            {
-                    int _tmp42=last;
-                    int _tmp43=first;
-                    // Values needed for the half-open range of constraints.
-                    __tmp_var_50 = _tmp42-_tmp43;
-               }
-               {__tmp_var_51=__tmp_var_50;}
+               // Values needed for the half-open range of constraints.
                // Only a too-short array is rejected here.
-               if(__tmp_var_51>slc.Length){ throw new ArrayLengthException("putslcslice","slc"); }
+               if(last-first>slc.Length){ throw new ArrayLengthException("putslcslice","slc"); }
             }
             
             res_ = MSK_XX_putslcslice(task_handle_,whichsol,first,last,slc);
@@ -1484,22 +1356,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_52;
-            int    __tmp_var_53; 
             
             
             if(suc==null){ throw new NullArrayException("Array argument \"suc\" may not be null"); }
             
             if(suc!=null){
-            {
-                    int _tmp44=last;
-                    int _tmp45=first;
-                    // Values needed for the half-open range of constraints.
-                    __tmp_var_52 = _tmp44-_tmp45;
-               }
-               {__tmp_var_53=__tmp_var_52;}
+               // Values needed for the half-open range of constraints.
                // Only a too-short array is rejected here.
-               if(__tmp_var_53>suc.Length){ throw new ArrayLengthException("putsucslice","suc"); }
+               if(last-first>suc.Length){ throw new ArrayLengthException("putsucslice","suc"); }
             }
             
             res_ = MSK_XX_putsucslice(task_handle_,whichsol,first,last,suc);
@@ -1526,22 +1390,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_54;
-            int    __tmp_var_55; 
             
             
             if(slx==null){ throw new NullArrayException("Array argument \"slx\" may not be null"); }
             
             if(slx!=null){
-            {
-                    int _tmp46=last;
-                    int _tmp47=first;
-                    // Values needed for the half-open range of variables.
-                    __tmp_var_54 = _tmp46-_tmp47;
-               }
-               {__tmp_var_55=__tmp_var_54;}
+               // Values needed for the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_55>slx.Length){ throw new ArrayLengthException("putslxslice","slx"); }
+               if(last-first>slx.Length){ throw new ArrayLengthException("putslxslice","slx"); }
             }
             
             res_ = MSK_XX_putslxslice(task_handle_,whichsol,first,last,slx);
@@ -1568,22 +1424,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_56;
-            int    __tmp_var_57; 
             
             
             if(sux==null){ throw new NullArrayException("Array argument \"sux\" may not be null"); }
             
             if(sux!=null){
-            {
-                    int _tmp48=last;
-                    int _tmp49=first;
-                    // Values needed for the half-open range of variables.
-                    __tmp_var_56 = _tmp48-_tmp49;
-               }
-               {__tmp_var_57=__tmp_var_56;}
+               // Values needed for the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_57>sux.Length){ throw new ArrayLengthException("putsuxslice","sux"); }
+               if(last-first>sux.Length){ throw new ArrayLengthException("putsuxslice","sux"); }
             }
             
             res_ = MSK_XX_putsuxslice(task_handle_,whichsol,first,last,sux);
@@ -1610,22 +1458,14 @@ namespace evnerel
             
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
-            int    __tmp_var_58;
-            int    __tmp_var_59; 
             
             
             if(snx==null){ throw new NullArrayException("Array argument \"snx\" may not be null"); }
             
             if(snx!=null){
-            {
-                    int _tmp50=last;
-                    int _tmp51=first;
-                    // Values needed for the half-open range of variables.
-                    __tmp_var_58 = _tmp50-_tmp51;
-               }
-               {__tmp_var_59=__tmp_var_58;}
+               // Values needed for the half-open range of variables.
                // Only a too-short array is rejected here.
-               if(__tmp_var_59>snx.Length){ throw new ArrayLengthException("putsnxslice","snx"); }
+               if(last-first>snx.Length){ throw new ArrayLengthException("putsnxslice","snx"); }
             }
             
             res_ = MSK_XX_putsnxslice(task_handle_,whichsol,first,last,snx);
