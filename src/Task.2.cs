@@ -23,7 +23,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_0; 
             
             
             // Nulls are rejected here rather than passed on, so a missing output array gives a
@@ -38,11 +37,10 @@ namespace evnerel
             // set it.
             handle_res(res_);
             
-            {__tmp_var_0=numcon_;}
             // Only a too-short array is rejected; a longer one is accepted and entries past
             // numcon_ are left as they were. For example, with 10 constraints an array of 12
             // passes and an array of 9 throws.
-            if(__tmp_var_0>xc.Length){ throw new ArrayLengthException("getxc","xc"); }
+            if(numcon_>xc.Length){ throw new ArrayLengthException("getxc","xc"); }
             
             
             // The check above must stay before this call, because the native side writes numcon_
@@ -70,7 +68,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_1; 
             
             
             if(xx==null){ throw new NullArrayException("Array argument \"xx\" may not be null"); }
@@ -81,10 +78,9 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_1=numvar_;}
             // Arrays longer than numvar_ are accepted; only a shorter one is rejected before the
             // native write.
-            if(__tmp_var_1>xx.Length){ throw new ArrayLengthException("getxx","xx"); }
+            if(numvar_>xx.Length){ throw new ArrayLengthException("getxx","xx"); }
             
             
             res_ = MSK_XX_getxx(task_handle_,whichsol,xx);
@@ -111,7 +107,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_2; 
             
             
             if(y==null){ throw new NullArrayException("Array argument \"y\" may not be null"); }
@@ -121,10 +116,9 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_2=numcon_;}
             // A shorter array would be written past its end by the native call, so it is rejected
             // here.
-            if(__tmp_var_2>y.Length){ throw new ArrayLengthException("gety","y"); }
+            if(numcon_>y.Length){ throw new ArrayLengthException("gety","y"); }
             
             
             res_ = MSK_XX_gety(task_handle_,whichsol,y);
@@ -150,7 +144,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_3; 
             
             
             if(slc==null){ throw new NullArrayException("Array argument \"slc\" may not be null"); }
@@ -160,9 +153,8 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_3=numcon_;}
             // Extra trailing entries are allowed; fewer than numcon_ throws.
-            if(__tmp_var_3>slc.Length){ throw new ArrayLengthException("getslc","slc"); }
+            if(numcon_>slc.Length){ throw new ArrayLengthException("getslc","slc"); }
             
             
             res_ = MSK_XX_getslc(task_handle_,whichsol,slc);
@@ -188,7 +180,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_4; 
             
             
             if(suc==null){ throw new NullArrayException("Array argument \"suc\" may not be null"); }
@@ -198,9 +189,8 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_4=numcon_;}
             // Extra trailing entries are allowed; fewer than numcon_ throws.
-            if(__tmp_var_4>suc.Length){ throw new ArrayLengthException("getsuc","suc"); }
+            if(numcon_>suc.Length){ throw new ArrayLengthException("getsuc","suc"); }
             
             
             res_ = MSK_XX_getsuc(task_handle_,whichsol,suc);
@@ -226,7 +216,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_5; 
             
             
             if(slx==null){ throw new NullArrayException("Array argument \"slx\" may not be null"); }
@@ -236,9 +225,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_5=numvar_;}
             // Extra trailing entries are allowed; fewer than numvar_ throws.
-            if(__tmp_var_5>slx.Length){ throw new ArrayLengthException("getslx","slx"); }
+            if(numvar_>slx.Length){ throw new ArrayLengthException("getslx","slx"); }
             
             
             res_ = MSK_XX_getslx(task_handle_,whichsol,slx);
@@ -264,7 +252,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_6; 
             
             
             if(sux==null){ throw new NullArrayException("Array argument \"sux\" may not be null"); }
@@ -274,9 +261,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_6=numvar_;}
             // Extra trailing entries are allowed; fewer than numvar_ throws.
-            if(__tmp_var_6>sux.Length){ throw new ArrayLengthException("getsux","sux"); }
+            if(numvar_>sux.Length){ throw new ArrayLengthException("getsux","sux"); }
             
             
             res_ = MSK_XX_getsux(task_handle_,whichsol,sux);
@@ -302,7 +288,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_7; 
             
             
             if(snx==null){ throw new NullArrayException("Array argument \"snx\" may not be null"); }
@@ -312,9 +297,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_7=numvar_;}
             // Extra trailing entries are allowed; fewer than numvar_ throws.
-            if(__tmp_var_7>snx.Length){ throw new ArrayLengthException("getsnx","snx"); }
+            if(numvar_>snx.Length){ throw new ArrayLengthException("getsnx","snx"); }
             
             
             res_ = MSK_XX_getsnx(task_handle_,whichsol,snx);
@@ -760,7 +744,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_30; 
             
             
             if(skc==null){ throw new NullArrayException("Array argument \"skc\" may not be null"); }
@@ -771,10 +754,9 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_30=numcon_;}
             // The native call reads numcon_ keys, so a shorter array is rejected; extra keys are
             // ignored.
-            if(__tmp_var_30>skc.Length){ throw new ArrayLengthException("putskc","skc"); }
+            if(numcon_>skc.Length){ throw new ArrayLengthException("putskc","skc"); }
             
             
             res_ = MSK_XX_putskc(task_handle_,whichsol,skc);
@@ -800,7 +782,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_31; 
             
             
             if(skx==null){ throw new NullArrayException("Array argument \"skx\" may not be null"); }
@@ -810,9 +791,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_31=numvar_;}
             // The native call reads numvar_ keys, so a shorter array is rejected.
-            if(__tmp_var_31>skx.Length){ throw new ArrayLengthException("putskx","skx"); }
+            if(numvar_>skx.Length){ throw new ArrayLengthException("putskx","skx"); }
             
             
             res_ = MSK_XX_putskx(task_handle_,whichsol,skx);
@@ -839,7 +819,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_32; 
             
             
             if(xc==null){ throw new NullArrayException("Array argument \"xc\" may not be null"); }
@@ -849,10 +828,9 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_32=numcon_;}
             // A shorter array would be read past its end by the native call, so it is rejected
             // first.
-            if(__tmp_var_32>xc.Length){ throw new ArrayLengthException("putxc","xc"); }
+            if(numcon_>xc.Length){ throw new ArrayLengthException("putxc","xc"); }
             
             
             res_ = MSK_XX_putxc(task_handle_,whichsol,xc);
@@ -879,7 +857,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_33; 
             
             
             if(xx==null){ throw new NullArrayException("Array argument \"xx\" may not be null"); }
@@ -889,9 +866,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_33=numvar_;}
             // Fewer than numvar_ values throws; extra values are not read.
-            if(__tmp_var_33>xx.Length){ throw new ArrayLengthException("putxx","xx"); }
+            if(numvar_>xx.Length){ throw new ArrayLengthException("putxx","xx"); }
             
             
             res_ = MSK_XX_putxx(task_handle_,whichsol,xx);
@@ -918,7 +894,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_34; 
             
             
             if(y==null){ throw new NullArrayException("Array argument \"y\" may not be null"); }
@@ -928,9 +903,8 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_34=numcon_;}
             // Fewer than numcon_ values throws.
-            if(__tmp_var_34>y.Length){ throw new ArrayLengthException("puty","y"); }
+            if(numcon_>y.Length){ throw new ArrayLengthException("puty","y"); }
             
             
             res_ = MSK_XX_puty(task_handle_,whichsol,y);
@@ -957,7 +931,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_35; 
             
             
             if(slc==null){ throw new NullArrayException("Array argument \"slc\" may not be null"); }
@@ -967,9 +940,8 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_35=numcon_;}
             // Fewer than numcon_ values throws.
-            if(__tmp_var_35>slc.Length){ throw new ArrayLengthException("putslc","slc"); }
+            if(numcon_>slc.Length){ throw new ArrayLengthException("putslc","slc"); }
             
             
             res_ = MSK_XX_putslc(task_handle_,whichsol,slc);
@@ -996,7 +968,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numcon_;
-            int    __tmp_var_36; 
             
             
             if(suc==null){ throw new NullArrayException("Array argument \"suc\" may not be null"); }
@@ -1006,9 +977,8 @@ namespace evnerel
             res_ = MSK_XX_getnumcon(task_handle_, out numcon_);
             handle_res(res_);
             
-            {__tmp_var_36=numcon_;}
             // Fewer than numcon_ values throws.
-            if(__tmp_var_36>suc.Length){ throw new ArrayLengthException("putsuc","suc"); }
+            if(numcon_>suc.Length){ throw new ArrayLengthException("putsuc","suc"); }
             
             
             res_ = MSK_XX_putsuc(task_handle_,whichsol,suc);
@@ -1034,7 +1004,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_37; 
             
             
             if(slx==null){ throw new NullArrayException("Array argument \"slx\" may not be null"); }
@@ -1044,9 +1013,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_37=numvar_;}
             // Fewer than numvar_ values throws.
-            if(__tmp_var_37>slx.Length){ throw new ArrayLengthException("putslx","slx"); }
+            if(numvar_>slx.Length){ throw new ArrayLengthException("putslx","slx"); }
             
             
             res_ = MSK_XX_putslx(task_handle_,whichsol,slx);
@@ -1072,7 +1040,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_38; 
             
             
             if(sux==null){ throw new NullArrayException("Array argument \"sux\" may not be null"); }
@@ -1082,9 +1049,8 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_38=numvar_;}
             // Fewer than numvar_ values throws.
-            if(__tmp_var_38>sux.Length){ throw new ArrayLengthException("putsux","sux"); }
+            if(numvar_>sux.Length){ throw new ArrayLengthException("putsux","sux"); }
             
             
             res_ = MSK_XX_putsux(task_handle_,whichsol,sux);
@@ -1110,7 +1076,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             int    numvar_;
-            int    __tmp_var_39; 
             
             
             if(sux==null){ throw new NullArrayException("Array argument \"sux\" may not be null"); }
@@ -1120,8 +1085,7 @@ namespace evnerel
             res_ = MSK_XX_getnumvar(task_handle_, out numvar_);
             handle_res(res_);
             
-            {__tmp_var_39=numvar_;}
-            if(__tmp_var_39>sux.Length){ throw new ArrayLengthException("putsnx","sux"); }
+            if(numvar_>sux.Length){ throw new ArrayLengthException("putsnx","sux"); }
             
             
             res_ = MSK_XX_putsnx(task_handle_,whichsol,sux);
