@@ -659,7 +659,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             long    lenbarvarj_;
-            long    __tmp_var_28; 
             
             
             if(barxj==null){ throw new NullArrayException("Array argument \"barxj\" may not be null"); }
@@ -672,10 +671,9 @@ namespace evnerel
                             res_ = MSK_XX_getlenbarvarj(task_handle_,j,out lenbarvarj_);
                             handle_res(res_);
                             
-                            {__tmp_var_28=lenbarvarj_;}
                // The length is a long and is compared with the int array length widened to long,
                // so a very large block cannot wrap the comparison.
-               if(__tmp_var_28>barxj.Length){ throw new ArrayLengthException("getbarxj","barxj"); }
+               if(lenbarvarj_>barxj.Length){ throw new ArrayLengthException("getbarxj","barxj"); }
             }
             
             // Writes the whole block for variable j into barxj starting at index 0.
@@ -703,7 +701,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             long    lenbarvarj_;
-            long    __tmp_var_29; 
             
             
             if(barsj==null){ throw new NullArrayException("Array argument \"barsj\" may not be null"); }
@@ -715,10 +712,9 @@ namespace evnerel
                             res_ = MSK_XX_getlenbarvarj(task_handle_,j,out lenbarvarj_);
                             handle_res(res_);
                             
-                            {__tmp_var_29=lenbarvarj_;}
                // Long comparison against the widened array length; a shorter array is rejected
                // before the native write.
-               if(__tmp_var_29>barsj.Length){ throw new ArrayLengthException("getbarsj","barsj"); }
+               if(lenbarvarj_>barsj.Length){ throw new ArrayLengthException("getbarsj","barsj"); }
             }
             
             res_ = MSK_XX_getbarsj(task_handle_,whichsol,j,barsj);
@@ -1457,7 +1453,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             long    lenbarvarj_;
-            long    __tmp_var_60; 
             
             
             if(barxj==null){ throw new NullArrayException("Array argument \"barxj\" may not be null"); }
@@ -1470,10 +1465,9 @@ namespace evnerel
                             res_ = MSK_XX_getlenbarvarj(task_handle_,j,out lenbarvarj_);
                             handle_res(res_);
                             
-                            {__tmp_var_60=lenbarvarj_;}
                // The native call reads the whole block, so barxj must hold at least lenbarvarj_
                // values; the comparison is done in long.
-               if(__tmp_var_60>barxj.Length){ throw new ArrayLengthException("putbarxj","barxj"); }
+               if(lenbarvarj_>barxj.Length){ throw new ArrayLengthException("putbarxj","barxj"); }
             }
             
             res_ = MSK_XX_putbarxj(task_handle_,whichsol,j,barxj);
@@ -1501,7 +1495,6 @@ namespace evnerel
             rescode res_ = rescode.ok ;
             IntPtr    task_handle_ = Native ;
             long    lenbarvarj_;
-            long    __tmp_var_61; 
             
             
             if(barsj==null){ throw new NullArrayException("Array argument \"barsj\" may not be null"); }
@@ -1513,9 +1506,8 @@ namespace evnerel
                             res_ = MSK_XX_getlenbarvarj(task_handle_,j,out lenbarvarj_);
                             handle_res(res_);
                             
-                            {__tmp_var_61=lenbarvarj_;}
                // barsj must hold the whole block; extra values are not read.
-               if(__tmp_var_61>barsj.Length){ throw new ArrayLengthException("putbarsj","barsj"); }
+               if(lenbarvarj_>barsj.Length){ throw new ArrayLengthException("putbarsj","barsj"); }
             }
             
             res_ = MSK_XX_putbarsj(task_handle_,whichsol,j,barsj);
