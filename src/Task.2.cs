@@ -1575,8 +1575,6 @@ namespace evnerel
             // The number of requested indexes comes only from sub's length; it stays 0 if sub is
             // null, and the null check below then throws.
             int    num_ = 0;
-            int    __tmp_var_63;
-            int    __tmp_var_64; 
             {//Verify consistent length of 'sub'
            // With only one array to match, the first branch always runs and takes sub.Length as
            // num_.
@@ -1603,9 +1601,7 @@ namespace evnerel
             // elements.
             if(viol!=null){      
                 
-            {__tmp_var_63=(int)num_;}
-            {__tmp_var_64=__tmp_var_63;}
-            if(__tmp_var_64>viol.Length){ throw new ArrayLengthException("getpviolcon","viol"); }
+            if(num_>viol.Length){ throw new ArrayLengthException("getpviolcon","viol"); }
             }
             
             // num_ is passed along with sub, so the native call reads exactly sub.Length indexes.
@@ -1636,8 +1632,6 @@ namespace evnerel
             // The index count comes from sub's length; it stays 0 if sub is null, and the null
             // check below throws.
             int    num_ = 0;
-            int    __tmp_var_66;
-            int    __tmp_var_67; 
             {//Verify consistent length of 'sub'
            bool len_ok_ = false;
            if(sub!=null){
@@ -1661,9 +1655,7 @@ namespace evnerel
             // viol needs one element per index in sub; more is allowed.
             if(viol!=null){      
                 
-            {__tmp_var_66=(int)num_;}
-            {__tmp_var_67=__tmp_var_66;}
-            if(__tmp_var_67>viol.Length){ throw new ArrayLengthException("getpviolvar","viol"); }
+            if(num_>viol.Length){ throw new ArrayLengthException("getpviolvar","viol"); }
             }
             
             // Exactly sub.Length indexes are passed to the native call.
@@ -1694,8 +1686,6 @@ namespace evnerel
             // The index count comes from sub's length; it stays 0 if sub is null, and the null
             // check below throws.
             int    num_ = 0;
-            int    __tmp_var_69;
-            int    __tmp_var_70; 
             {//Verify consistent length of 'sub'
            bool len_ok_ = false;
            if(sub!=null){
@@ -1719,9 +1709,7 @@ namespace evnerel
             // viol needs one element per index in sub; an empty sub needs none.
             if(viol!=null){      
                 
-            {__tmp_var_69=(int)num_;}
-            {__tmp_var_70=__tmp_var_69;}
-            if(__tmp_var_70>viol.Length){ throw new ArrayLengthException("getpviolbarvar","viol"); }
+            if(num_>viol.Length){ throw new ArrayLengthException("getpviolbarvar","viol"); }
             }
             
             // Exactly sub.Length indexes are passed to the native call.
