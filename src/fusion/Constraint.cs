@@ -156,9 +156,9 @@ namespace evnerel.fusion {
     {
       long [] strides = new long[Shape.Nd];
       int [] dims = new int[Shape.Nd];
-      for (int j = 0, _tmp1 = Shape.Nd; j < _tmp1; ++j)
+      for (int j = 0; j < Shape.Nd; ++j)
         strides[j] = Shape.Stride(j);
-      for (int j = 0, _tmp2 = Shape.Nd; j < _tmp2; ++j)
+      for (int j = 0; j < Shape.Nd; ++j)
         dims[j] = Shape.Dim(j);
 
       Level_values(0,dims,strides,offset,target);
@@ -213,15 +213,15 @@ namespace evnerel.fusion {
         int [] dims = new int[Shape.Nd];
         long [] strides = new long[Shape.Nd];
 
-        for (int i = 0, _tmp3 = Shape.Nd; i < _tmp3; ++i)
+        for (int i = 0; i < Shape.Nd; ++i)
           strides[i] = Shape.Stride(i);
 
-        for(int i = 0, _tmp4 = Shape.Nd; i < _tmp4; ++i)
+        for(int i = 0; i < Shape.Nd; ++i)
           dims[i] = lastidx[i]-firstidx[i];
 
         long start = 0;
 
-        for (int i = 0, _tmp5 = Shape.Nd; i < _tmp5; ++i)
+        for (int i = 0; i < Shape.Nd; ++i)
           start += firstidx[i]*strides[i];
 
         Level_values(start, dims, strides, 0, res);
@@ -268,7 +268,7 @@ namespace evnerel.fusion {
     protected internal virtual void Dual_values(int offset, double [] target) {
       int [] dims   = new int[Shape.Nd];
       long [] strides = new long[Shape.Nd];
-      for (int j = 0, _tmp6 = Shape.Nd; j < _tmp6; ++j)
+      for (int j = 0; j < Shape.Nd; ++j)
       {
         dims[j]    = Shape.Dim(j);
         strides[j] = Shape.Stride(j);
@@ -332,7 +332,7 @@ namespace evnerel.fusion {
       long [] strides = new long[Shape.Nd];
       long start = 0;
 
-      for (int i = 0, _tmp7 = Shape.Nd; i < _tmp7; ++i)
+      for (int i = 0; i < Shape.Nd; ++i)
       {
         dims[i] = lastidx[i]-firstidx[i];
         strides[i] = Shape.Stride(i);
@@ -380,7 +380,7 @@ namespace evnerel.fusion {
       int [] subk = new int[flat.Nnz];
       int [] subl = new int[flat.Nnz];
 
-      for (long i = 0, _tmp8 = flat.Nnz; i < _tmp8; ++i)
+      for (long i = 0; i < flat.Nnz; ++i)
         flat.X.Inst(flat.Subj[i],
                     i,
                     subj,
@@ -417,7 +417,7 @@ namespace evnerel.fusion {
       long [] ptrb = evnerel.fusion.Utils.Tools.Range(0L, size+1);
       double [] cof = new double[size];
 
-      for (long i = 0, _tmp9 = size; i < _tmp9; ++i)
+      for (long i = 0; i < size; ++i)
       {
         v.Inst(i,i,subj,subk,subl);
         cof[i] = 1.0;
