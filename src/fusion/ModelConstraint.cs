@@ -75,7 +75,7 @@ namespace evnerel.fusion
 	strides[i-1] = strides[i]*Shape.Dim(i);
 
       long first_shifted = 0;
-      for (int i = 0, _tmp10 = strides.Length; i < _tmp10; ++i)
+      for (int i = 0; i < strides.Length; ++i)
 	first_shifted += strides[i]*first[i];
 
       return new SliceConstraint(this, slice, first_shifted, strides);
@@ -104,11 +104,11 @@ namespace evnerel.fusion
 
       // Permutation for sorting
       long [] origperm = new long[(int)(ptrb[srcoffset+num]-ptrb[srcoffset])];
-      for (long r = 0, _tmp11 = ptrb[srcoffset+num]-ptrb[srcoffset]; r < _tmp11; ++r)
+      for (long r = 0; r < ptrb[srcoffset+num]-ptrb[srcoffset]; ++r)
         origperm[(int)r] = ptrb[srcoffset]+r;
 
       // Sort within each item (only permute entries of origperm)
-      for (int i = 0, _tmp12 = num; i < _tmp12; ++i)
+      for (int i = 0; i < num; ++i)
         CommonTools.ArgQsort(origperm, subj, null,
                              ptrb[srcoffset+i], ptrb[srcoffset+i+1]-ptrb[srcoffset+i]);
 
@@ -116,7 +116,7 @@ namespace evnerel.fusion
       // Count the linear and the semidefinite terms.
       int nsd = 0;
       int ndx = 0;
-      for (long i = ptrb[srcoffset], _tmp13 = ptrb[srcoffset+num]; i < _tmp13; ++i)
+      for (long i = ptrb[srcoffset]; i < ptrb[srcoffset+num]; ++i)
         if (subj[(int)i] >= 0)
           ++nsd;
         else
@@ -135,17 +135,17 @@ namespace evnerel.fusion
         if (bfix != null)
         {
           _bfix            = new double[Cache.Nrows];
-          for (int r = 0, _tmp14 = num; r < _tmp14; ++r)
+          for (int r = 0; r < num; ++r)
             _bfix[(int)(subi[r+srcoffset]-subibase)] = bfix[srcoffset+r];
         }
 
         _ptrb[0] = 0;
-        for (int i = 0, ri = srcoffset, _tmp15 = Cache.Nrows; i < _tmp15; ++i)
+        for (int i = 0, ri = srcoffset; i < Cache.Nrows; ++i)
         {
           if (ri < num && subi[ri]-subibase==i)
           {
             long nnz = _ptrb[i];
-            for (long j = ptrb[ri], _tmp16 = ptrb[ri+1]; j < _tmp16; ++j)
+            for (long j = ptrb[ri]; j < ptrb[ri+1]; ++j)
               if (subj[(int)j] >= 0)
               {
                 _subj[nnz] = subj[(int)j]; _cof[nnz] = cof[(int)j]; ++nnz;
@@ -168,7 +168,7 @@ namespace evnerel.fusion
 
         int todoidx = (int)Cache.Flush(todo_si,todo_sj,todo_v,null);
 
-        for (int i = 0, _tmp17 = (int)todoidx; i < _tmp17; ++i)
+        for (int i = 0; i < todoidx; ++i)
           todo_si[i] = Nativeindexes[todo_si[i]];
 
         Model.Task_putaijlist(todo_si,todo_sj,todo_v,(long)todoidx);
@@ -186,11 +186,11 @@ namespace evnerel.fusion
         long startix = ptrb[srcoffset];
 
         // Count number of semidefinite terms
-        for (int i = 0, _tmp18 = num; i < _tmp18; ++i)
+        for (int i = 0; i < num; ++i)
           if (subj[origperm[ptrb[srcoffset]-startix]] < 0)
           {
             numdim = 1;
-            for (long j = ptrb[srcoffset+i]-startix+1, _tmp19 = ptrb[srcoffset+i+1]-startix; j < _tmp19; ++j)
+            for (long j = ptrb[srcoffset+i]-startix+1; j < ptrb[srcoffset+i+1]-startix; ++j)
               if ((subj[origperm[j]] < 0 && subj[origperm[j]] != subj[origperm[j-1]]))
                 ++numdim;
           }
@@ -203,7 +203,7 @@ namespace evnerel.fusion
         int _tmp_dim = 0;
 
 
-        for (int i = 0, _tmp20 = num; i < _tmp20; ++i)
+        for (int i = 0; i < num; ++i)
         {
           long isubp = ptrb[srcoffset+i]   - _tmp_p;
           long iendp = ptrb[srcoffset+i+1] - _tmp_p;
@@ -347,7 +347,7 @@ namespace evnerel.fusion
 
                 // Combine matrix entries
                 Barsymmatidx[p] = new int[barsymmatidx_p[i].Length+1];
-                for (int k = 0, _tmp25 = barsymmatidx_p[i].Length; k < _tmp25; ++k)
+                for (int k = 0; k < barsymmatidx_p[i].Length; ++k)
                   Barsymmatidx[p][k] = barsymmatidx_p[i][k];
                 Barsymmatidx[p][barsymmatidx_p[i].Length] = symmatidx[j];
 
@@ -365,7 +365,7 @@ namespace evnerel.fusion
 
     // Converts an array of indices i to human readable strings
     protected internal override void ToStringArray(long[] subi, long dstidx, string[] result) {
-      for (int k = 0, _tmp26 = subi.Length; k < _tmp26; ++k)
+      for (int k = 0; k < subi.Length; ++k)
 	if ( subi[k]<0 || subi[k]>= Shape.Size )
 	  throw new IndexError("Constraint index out of bounds");
 
@@ -377,7 +377,7 @@ namespace evnerel.fusion
       StringBuffer tmp = new StringBuffer();
 
       int cacheptr = 0;
-      for (int k = 0, _tmp27 = subi.Length; k < _tmp27; ++k)
+      for (int k = 0; k < subi.Length; ++k)
       {
         long  idx     = subi[k];
         long  row     = Row(idx);
@@ -394,14 +394,14 @@ namespace evnerel.fusion
           ++cacheptr;
 
         tmp.Clear().A(Name).A("[").A(Shape.IndexToString(idx)).A("] : ");
-        for (int i = cacheptr, _tmp28 = itemstart; _tmp28 < i; ++_tmp28)
+        for (int c = itemstart; c < cacheptr; ++c)
 	{
-          double cofi = Cache.Cof[_tmp28];
+          double cofi = Cache.Cof[c];
           if (cofi > 0.0)
 	    tmp.A(" + ").A(cofi).A(" ");
           else if (cofi < 0.0)
 	    tmp.A(" - ").A(-cofi).A(" ");
-          Model.NativeVarToStr(Cache.Subj[_tmp28],tmp);
+          Model.NativeVarToStr(Cache.Subj[c],tmp);
 	}
 
         if (Cache_bfix != null)
@@ -426,7 +426,7 @@ namespace evnerel.fusion
       StringBuffer buf = new StringBuffer();
       buf.A(tmp[0]);
 
-      for (int j = 1, _tmp29 = tmp.Length; j < _tmp29; ++j)
+      for (int j = 1; j < tmp.Length; ++j)
       {
 	buf.A("\n"); buf.A(tmp[j]);
       }
