@@ -199,20 +199,20 @@ namespace evnerel.fusion
         int [] barsubk_  = new int[numdim];
         int [] symmatidx = new int[numdim];
 
-        long _tmp_p = ptrb[srcoffset]; // Position in ptrb
-        int _tmp_dim = 0;
+        long ptrb0 = ptrb[srcoffset]; // Position in ptrb
+        int nbar = 0;
 
 
         for (int i = 0; i < num; ++i)
         {
-          long isubp = ptrb[srcoffset+i]   - _tmp_p;
-          long iendp = ptrb[srcoffset+i+1] - _tmp_p;
+          long isubp = ptrb[srcoffset+i]   - ptrb0;
+          long iendp = ptrb[srcoffset+i+1] - ptrb0;
           if (subj[origperm[isubp]] < 0)
           {
             while (isubp < iendp && subj[origperm[isubp]] < 0)
             {
-              barsubi_[_tmp_dim] = (int)subi[srcoffset+i];
-              barsubk_[_tmp_dim] = 1-subj[origperm[isubp]];
+              barsubi_[nbar] = (int)subi[srcoffset+i];
+              barsubk_[nbar] = 1-subj[origperm[isubp]];
 
               long jsubp_p = isubp;
 
@@ -221,53 +221,51 @@ namespace evnerel.fusion
                      subj[origperm[isubp]] == subj[origperm[jsubp_p]])
                 ++isubp;
 
-              int [] _tmp_subk = null, _tmp_subl = null;
-              double [] _tmp_cof = null;
+              int [] matsubk = null, matsubl = null;
+              double [] matcof = null;
               if (isubp-jsubp_p > 1)
               {
                 CommonTools.ArgQsort(origperm, subk, subl, jsubp_p, isubp-jsubp_p);
-                int _tmp_ndim = 1;
-                for (long j = isubp-jsubp_p, _tmp22 = 1; _tmp22 < j; ++_tmp22)
-                  if (subk[origperm[isubp+_tmp22-1]] != subk[origperm[isubp+_tmp22]] ||
-                      subl[origperm[isubp+_tmp22-1]] != subl[origperm[isubp+_tmp22]])
-                    ++_tmp_ndim;
+                int matnnz = 1;
+                for (long k = 1; k < isubp-jsubp_p; ++k)
+                  if (subk[origperm[isubp+k-1]] != subk[origperm[isubp+k]] ||
+                      subl[origperm[isubp+k-1]] != subl[origperm[isubp+k]])
+                    ++matnnz;
 
-                _tmp_subk = new int[_tmp_ndim];
-                _tmp_subl = new int[_tmp_ndim];
-                _tmp_cof  = new double[_tmp_ndim];
+                matsubk = new int[matnnz];
+                matsubl = new int[matnnz];
+                matcof  = new double[matnnz];
 
-                _tmp_subk[0] = subk[origperm[0]];
-                _tmp_subl[0] = subl[origperm[0]];
-                _tmp_cof[0]  = cof[origperm[0]];
+                matsubk[0] = subk[origperm[0]];
+                matsubl[0] = subl[origperm[0]];
+                matcof[0]  = cof[origperm[0]];
 
-                int _tmp_dimp = 0;
-                for (long j = isubp-jsubp_p, _tmp23 = 1; _tmp23 < j; ++_tmp23)
+                int matpos = 0;
+                for (long k = 1; k < isubp-jsubp_p; ++k)
                 {
-                  if (_tmp_subk[origperm[isubp+_tmp23-1]]!=_tmp_subk[origperm[isubp+_tmp23]] ||
-                      _tmp_subl[origperm[isubp+_tmp23-1]]!=_tmp_subl[origperm[isubp+_tmp23]])
+                  if (matsubk[origperm[isubp+k-1]]!=matsubk[origperm[isubp+k]] ||
+                      matsubl[origperm[isubp+k-1]]!=matsubl[origperm[isubp+k]])
                   {
-                    ++_tmp_dimp;
-                    _tmp_subk[_tmp_dimp] = subk[origperm[isubp+_tmp23]];
-                    _tmp_subl[_tmp_dimp] = subl[origperm[isubp+_tmp23]];
+                    ++matpos;
+                    matsubk[matpos] = subk[origperm[isubp+k]];
+                    matsubl[matpos] = subl[origperm[isubp+k]];
                   }
-                  _tmp_cof[_tmp_dimp]   = _tmp_cof[_tmp_dimp] + cof[origperm[isubp+_tmp23]];
+                  matcof[matpos]   = matcof[matpos] + cof[origperm[isubp+k]];
                 }
               }
               else
               {
-                _tmp_subk = new int[]{subk[origperm[jsubp_p]]};
-                _tmp_subl = new int[]{subl[origperm[jsubp_p]]};
-                _tmp_cof  = new double[]{cof[origperm[jsubp_p]]};
+                matsubk = new int[]{subk[origperm[jsubp_p]]};
+                matsubl = new int[]{subl[origperm[jsubp_p]]};
+                matcof  = new double[]{cof[origperm[jsubp_p]]};
               }
 
-              int _tmpreal_dim = Model.Task_append_barmatrix
+              symmatidx[nbar] = Model.Task_append_barmatrix
                 (Model.Task_barvardim(barsubk_[isubp]),
-                 _tmp_subk,
-                 _tmp_subl,
-                 _tmp_cof);
-
-              symmatidx[_tmp_dim] = _tmpreal_dim;
-              ++_tmp_dim;
+                 matsubk,
+                 matsubl,
+                 matcof);
+              ++nbar;
             } /* while: off-diagonal group */
           }
         } /* for: instance */
