@@ -31,7 +31,7 @@ namespace evnerel.fusion
 
       int conesize2 = Conesize * Conesize;
 
-      for (int i = 0, _tmp32 = idxs.Length; i < _tmp32; ++i)
+      for (int i = 0; i < idxs.Length; ++i)
       {
         long             itemidx  = idxs[i] / conesize2;
         long             rem      = idxs[i] - (itemidx) * conesize2;
@@ -57,13 +57,13 @@ namespace evnerel.fusion
       int conesize2 = Conesize*Conesize;
 
       // Index override if needed.
-      for (int i = 0, _tmp33 = nd; i < _tmp33; ++i)
+      for (int i = 0; i < nd; ++i)
         cidx[i] = start;
 
-      for (int i = 0, _tmp34 = nd; i < _tmp34; ++i)
+      for (int i = 0; i < nd; ++i)
         size *= nsize[i];
 
-      for (long i = 0, _tmp35 = size; i < _tmp35; ++i)
+      for (long i = 0; i < size; ++i)
       {
         long             itemidx  = cidx[0] / conesize2;
         long             rem      = cidx[0] - (itemidx) * conesize2;
@@ -100,7 +100,7 @@ namespace evnerel.fusion
 
       int conesize2 = Conesize * Conesize;
 
-      for (int i = 0, _tmp36 = idxs.Length; i < _tmp36; ++i)
+      for (int i = 0; i < idxs.Length; ++i)
       {
         long             itemidx  = idxs[i] / conesize2;
         long             rem      = idxs[i] - (itemidx) * conesize2;
@@ -126,13 +126,13 @@ namespace evnerel.fusion
       int conesize2 = Conesize*Conesize;
 
       // Index override if needed.
-      for (int i = 0, _tmp37 = nd; i < _tmp37; ++i)
+      for (int i = 0; i < nd; ++i)
         cidx[i] = start;
 
-      for (int i = 0, _tmp38 = nd; i < _tmp38; ++i)
+      for (int i = 0; i < nd; ++i)
         size *= nsize[i];
 
-      for (long i = 0, _tmp39 = size; i < _tmp39; ++i)
+      for (long i = 0; i < size; ++i)
       {
         long             itemidx  = cidx[0] / conesize2;
         long             rem      = cidx[0] - (itemidx) * conesize2;
@@ -166,10 +166,10 @@ namespace evnerel.fusion
       double [] fx    = new double[num];
       int [] nativei = new int[num];
 
-      for (int i = 0, _tmp40 = num; i < _tmp40; ++i)
+      for (int i = 0; i < num; ++i)
         nativei[i] = Nativeindexes[(int)(subi[srcoffset+i]-subibase)];
 
-      for (int i = 0, _tmp41 = fx.Length; i < _tmp41; ++i)
+      for (int i = 0; i < fx.Length; ++i)
         fx[i] = -bfix[(int)(subi[srcoffset+i]-subibase)];
 
       Model.Task_con_putboundlist_fx(nativei, fx);
@@ -192,12 +192,12 @@ namespace evnerel.fusion
       int[] idx = Shape.Idxtokey(i);
       sb.A(" : element (").A(idx[0]);
 
-      for (int j = 1, _tmp42 = idx.Length; j < _tmp42; ++j)
+      for (int j = 1; j < idx.Length; ++j)
         sb.A(",").A(idx[j]);
 
       sb.A(") in a positive semi-definite cone of size (").A(Shape.Dim(0));
 
-      for (int j = 1, _tmp43 = idx.Length; j < _tmp43; ++j)
+      for (int j = 1; j < idx.Length; ++j)
         sb.A(",").A(Shape.Dim(j));
 
       sb.A(")");
