@@ -433,7 +433,7 @@ namespace evnerel.fusion {
       long sz = Shape.Size;
       string[] arr = new string[sz];
 
-      ToStringArray(evnerel.fusion.Utils.Tools.Range(sz),(long)0,arr);
+      ToStringArray(evnerel.fusion.Utils.Tools.Range(sz),0,arr);
 
       evnerel.fusion.Utils.StringBuffer buf = new evnerel.fusion.Utils.StringBuffer();
       buf.A(arr[0]);

@@ -35,7 +35,7 @@ namespace evnerel.fusion
       Name         = name_;
 
       if (bfix != null)
-        Cache_bfix = (double[])evnerel.fusion.Utils.Tools.Arraycopy(bfix);
+        Cache_bfix = evnerel.fusion.Utils.Tools.Arraycopy(bfix);
       else
         Cache_bfix    = new double[nidxs_.Length];
 
@@ -419,7 +419,7 @@ namespace evnerel.fusion
 
     public override string ToString() {
       string[]  tmp = new string[Shape.Size];
-      ToStringArray(evnerel.fusion.Utils.Tools.Range(Shape.Size),(long)0,tmp);
+      ToStringArray(evnerel.fusion.Utils.Tools.Range(Shape.Size),0,tmp);
 
       StringBuffer buf = new StringBuffer();
       buf.A(tmp[0]);
