@@ -40,12 +40,12 @@ namespace evnerel
       public override Constraint Slice(int[] firstidx, int[] lastidx)
       { 
         Set shp = Shape.Slice(firstidx, lastidx);
-        long _ofs = First;
+        long offset = First;
         // Offset = First + sum of firstidx[i]*Strides[i]. For example, First 5, strides {10,1} and
         // firstidx {1,2} give 17.
         for (int i = 0; i < firstidx.Length; i++)
-          _ofs += firstidx[i] * Strides[i];
-        return Slice_(shp, _ofs, Strides);
+          offset += firstidx[i] * Strides[i];
+        return Slice_(shp, offset, Strides);
       }
 
       protected internal override Constraint ReduceDims()
