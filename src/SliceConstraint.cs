@@ -70,11 +70,11 @@ namespace evnerel
         // Each slice linear index is split into its key, which is then re-linearised with Origin's
         // strides.
         long[] origSubi = new long[subi.Length];
-        for (int k = subi.Length, i = 0; i < k; i++)
+        for (int i = 0; i < subi.Length; i++)
         {
           int[] idx = Shape.Idxtokey(subi[i]);
           long off = First;
-          for (int j = Shape.Nd, l = 0; l < j; l++)
+          for (int l = 0; l < Shape.Nd; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
         }
@@ -84,11 +84,11 @@ namespace evnerel
       protected internal override void Level_values(long[] idxs, int offset, double[] target)
       { 
         long[] origSubi = new long[idxs.Length];
-        for (int k = idxs.Length, i = 0; i < k; i++)
+        for (int i = 0; i < idxs.Length; i++)
         {
           int[] idx = Shape.Idxtokey(idxs[i]);
           long off = First;
-          for (int j = Shape.Nd, l = 0; l < j; l++)
+          for (int l = 0; l < Shape.Nd; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
         }
@@ -102,7 +102,7 @@ namespace evnerel
         if (start == 0 && nsize.Length == 1 && nsize[0] == Shape.Size && strides_[0] == 1)
         { 
           int[] nshape = new int[Shape.Nd];
-          for (int k = Shape.Nd, i = 0; i < k; i++)
+          for (int i = 0; i < Shape.Nd; i++)
             nshape[i] = Shape.Dim(i);
 
           Origin.Level_values(First, nshape, Strides, offset, target);
@@ -164,7 +164,7 @@ namespace evnerel
               // space. It is then split by Shape strides and mapped with Origin Strides.
               long idx_ = start + ss[0];
               long newidx_ = First;
-              for (int j = Shape.Nd, k = 0; k < j; k++)
+              for (int k = 0; k < Shape.Nd; k++)
               {
                 long t = idx_ / Shape.Stride(k);
                 newidx_ += Strides[k] * t;
@@ -200,11 +200,11 @@ namespace evnerel
       protected internal override void Dual_values(long[] idxs, int offset, double[] target)
       { 
         long[] origSubi = new long[idxs.Length];
-        for (int k = idxs.Length, i = 0; i < k; i++)
+        for (int i = 0; i < idxs.Length; i++)
         {
           int[] idx = Shape.Idxtokey(idxs[i]);
           long off = First;
-          for (int j = Shape.Nd, l = 0; l < j; l++)
+          for (int l = 0; l < Shape.Nd; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
         }
@@ -216,7 +216,7 @@ namespace evnerel
         if (start == 0 && nsize.Length == 1 && nsize[0] == Shape.Size && strides_[0] == 1)
         { 
           int[] nshape = new int[Shape.Nd];
-          for (int k = Shape.Nd, i = 0; i < k; i++)
+          for (int i = 0; i < Shape.Nd; i++)
             nshape[i] = Shape.Dim(i);
 
           Origin.Dual_values(First, nshape, Strides, offset, target);
@@ -272,7 +272,7 @@ namespace evnerel
             {
               long idx_ = start + ss[0];
               long newidx_ = First;
-              for (int j = Shape.Nd, k = 0; k < j; k++)
+              for (int k = 0; k < Shape.Nd; k++)
               {
                 long t = idx_ / Shape.Stride(k);
                 newidx_ += Strides[k] * t;
@@ -312,11 +312,11 @@ namespace evnerel
         long[] origSubi = new long[num];
         double[] origBfix = new double[num];
         Utils.Tools.Arraycopy(bfix, srcoffset, origBfix, 0, num);
-        for (int k = num, i = 0; i < k; i++)
+        for (int i = 0; i < num; i++)
         {
           int[] idx = Shape.Idxtokey(subi[srcoffset + i]);
           long off = First;
-          for (int j = idx.Length, l = 0; l < j; l++)
+          for (int l = 0; l < idx.Length; l++)
             off += idx[l] * Strides[l];
           origSubi[i] = off;
         }
@@ -341,23 +341,23 @@ namespace evnerel
           origBfix = new double[num];
         // Num rows need num+1 pointers; subj, subk, subl and cof are passed on unchanged, so these
         // pointers stay valid for them.
-        for (int k = num + 1, i = 0; i < k; i++)
+        for (int i = 0; i < num + 1; i++)
           origptr[i] = ptrb[srcoffset + i];
 
         if (Shape.Nd == 1)
         {
           // In one dimension, the mapping is First plus the position in the slice, with subibase
           // removed.
-          for (int k = num, i = 0; i < k; i++)
+          for (int i = 0; i < num; i++)
             origSubi[i] = subi[i + srcoffset] - subibase + First;
         }
         else
         {
-          for (int k = num, i = 0; i < k; i++)
+          for (int i = 0; i < num; i++)
           {
             int[] idx = Shape.Idxtokey(subi[srcoffset + i] - subibase);
             long off = First;
-            for (int j = idx.Length, l = 0; l < j; l++)
+            for (int l = 0; l < idx.Length; l++)
               off += idx[l] * Strides[l];
             origSubi[i] = off;
           }
