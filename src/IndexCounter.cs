@@ -19,7 +19,7 @@ namespace evnerel
         N = dims_.Length;
         Ii = new int[N];
         St = new long[N];
-        for (int i = N, j = 0; j < i; j++)
+        for (int j = 0; j < N; j++)
           St[j] = start;
         Strides = strides_;
         Dims = dims_;
@@ -31,10 +31,10 @@ namespace evnerel
         Ii = new int[N];
         St = new long[N];
         Strides = new long[N];
-        for (int k = N, i = 0; i < k; i++)
+        for (int i = 0; i < N; i++)
           Strides[i] = shape.Stride(i);
         Dims = new int[N];
-        for (int k = N, i = 0; i < k; i++)
+        for (int i = 0; i < N; i++)
           Dims[i] = shape.Dim(i);
       }
 

@@ -53,7 +53,7 @@ namespace evnerel.fusion
                 this.Data = Utils.Tools.Zeros(m.Dimi * m.Dimj);
                 // Duplicate sparse entries overwrite each other here, so only the last one
                 // remains.
-                for (long offset = m.Nnz, idx = 0; idx < offset; idx++)
+                for (long idx = 0; idx < m.Nnz; idx++)
                     Data[m.Subi[idx] * Dimj + m.Subj[idx]] = m.Val[idx];
             }
             else

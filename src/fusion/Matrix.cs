@@ -111,7 +111,7 @@ namespace evnerel.fusion
             if (bound > subj.Length) bound = subj.Length;
             if (bound > val.Length) bound = val.Length;
 
-            for (int d = bound, i = 0; i < d; i++)
+            for (int i = 0; i < bound; i++)
             {
                 if (nrow < subi[i] + 1) nrow = subi[i] + 1;
                 if (ncol < subj[i] + 1) ncol = subj[i] + 1;
@@ -133,7 +133,7 @@ namespace evnerel.fusion
             int bound = subi.Length;
             if (bound > subj.Length) bound = subj.Length;
 
-            for (int d = bound, i = 0; i < d; i++)
+            for (int i = 0; i < bound; i++)
             {
                 if (nrow < subi[i] + 1) nrow = subi[i] + 1;
                 if (ncol < subj[i] + 1) ncol = subj[i] + 1;
@@ -489,7 +489,7 @@ namespace evnerel.fusion
             long nnz = 0;
             int dimi = 0, dimj = 0, n = md.Length;
             // Sizes add up along both axes; blocks need not be square.
-            for (int ti = md.Length, i = 0; i < ti; i++)
+            for (int i = 0; i < md.Length; i++)
             {
                 dimi += md[i].Dimi;
                 dimj += md[i].Dimj;
@@ -501,7 +501,7 @@ namespace evnerel.fusion
 
             int nardi = 0, nardj = 0;
             long locidx = 0;
-            for (int ti = md.Length, k = 0; k < ti; k++)
+            for (int k = 0; k < md.Length; k++)
             {
                 long nnzk = md[k].NumNonzeros();
                 int[] subik = new int[nnzk], subjk = new int[nnzk];
@@ -509,7 +509,7 @@ namespace evnerel.fusion
                 md[k].GetDataAsTriplets(subik, subjk, valk);
 
                 Utils.Tools.Arraycopy(valk, 0L, val, locidx, nnzk);
-                for (long d = nnzk, i = 0; i < d; i++)
+                for (long i = 0; i < nnzk; i++)
                 {
                     // Each block's triplets move by the rows and columns of all earlier blocks.
                     subi[locidx + i] = subik[i] + nardi;

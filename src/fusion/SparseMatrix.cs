@@ -178,7 +178,7 @@ namespace evnerel.fusion
       if (Subi != null && Subi.Length > 0)
       {
         buf.A("(").A(Subi[0]).A(",").A(Subj[0]).A(",").A(Val[0]).A(")");
-        for (int i = 1, len = Subi.Length; i < len; ++i)
+        for (int i = 1; i < Subi.Length; ++i)
         {
           buf.A(",(").A(Subi[i]).A(",").A(Subj[i]).A(",").A(Val[i]).A(")");
         }
