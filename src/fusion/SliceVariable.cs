@@ -30,11 +30,11 @@ namespace evnerel.fusion
         protected internal override void Level_values(long[] idxs, int offset, double[] target)
         {
             long[] aaidxs = new long[idxs.Length];
-            for (int j = 0, ljs = idxs.Length; j < ljs; ++j)
+            for (int j = 0; j < idxs.Length; ++j)
             {
                 int[] key = Shape.Idxtokey(idxs[j]);
                 long acc = First;
-                for (int i = 0, lis = Shape.Nd; i < lis; ++i)
+                for (int i = 0; i < Shape.Nd; ++i)
                     acc += key[i] * Strides[i];
                 aaidxs[j] = acc;
             }   
@@ -47,7 +47,7 @@ namespace evnerel.fusion
             if (start == 0 && nsize.Length == 1 && nsize[0]==Shape.Size && strides_[0]==1)
             {
                 int[] nsize_ = new int[Shape.Nd];
-                for (int i = 0, lnsize = Shape.Nd; i < lnsize; ++i)
+                for (int i = 0; i < Shape.Nd; ++i)
                     nsize_[i] = Shape.Dim(i);
                 Origin.Level_values(First, nsize_, Strides, offset, target);
             }
@@ -81,7 +81,7 @@ namespace evnerel.fusion
                     // nelm is the product of the block sizes, so any zero size gives an empty
                     // index list.
                     long nelm = 1;
-                    for (int j = 0, ljs = nsize.Length; j < ljs; ++j)
+                    for (int j = 0; j < nsize.Length; ++j)
                         nelm *= nsize[j];
                     long[] aaidxs = new long[nelm];
                     int[] htmp = new int[nsize.Length];
@@ -89,7 +89,7 @@ namespace evnerel.fusion
                     // htmp works as an odometer over the requested block, with position 0 being
                     // the fastest-moving. acc holds the running offset from start at each carry
                     // level.
-                    for (long k = 0, lk = nelm; k < lk; ++k)
+                    for (long k = 0; k < nelm; ++k)
                     {
                         aaidxs[k] = Origin.Shape.Linearidx(Shape.Idxtokey(start + acc[0])) + First;
                         int j = 0;
@@ -106,7 +106,7 @@ namespace evnerel.fusion
                         }
                         // After a carry, the faster levels restart from the offset just reached at
                         // level j.
-                        for (int l = 0, lls = j; l < lls; ++l)
+                        for (int l = 0; l < j; ++l)
                             acc[l] = acc[j];
                     }
 
@@ -120,11 +120,11 @@ namespace evnerel.fusion
         protected internal override void Dual_values(long[] idxs, int offset, double[] target)
         {
             long[] aaidxs = new long[idxs.Length];
-            for (int j = 0, ljs = idxs.Length; j < ljs; ++j)
+            for (int j = 0; j < idxs.Length; ++j)
             {
                 int[] key = Shape.Idxtokey(idxs[j]);
                 long acc = First;
-                for (int i = 0, lis = Shape.Nd; i < lis; ++i)
+                for (int i = 0; i < Shape.Nd; ++i)
                     acc += key[i] * Strides[i];
                 aaidxs[j] = acc;
             }
@@ -135,7 +135,7 @@ namespace evnerel.fusion
             if (start == 0 && nsize.Length == 1 && nsize[0] == Shape.Size && strides_[0] == 1)
             {
                 int[] nsize_ = new int[Shape.Nd];
-                for (int i = 0, lnsize = Shape.Nd; i < lnsize; ++i)
+                for (int i = 0; i < Shape.Nd; ++i)
                     nsize_[i] = Shape.Dim(i);
                 Origin.Dual_values(First, nsize_, Strides, offset, target);
             }
@@ -165,12 +165,12 @@ namespace evnerel.fusion
                 {
 
                     long nelm = 1;
-                    for (int j = 0, ljs = nsize.Length; j < ljs; ++j)
+                    for (int j = 0; j < nsize.Length; ++j)
                         nelm *= nsize[j];
                     long[] aaidxs = new long[nelm];
                     int[] htmp = new int[nsize.Length];
                     long[] acc = new long[nsize.Length];
-                    for (long k = 0, lk = nelm; k < lk; ++k)
+                    for (long k = 0; k < nelm; ++k)
                     {
                         aaidxs[k] = Origin.Shape.Linearidx(Shape.Idxtokey(start + acc[0])) + First;
                         int j = 0;
@@ -183,7 +183,7 @@ namespace evnerel.fusion
                             htmp[j + 1]++;
                             ++j;
                         }
-                        for (int l = 0, lls = j; l < lls; ++l)
+                        for (int l = 0; l < j; ++l)
                             acc[l] = acc[j];
                     }
 
@@ -224,7 +224,7 @@ namespace evnerel.fusion
             // Splits index into a key using this Shape's strides, then rebuilds it with Origin's
             // strides. For example, Shape strides {4,1}, index 6, Strides {10,1} and First 0 give
             // key (1,2) and the Origin index 12.
-            for (int i = 0, ls = Shape.Nd; i < ls; ++i)
+            for (int i = 0; i < Shape.Nd; ++i)
             {
                 long k = rem / Shape.Stride(i);
                 rem -= k * Shape.Stride(i);
@@ -243,7 +243,7 @@ namespace evnerel.fusion
             // element.
             long origidx = First;
             long rem = index;
-            for (int i = 0, ls = Shape.Nd; i < ls; ++i)
+            for (int i = 0; i < Shape.Nd; ++i)
             {
                 long k = rem / Shape.Stride(i);
                 rem -= k * Shape.Stride(i);
