@@ -66,11 +66,11 @@ namespace evnerel.fusion
                     long remstart = start;
                     // Splits start into per-dimension counts using the request strides and moves
                     // first by the matching Origin strides.
-                    for (int ljs = 0; ljs < Shape.Nd; ++ljs)
+                    for (int i = 0; i < Shape.Nd; ++i)
                     {
-                        long k = remstart / strides_[ljs];
-                        remstart -= strides_[ljs] * k;
-                        first += Strides[ljs] * k;
+                        long k = remstart / strides_[i];
+                        remstart -= strides_[i] * k;
+                        first += Strides[i] * k;
                     }
 
                     Origin.Level_values(first, nsize, Strides, offset, target);
@@ -152,11 +152,11 @@ namespace evnerel.fusion
                 {
                     long first = First;
                     long remstart = start;
-                    for (int ljs = 0; ljs < Shape.Nd; ++ljs)
+                    for (int i = 0; i < Shape.Nd; ++i)
                     {
-                        long k = remstart / strides_[ljs];
-                        remstart -= strides_[ljs] * k;
-                        first += Strides[ljs] * k;
+                        long k = remstart / strides_[i];
+                        remstart -= strides_[i] * k;
+                        first += Strides[i] * k;
                     }
 
                     Origin.Dual_values(first, nsize, Strides, offset, target);
