@@ -408,7 +408,7 @@ namespace evnerel.fusion
                 ++ptrcol[subj[(int)k] + 2];
 
             // compute exclusive scan
-            for (int i = 1, endi = dimj; i < endi; ++i)
+            for (int i = 1; i < dimj; ++i)
                 ptrcol[i + 1] += ptrcol[i];
 
             // Insert into array using ptrcol as running index
@@ -429,11 +429,11 @@ namespace evnerel.fusion
                 ++ptrrow[subi[i] + 2];
 
             // Compute exclusive scan
-            for (int i = 1, endi = dimi; i < endi; ++i)
+            for (int i = 1; i < dimi; ++i)
                 ptrrow[i + 1] += ptrrow[i];
 
             // Accumulate into bins
-            for (int c = 0, endc = dimj; c < endc; ++c)
+            for (int c = 0; c < dimj; ++c)
             {
                 for (long ki = ptrcol[c]; ki < ptrcol[c + 1]; ++ki)
                 {

@@ -124,7 +124,7 @@ namespace evnerel.fusion
                     {
                         // Reused slots are cleared so stale matrices from an earlier larger size
                         // do not reappear.
-                        for (int i = Sol_numbarvar, endi = numbarvar; i < endi; ++i)
+                        for (int i = Sol_numbarvar; i < numbarvar; ++i)
                         {
                             Barx[i] = null;
                             Bars[i] = null;
