@@ -30,8 +30,7 @@ namespace evnerel.fusion
 
         // Every triplet is bounds-checked before sorting, and the first subscript outside the
         // dimensions throws.
-        long len = nnz_;
-        for (long i = 0; i < len; ++i)
+        for (long i = 0; i < nnz_; ++i)
           if (subi_[i] < 0 || subi_[i] >= Dimi || subj_[i] < 0 || subj_[i] >= Dimj)
             throw new SparseFormatError("Subscript out of bounds.");
 
@@ -68,8 +67,7 @@ namespace evnerel.fusion
         if (subi_.Length < nelm || subj_.Length < nelm || val_.Length < nelm)
           throw new SparseFormatError("Mismatching arrays in sparse data.");
 
-        long len = nelm;
-        for (long i = 0; i < len; ++i)
+        for (long i = 0; i < nelm; ++i)
           if (subi_[i] < 0 || subi_[i] >= Dimi || subj_[i] < 0 || subj_[i] >= Dimj)
             throw new SparseFormatError("Subscript out of bounds.");
 

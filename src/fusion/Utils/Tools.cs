@@ -146,8 +146,7 @@ namespace evnerel.fusion.Utils
       }
       else if (from == to)
       {
-        int[] ret = new int[0];
-        return ret;
+        return new int[0];
       }
       else
         throw new UnexpectedError("invalid integer range specified");
@@ -199,8 +198,7 @@ namespace evnerel.fusion.Utils
       }
       else if (from == to)
       {
-        long[] ret = new long[0];
-        return ret;
+        return new long[0];
       }
       else
         throw new UnexpectedError("invalid integer range specified");
@@ -298,14 +296,12 @@ namespace evnerel.fusion.Utils
     }
     static public string Stringvalue(int val)
     {
-      int value = val;
-      return value.ToString();
+      return val.ToString();
     }
 
     static public string Stringvalue(long val)
     {
-      long value = val;
-      return value.ToString();
+      return val.ToString();
     }
 
     /// <summary>
@@ -470,8 +466,7 @@ namespace evnerel.fusion.Utils
     static public int RandInt(int max)
     {
       Random r = new Random(12);
-      int ret = r.Next(0, max);
-      return ret;
+      return r.Next(0, max);
     }
     /// <summary>
     /// Parsing uses the current culture and throws ValueConversionError on text that is not a
