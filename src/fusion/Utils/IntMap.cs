@@ -20,7 +20,7 @@ namespace evnerel.fusion.Utils
     /// </summary>
     public int GetItem(long key)
     {
-      return (int)map[key];
+      return map[key];
     }
 
     /// <summary>

@@ -97,7 +97,7 @@ namespace evnerel.fusion.Utils
     static public int[] Range(int last)
     {
       int[] ret = new int[last];
-      for (int i = 0; i < last; ++i) ret[i] = (int)i;
+      for (int i = 0; i < last; ++i) ret[i] = i;
       return ret;
     }
     /// <summary>
