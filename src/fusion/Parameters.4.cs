@@ -1,7 +1,6 @@
 namespace evnerel.fusion
 {
     using System;
-    using _red = evnerel.fusion.Utils.Tools;
     using evnerel.fusion;
     /// <summary>
     /// <para>
@@ -29,1675 +28,1675 @@ namespace evnerel.fusion
     // this table warnings (wrn prefix) lie between 50 and 950, errors (err prefix) between 1000
     // and 6020, termination reasons (trm prefix) between 10000 and 10031, and "ok" alone returns
     // 0. A new entry can go anywhere in the chain, as long as its name is not already present.
-    if (_red.Equals(v,"errParamType"))
+    if (Utils.Tools.Equals(v,"errParamType"))
     {
       return 1218;
     }
-    if (_red.Equals(v,"errInvSkx"))
+    if (Utils.Tools.Equals(v,"errInvSkx"))
     {
       return 1268;
     }
-    if (_red.Equals(v,"errMulAElement"))
+    if (Utils.Tools.Equals(v,"errMulAElement"))
     {
       return 1254;
     }
-    if (_red.Equals(v,"errInvalidNameInSolFile"))
+    if (Utils.Tools.Equals(v,"errInvalidNameInSolFile"))
     {
       return 1170;
     }
-    if (_red.Equals(v,"errInvalidNetworkProblem"))
+    if (Utils.Tools.Equals(v,"errInvalidNetworkProblem"))
     {
       return 1504;
     }
-    if (_red.Equals(v,"errMpsMulQsec"))
+    if (Utils.Tools.Equals(v,"errMpsMulQsec"))
     {
       return 1113;
     }
-    if (_red.Equals(v,"errSenIndexInvalid"))
+    if (Utils.Tools.Equals(v,"errSenIndexInvalid"))
     {
       return 3055;
     }
     // errInvSkn, errInvSkc, errInvSkx, errInvSk and errInvSkStr differ only in their endings and
     // map to 1274, 1267, 1268, 1270 and 1269. Each check has to compare the whole name, or these
     // entries would capture one another.
-    if (_red.Equals(v,"errInvSkn"))
+    if (Utils.Tools.Equals(v,"errInvSkn"))
     {
       return 1274;
     }
-    if (_red.Equals(v,"errInvSkc"))
+    if (Utils.Tools.Equals(v,"errInvSkc"))
     {
       return 1267;
     }
-    if (_red.Equals(v,"errIndexIsTooLarge"))
+    if (Utils.Tools.Equals(v,"errIndexIsTooLarge"))
     {
       return 1204;
     }
-    if (_red.Equals(v,"errFeasrepairCannotRelax"))
+    if (Utils.Tools.Equals(v,"errFeasrepairCannotRelax"))
     {
       return 1700;
     }
-    if (_red.Equals(v,"errInvConeTypeStr"))
+    if (Utils.Tools.Equals(v,"errInvConeTypeStr"))
     {
       return 1271;
     }
-    if (_red.Equals(v,"wrnLicenseFeatureExpire"))
+    if (Utils.Tools.Equals(v,"wrnLicenseFeatureExpire"))
     {
       return 505;
     }
-    if (_red.Equals(v,"errInvalidCompression"))
+    if (Utils.Tools.Equals(v,"errInvalidCompression"))
     {
       return 1800;
     }
-    if (_red.Equals(v,"wrnZerosInSparseRow"))
+    if (Utils.Tools.Equals(v,"wrnZerosInSparseRow"))
     {
       return 705;
     }
-    if (_red.Equals(v,"wrnSolFileIgnoredCon"))
+    if (Utils.Tools.Equals(v,"wrnSolFileIgnoredCon"))
     {
       return 351;
     }
-    if (_red.Equals(v,"errArgIsTooLarge"))
+    if (Utils.Tools.Equals(v,"errArgIsTooLarge"))
     {
       return 1227;
     }
-    if (_red.Equals(v,"errUserNloFunc"))
+    if (Utils.Tools.Equals(v,"errUserNloFunc"))
     {
       return 1432;
     }
-    if (_red.Equals(v,"wrnZeroAij"))
+    if (Utils.Tools.Equals(v,"wrnZeroAij"))
     {
       return 63;
     }
-    if (_red.Equals(v,"errLpWriteConicProblem"))
+    if (Utils.Tools.Equals(v,"errLpWriteConicProblem"))
     {
       return 1163;
     }
-    if (_red.Equals(v,"errUpperBoundIsANan"))
+    if (Utils.Tools.Equals(v,"errUpperBoundIsANan"))
     {
       return 1391;
     }
-    if (_red.Equals(v,"errSymMatDuplicate"))
+    if (Utils.Tools.Equals(v,"errSymMatDuplicate"))
     {
       return 3944;
     }
-    if (_red.Equals(v,"errIndexArrIsTooSmall"))
+    if (Utils.Tools.Equals(v,"errIndexArrIsTooSmall"))
     {
       return 1221;
     }
-    if (_red.Equals(v,"errLicenseMax"))
+    if (Utils.Tools.Equals(v,"errLicenseMax"))
     {
       return 1016;
     }
     // This warning, 850, is the first of the 850 to 853 set that mirrors the errors 4500 to 4503
     // in the same order.
-    if (_red.Equals(v,"wrnDuplicateConstraintNames"))
+    if (Utils.Tools.Equals(v,"wrnDuplicateConstraintNames"))
     {
       return 850;
     }
-    if (_red.Equals(v,"errInvalidFormatType"))
+    if (Utils.Tools.Equals(v,"errInvalidFormatType"))
     {
       return 1283;
     }
-    if (_red.Equals(v,"errNoPrimalInfeasCer"))
+    if (Utils.Tools.Equals(v,"errNoPrimalInfeasCer"))
     {
       return 2000;
     }
-    if (_red.Equals(v,"errTooManyConcurrentTasks"))
+    if (Utils.Tools.Equals(v,"errTooManyConcurrentTasks"))
     {
       return 3090;
     }
     // Termination codes in this table do not form an unbroken run. For example, 10005 is not
     // returned by any entry, and after 10009 the next one is 10015.
-    if (_red.Equals(v,"trmStall"))
+    if (Utils.Tools.Equals(v,"trmStall"))
     {
       return 10006;
     }
-    if (_red.Equals(v,"errOpfPrematureEof"))
+    if (Utils.Tools.Equals(v,"errOpfPrematureEof"))
     {
       return 1172;
     }
-    if (_red.Equals(v,"errLivingTasks"))
+    if (Utils.Tools.Equals(v,"errLivingTasks"))
     {
       return 1066;
     }
-    if (_red.Equals(v,"errMaxnumcone"))
+    if (Utils.Tools.Equals(v,"errMaxnumcone"))
     {
       return 1304;
     }
-    if (_red.Equals(v,"errNumvarlim"))
+    if (Utils.Tools.Equals(v,"errNumvarlim"))
     {
       return 1251;
     }
-    if (_red.Equals(v,"wrnUsingGenericNames"))
+    if (Utils.Tools.Equals(v,"wrnUsingGenericNames"))
     {
       return 503;
     }
-    if (_red.Equals(v,"errRepairInvalidProblem"))
+    if (Utils.Tools.Equals(v,"errRepairInvalidProblem"))
     {
       return 1710;
     }
-    if (_red.Equals(v,"errParamValueStr"))
+    if (Utils.Tools.Equals(v,"errParamValueStr"))
     {
       return 1217;
     }
-    if (_red.Equals(v,"errQobjUpperTriangle"))
+    if (Utils.Tools.Equals(v,"errQobjUpperTriangle"))
     {
       return 1415;
     }
-    if (_red.Equals(v,"errLowerBoundIsANan"))
+    if (Utils.Tools.Equals(v,"errLowerBoundIsANan"))
     {
       return 1390;
     }
-    if (_red.Equals(v,"errNullPointer"))
+    if (Utils.Tools.Equals(v,"errNullPointer"))
     {
       return 1065;
     }
-    if (_red.Equals(v,"errParamNameStr"))
+    if (Utils.Tools.Equals(v,"errParamNameStr"))
     {
       return 1208;
     }
-    if (_red.Equals(v,"errParamIsTooSmall"))
+    if (Utils.Tools.Equals(v,"errParamIsTooSmall"))
     {
       return 1216;
     }
-    if (_red.Equals(v,"errSolverProbtype"))
+    if (Utils.Tools.Equals(v,"errSolverProbtype"))
     {
       return 1259;
     }
-    if (_red.Equals(v,"errInfIntIndex"))
+    if (Utils.Tools.Equals(v,"errInfIntIndex"))
     {
       return 1220;
     }
     // The Hessian evaluation entries use i for 1440 and j for 1441. errUserNloEval at 1433 and
     // errUserFuncRet at 1430 belong to the same group of user-function codes.
-    if (_red.Equals(v,"errUserNloEvalHessubi"))
+    if (Utils.Tools.Equals(v,"errUserNloEvalHessubi"))
     {
       return 1440;
     }
-    if (_red.Equals(v,"errUserNloEvalHessubj"))
+    if (Utils.Tools.Equals(v,"errUserNloEvalHessubj"))
     {
       return 1441;
     }
-    if (_red.Equals(v,"errOpenDl"))
+    if (Utils.Tools.Equals(v,"errOpenDl"))
     {
       return 1030;
     }
     // Despite its name, errLast is an ordinary entry with code 1262. It sits directly after
     // errFirst at 1261 and does not mark either end of the error range, which here runs from 1000
     // to 6020.
-    if (_red.Equals(v,"errLast"))
+    if (Utils.Tools.Equals(v,"errLast"))
     {
       return 1262;
     }
-    if (_red.Equals(v,"errLpEmpty"))
+    if (Utils.Tools.Equals(v,"errLpEmpty"))
     {
       return 1151;
     }
-    if (_red.Equals(v,"errLicenseServerVersion"))
+    if (Utils.Tools.Equals(v,"errLicenseServerVersion"))
     {
       return 1026;
     }
-    if (_red.Equals(v,"errThreadMutexInit"))
+    if (Utils.Tools.Equals(v,"errThreadMutexInit"))
     {
       return 1045;
     }
-    if (_red.Equals(v,"errInvNameItem"))
+    if (Utils.Tools.Equals(v,"errInvNameItem"))
     {
       return 1280;
     }
-    if (_red.Equals(v,"wrnLargeLoBound"))
+    if (Utils.Tools.Equals(v,"wrnLargeLoBound"))
     {
       return 52;
     }
-    if (_red.Equals(v,"errSenBoundInvalidUp"))
+    if (Utils.Tools.Equals(v,"errSenBoundInvalidUp"))
     {
       return 3053;
     }
-    if (_red.Equals(v,"errDuplicateBarvariableNames"))
+    if (Utils.Tools.Equals(v,"errDuplicateBarvariableNames"))
     {
       return 4502;
     }
-    if (_red.Equals(v,"errConeType"))
+    if (Utils.Tools.Equals(v,"errConeType"))
     {
       return 1305;
     }
-    if (_red.Equals(v,"wrnAnaAlmostIntBounds"))
+    if (Utils.Tools.Equals(v,"wrnAnaAlmostIntBounds"))
     {
       return 904;
     }
-    if (_red.Equals(v,"wrnConstructInvalidSolItg"))
+    if (Utils.Tools.Equals(v,"wrnConstructInvalidSolItg"))
     {
       return 807;
     }
-    if (_red.Equals(v,"errNullTask"))
+    if (Utils.Tools.Equals(v,"errNullTask"))
     {
       return 1061;
     }
-    if (_red.Equals(v,"wrnLicenseExpire"))
+    if (Utils.Tools.Equals(v,"wrnLicenseExpire"))
     {
       return 500;
     }
-    if (_red.Equals(v,"errSpace"))
+    if (Utils.Tools.Equals(v,"errSpace"))
     {
       return 1051;
     }
-    if (_red.Equals(v,"errNullEnv"))
+    if (Utils.Tools.Equals(v,"errNullEnv"))
     {
       return 1060;
     }
-    if (_red.Equals(v,"errNumconlim"))
+    if (Utils.Tools.Equals(v,"errNumconlim"))
     {
       return 1250;
     }
-    if (_red.Equals(v,"errRepairOptimizationFailed"))
+    if (Utils.Tools.Equals(v,"errRepairOptimizationFailed"))
     {
       return 1711;
     }
-    if (_red.Equals(v,"errUnhandledSolutionStatus"))
+    if (Utils.Tools.Equals(v,"errUnhandledSolutionStatus"))
     {
       return 6010;
     }
     // wrnOpenParamFile, at 50, is the lowest warning code. The warning codes start at 50, not 1,
     // so 1 to 49 are not returned by any entry.
-    if (_red.Equals(v,"wrnOpenParamFile"))
+    if (Utils.Tools.Equals(v,"wrnOpenParamFile"))
     {
       return 50;
     }
-    if (_red.Equals(v,"errInvalidVarName"))
+    if (Utils.Tools.Equals(v,"errInvalidVarName"))
     {
       return 1077;
     }
     // "ok" is the only name that maps to 0. It is the 67th entry, so looking it up first fails 66
     // comparisons.
-    if (_red.Equals(v,"ok"))
+    if (Utils.Tools.Equals(v,"ok"))
     {
       return 0;
     }
-    if (_red.Equals(v,"errSenSolutionStatus"))
+    if (Utils.Tools.Equals(v,"errSenSolutionStatus"))
     {
       return 3057;
     }
-    if (_red.Equals(v,"errSizeLicenseCon"))
+    if (Utils.Tools.Equals(v,"errSizeLicenseCon"))
     {
       return 1010;
     }
-    if (_red.Equals(v,"errReadFormat"))
+    if (Utils.Tools.Equals(v,"errReadFormat"))
     {
       return 1090;
     }
-    if (_red.Equals(v,"wrnLargeCj"))
+    if (Utils.Tools.Equals(v,"wrnLargeCj"))
     {
       return 57;
     }
-    if (_red.Equals(v,"errLicenseExpired"))
+    if (Utils.Tools.Equals(v,"errLicenseExpired"))
     {
       return 1001;
     }
-    if (_red.Equals(v,"errArgumentDimension"))
+    if (Utils.Tools.Equals(v,"errArgumentDimension"))
     {
       return 1201;
     }
     // The NaN entries take these codes: Blc 1461, Buc 1462, C 1470, Blx 1471, Bux 1472, Aij 1473.
     // The more general errNanInDoubleData takes 1450.
-    if (_red.Equals(v,"errNanInBlc"))
+    if (Utils.Tools.Equals(v,"errNanInBlc"))
     {
       return 1461;
     }
-    if (_red.Equals(v,"errNanInBlx"))
+    if (Utils.Tools.Equals(v,"errNanInBlx"))
     {
       return 1471;
     }
-    if (_red.Equals(v,"errSymMatInvalidRowIndex"))
+    if (Utils.Tools.Equals(v,"errSymMatInvalidRowIndex"))
     {
       return 3940;
     }
-    if (_red.Equals(v,"errNonUniqueArray"))
+    if (Utils.Tools.Equals(v,"errNonUniqueArray"))
     {
       return 5000;
     }
-    if (_red.Equals(v,"errInvalidFileFormatForSymMat"))
+    if (Utils.Tools.Equals(v,"errInvalidFileFormatForSymMat"))
     {
       return 4000;
     }
-    if (_red.Equals(v,"errMpsMulConName"))
+    if (Utils.Tools.Equals(v,"errMpsMulConName"))
     {
       return 1112;
     }
-    if (_red.Equals(v,"errLicenseServer"))
+    if (Utils.Tools.Equals(v,"errLicenseServer"))
     {
       return 1015;
     }
-    if (_red.Equals(v,"wrnTooFewBasisVars"))
+    if (Utils.Tools.Equals(v,"wrnTooFewBasisVars"))
     {
       return 400;
     }
-    if (_red.Equals(v,"errMpsInvBoundKey"))
+    if (Utils.Tools.Equals(v,"errMpsInvBoundKey"))
     {
       return 1108;
     }
-    if (_red.Equals(v,"errThreadCreate"))
+    if (Utils.Tools.Equals(v,"errThreadCreate"))
     {
       return 1048;
     }
-    if (_red.Equals(v,"errInvalidMaxNum"))
+    if (Utils.Tools.Equals(v,"errInvalidMaxNum"))
     {
       return 1247;
     }
-    if (_red.Equals(v,"errInvalidIomode"))
+    if (Utils.Tools.Equals(v,"errInvalidIomode"))
     {
       return 1801;
     }
-    if (_red.Equals(v,"errApiArrayTooSmall"))
+    if (Utils.Tools.Equals(v,"errApiArrayTooSmall"))
     {
       return 3001;
     }
-    if (_red.Equals(v,"errConeSize"))
+    if (Utils.Tools.Equals(v,"errConeSize"))
     {
       return 1301;
     }
-    if (_red.Equals(v,"errUserFuncRet"))
+    if (Utils.Tools.Equals(v,"errUserFuncRet"))
     {
       return 1430;
     }
-    if (_red.Equals(v,"errNanInAij"))
+    if (Utils.Tools.Equals(v,"errNanInAij"))
     {
       return 1473;
     }
-    if (_red.Equals(v,"errMpsConeType"))
+    if (Utils.Tools.Equals(v,"errMpsConeType"))
     {
       return 1117;
     }
-    if (_red.Equals(v,"errParamIsTooLarge"))
+    if (Utils.Tools.Equals(v,"errParamIsTooLarge"))
     {
       return 1215;
     }
-    if (_red.Equals(v,"wrnPresolveOutofspace"))
+    if (Utils.Tools.Equals(v,"wrnPresolveOutofspace"))
     {
       return 802;
     }
-    if (_red.Equals(v,"errSizeLicenseIntvar"))
+    if (Utils.Tools.Equals(v,"errSizeLicenseIntvar"))
     {
       return 1012;
     }
-    if (_red.Equals(v,"errNoOptimizerVarType"))
+    if (Utils.Tools.Equals(v,"errNoOptimizerVarType"))
     {
       return 1552;
     }
-    if (_red.Equals(v,"errGlobalInvConicProblem"))
+    if (Utils.Tools.Equals(v,"errGlobalInvConicProblem"))
     {
       return 1503;
     }
-    if (_red.Equals(v,"errMioNoOptimizer"))
+    if (Utils.Tools.Equals(v,"errMioNoOptimizer"))
     {
       return 1551;
     }
-    if (_red.Equals(v,"errArgumentPermArray"))
+    if (Utils.Tools.Equals(v,"errArgumentPermArray"))
     {
       return 1299;
     }
-    if (_red.Equals(v,"errInvalidFileFormatForCones"))
+    if (Utils.Tools.Equals(v,"errInvalidFileFormatForCones"))
     {
       return 4005;
     }
-    if (_red.Equals(v,"errObjQNotPsd"))
+    if (Utils.Tools.Equals(v,"errObjQNotPsd"))
     {
       return 1295;
     }
-    if (_red.Equals(v,"errInternal"))
+    if (Utils.Tools.Equals(v,"errInternal"))
     {
       return 3000;
     }
-    if (_red.Equals(v,"errLpInvalidVarName"))
+    if (Utils.Tools.Equals(v,"errLpInvalidVarName"))
     {
       return 1154;
     }
-    if (_red.Equals(v,"errLpIncompatible"))
+    if (Utils.Tools.Equals(v,"errLpIncompatible"))
     {
       return 1150;
     }
-    if (_red.Equals(v,"errNoSolutionInCallback"))
+    if (Utils.Tools.Equals(v,"errNoSolutionInCallback"))
     {
       return 2500;
     }
-    if (_red.Equals(v,"errInfLintIndex"))
+    if (Utils.Tools.Equals(v,"errInfLintIndex"))
     {
       return 1225;
     }
-    if (_red.Equals(v,"wrnTooManyBasisVars"))
+    if (Utils.Tools.Equals(v,"wrnTooManyBasisVars"))
     {
       return 405;
     }
-    if (_red.Equals(v,"errSpaceNoInfo"))
+    if (Utils.Tools.Equals(v,"errSpaceNoInfo"))
     {
       return 1081;
     }
-    if (_red.Equals(v,"wrnNzInUprTri"))
+    if (Utils.Tools.Equals(v,"wrnNzInUprTri"))
     {
       return 200;
     }
     // These three entries are listed i, k, j, but their codes run k=1404, i=1405, j=1406.
     // Neighbouring entries in this chain do not have neighbouring or ordered codes, so a code
     // cannot be inferred from an entry's position.
-    if (_red.Equals(v,"errInvQconSubi"))
+    if (Utils.Tools.Equals(v,"errInvQconSubi"))
     {
       return 1405;
     }
-    if (_red.Equals(v,"errInvQconSubk"))
+    if (Utils.Tools.Equals(v,"errInvQconSubk"))
     {
       return 1404;
     }
-    if (_red.Equals(v,"errInvQconSubj"))
+    if (Utils.Tools.Equals(v,"errInvQconSubj"))
     {
       return 1406;
     }
-    if (_red.Equals(v,"errArgumentType"))
+    if (Utils.Tools.Equals(v,"errArgumentType"))
     {
       return 1198;
     }
-    if (_red.Equals(v,"errEndOfFile"))
+    if (Utils.Tools.Equals(v,"errEndOfFile"))
     {
       return 1059;
     }
-    if (_red.Equals(v,"errNonlinearEquality"))
+    if (Utils.Tools.Equals(v,"errNonlinearEquality"))
     {
       return 1290;
     }
-    if (_red.Equals(v,"errNrArguments"))
+    if (Utils.Tools.Equals(v,"errNrArguments"))
     {
       return 1199;
     }
-    if (_red.Equals(v,"errConQNotPsd"))
+    if (Utils.Tools.Equals(v,"errConQNotPsd"))
     {
       return 1293;
     }
-    if (_red.Equals(v,"errInvalidConeName"))
+    if (Utils.Tools.Equals(v,"errInvalidConeName"))
     {
       return 1078;
     }
-    if (_red.Equals(v,"errInvalidConName"))
+    if (Utils.Tools.Equals(v,"errInvalidConName"))
     {
       return 1076;
     }
-    if (_red.Equals(v,"errNonlinearRanged"))
+    if (Utils.Tools.Equals(v,"errNonlinearRanged"))
     {
       return 1292;
     }
-    if (_red.Equals(v,"errWriteOpfInvalidVarName"))
+    if (Utils.Tools.Equals(v,"errWriteOpfInvalidVarName"))
     {
       return 1156;
     }
-    if (_red.Equals(v,"errSenFormat"))
+    if (Utils.Tools.Equals(v,"errSenFormat"))
     {
       return 3050;
     }
-    if (_red.Equals(v,"errNonconvex"))
+    if (Utils.Tools.Equals(v,"errNonconvex"))
     {
       return 1291;
     }
-    if (_red.Equals(v,"errUnbStepSize"))
+    if (Utils.Tools.Equals(v,"errUnbStepSize"))
     {
       return 3100;
     }
-    if (_red.Equals(v,"errMpsUndefVarName"))
+    if (Utils.Tools.Equals(v,"errMpsUndefVarName"))
     {
       return 1106;
     }
-    if (_red.Equals(v,"errInvalidFileName"))
+    if (Utils.Tools.Equals(v,"errInvalidFileName"))
     {
       return 1056;
     }
-    if (_red.Equals(v,"errFileWrite"))
+    if (Utils.Tools.Equals(v,"errFileWrite"))
     {
       return 1054;
     }
-    if (_red.Equals(v,"errMbtIncompatible"))
+    if (Utils.Tools.Equals(v,"errMbtIncompatible"))
     {
       return 2550;
     }
-    if (_red.Equals(v,"errCannotHandleNl"))
+    if (Utils.Tools.Equals(v,"errCannotHandleNl"))
     {
       return 2506;
     }
-    if (_red.Equals(v,"errNoBasisSol"))
+    if (Utils.Tools.Equals(v,"errNoBasisSol"))
     {
       return 1600;
     }
-    if (_red.Equals(v,"errOrdInvalid"))
+    if (Utils.Tools.Equals(v,"errOrdInvalid"))
     {
       return 1131;
     }
-    if (_red.Equals(v,"errApiCbConnect"))
+    if (Utils.Tools.Equals(v,"errApiCbConnect"))
     {
       return 3002;
     }
-    if (_red.Equals(v,"errObjQNotNsd"))
+    if (Utils.Tools.Equals(v,"errObjQNotNsd"))
     {
       return 1296;
     }
-    if (_red.Equals(v,"errUnknown"))
+    if (Utils.Tools.Equals(v,"errUnknown"))
     {
       return 1050;
     }
-    if (_red.Equals(v,"errInfType"))
+    if (Utils.Tools.Equals(v,"errInfType"))
     {
       return 1232;
     }
-    if (_red.Equals(v,"errLinkFileDll"))
+    if (Utils.Tools.Equals(v,"errLinkFileDll"))
     {
       return 1040;
     }
-    if (_red.Equals(v,"wrnDuplicateVariableNames"))
+    if (Utils.Tools.Equals(v,"wrnDuplicateVariableNames"))
     {
       return 851;
     }
-    if (_red.Equals(v,"errParamNameDou"))
+    if (Utils.Tools.Equals(v,"errParamNameDou"))
     {
       return 1206;
     }
-    if (_red.Equals(v,"wrnDuplicateBarvariableNames"))
+    if (Utils.Tools.Equals(v,"wrnDuplicateBarvariableNames"))
     {
       return 852;
     }
-    if (_red.Equals(v,"errNoBarsForSolution"))
+    if (Utils.Tools.Equals(v,"errNoBarsForSolution"))
     {
       return 3916;
     }
-    if (_red.Equals(v,"errThreadMutexLock"))
+    if (Utils.Tools.Equals(v,"errThreadMutexLock"))
     {
       return 1046;
     }
-    if (_red.Equals(v,"errNonlinearFunctionsNotAllowed"))
+    if (Utils.Tools.Equals(v,"errNonlinearFunctionsNotAllowed"))
     {
       return 1428;
     }
-    if (_red.Equals(v,"errLpFreeConstraint"))
+    if (Utils.Tools.Equals(v,"errLpFreeConstraint"))
     {
       return 1155;
     }
-    if (_red.Equals(v,"errLicenseInvalidHostid"))
+    if (Utils.Tools.Equals(v,"errLicenseInvalidHostid"))
     {
       return 1025;
     }
-    if (_red.Equals(v,"errInvConeType"))
+    if (Utils.Tools.Equals(v,"errInvConeType"))
     {
       return 1272;
     }
-    if (_red.Equals(v,"errInfIntName"))
+    if (Utils.Tools.Equals(v,"errInfIntName"))
     {
       return 1231;
     }
-    if (_red.Equals(v,"errApiInternal"))
+    if (Utils.Tools.Equals(v,"errApiInternal"))
     {
       return 3999;
     }
-    if (_red.Equals(v,"errSenIndexRange"))
+    if (Utils.Tools.Equals(v,"errSenIndexRange"))
     {
       return 3052;
     }
     // The warnings wrnParamNameDou, wrnParamNameInt and wrnParamNameStr take 510, 511 and 512, in
     // the same order as the errors at 1206 to 1208.
-    if (_red.Equals(v,"wrnParamNameDou"))
+    if (Utils.Tools.Equals(v,"wrnParamNameDou"))
     {
       return 510;
     }
-    if (_red.Equals(v,"errInvQobjSubi"))
+    if (Utils.Tools.Equals(v,"errInvQobjSubi"))
     {
       return 1401;
     }
-    if (_red.Equals(v,"errInvQobjSubj"))
+    if (Utils.Tools.Equals(v,"errInvQobjSubj"))
     {
       return 1402;
     }
-    if (_red.Equals(v,"trmUserCallback"))
+    if (Utils.Tools.Equals(v,"trmUserCallback"))
     {
       return 10007;
     }
-    if (_red.Equals(v,"errArgumentLenneq"))
+    if (Utils.Tools.Equals(v,"errArgumentLenneq"))
     {
       return 1197;
     }
-    if (_red.Equals(v,"errInArgument"))
+    if (Utils.Tools.Equals(v,"errInArgument"))
     {
       return 1200;
     }
-    if (_red.Equals(v,"errMaxnumvar"))
+    if (Utils.Tools.Equals(v,"errMaxnumvar"))
     {
       return 1241;
     }
-    if (_red.Equals(v,"errMpsInvField"))
+    if (Utils.Tools.Equals(v,"errMpsInvField"))
     {
       return 1101;
     }
-    if (_red.Equals(v,"errAdInvalidOperand"))
+    if (Utils.Tools.Equals(v,"errAdInvalidOperand"))
     {
       return 3104;
     }
-    if (_red.Equals(v,"errOpfFormat"))
+    if (Utils.Tools.Equals(v,"errOpfFormat"))
     {
       return 1168;
     }
-    if (_red.Equals(v,"wrnAnaLargeBounds"))
+    if (Utils.Tools.Equals(v,"wrnAnaLargeBounds"))
     {
       return 900;
     }
-    if (_red.Equals(v,"errCannotCloneNl"))
+    if (Utils.Tools.Equals(v,"errCannotCloneNl"))
     {
       return 2505;
     }
-    if (_red.Equals(v,"errSymMatNotLowerTringular"))
+    if (Utils.Tools.Equals(v,"errSymMatNotLowerTringular"))
     {
       return 3942;
     }
-    if (_red.Equals(v,"errMpsMulCsec"))
+    if (Utils.Tools.Equals(v,"errMpsMulCsec"))
     {
       return 1116;
     }
-    if (_red.Equals(v,"errUserFuncRetData"))
+    if (Utils.Tools.Equals(v,"errUserFuncRetData"))
     {
       return 1431;
     }
-    if (_red.Equals(v,"errInvConicProblem"))
+    if (Utils.Tools.Equals(v,"errInvConicProblem"))
     {
       return 1502;
     }
-    if (_red.Equals(v,"errInvAptre"))
+    if (Utils.Tools.Equals(v,"errInvAptre"))
     {
       return 1253;
     }
-    if (_red.Equals(v,"errBasisFactor"))
+    if (Utils.Tools.Equals(v,"errBasisFactor"))
     {
       return 1610;
     }
-    if (_red.Equals(v,"errInvalidWchar"))
+    if (Utils.Tools.Equals(v,"errInvalidWchar"))
     {
       return 2901;
     }
-    if (_red.Equals(v,"wrnRquadConesWithRootFixedAtZero"))
+    if (Utils.Tools.Equals(v,"wrnRquadConesWithRootFixedAtZero"))
     {
       return 931;
     }
-    if (_red.Equals(v,"errSizeLicense"))
+    if (Utils.Tools.Equals(v,"errSizeLicense"))
     {
       return 1005;
     }
-    if (_red.Equals(v,"errNanInC"))
+    if (Utils.Tools.Equals(v,"errNanInC"))
     {
       return 1470;
     }
-    if (_red.Equals(v,"errLpInvalidConName"))
+    if (Utils.Tools.Equals(v,"errLpInvalidConName"))
     {
       return 1171;
     }
-    if (_red.Equals(v,"errHugeAij"))
+    if (Utils.Tools.Equals(v,"errHugeAij"))
     {
       return 1380;
     }
-    if (_red.Equals(v,"errAdMissingOperand"))
+    if (Utils.Tools.Equals(v,"errAdMissingOperand"))
     {
       return 3105;
     }
-    if (_red.Equals(v,"errDuplicateConeNames"))
+    if (Utils.Tools.Equals(v,"errDuplicateConeNames"))
     {
       return 4503;
     }
-    if (_red.Equals(v,"errMbtInvalid"))
+    if (Utils.Tools.Equals(v,"errMbtInvalid"))
     {
       return 2551;
     }
-    if (_red.Equals(v,"wrnConstructNoSolItg"))
+    if (Utils.Tools.Equals(v,"wrnConstructNoSolItg"))
     {
       return 810;
     }
-    if (_red.Equals(v,"errObjectiveRange"))
+    if (Utils.Tools.Equals(v,"errObjectiveRange"))
     {
       return 1260;
     }
-    if (_red.Equals(v,"errMpsTabInField3"))
+    if (Utils.Tools.Equals(v,"errMpsTabInField3"))
     {
       return 1126;
     }
-    if (_red.Equals(v,"errInfDouName"))
+    if (Utils.Tools.Equals(v,"errInfDouName"))
     {
       return 1230;
     }
-    if (_red.Equals(v,"errNegativeAppend"))
+    if (Utils.Tools.Equals(v,"errNegativeAppend"))
     {
       return 1264;
     }
-    if (_red.Equals(v,"errInvSk"))
+    if (Utils.Tools.Equals(v,"errInvSk"))
     {
       return 1270;
     }
-    if (_red.Equals(v,"errParamNameInt"))
+    if (Utils.Tools.Equals(v,"errParamNameInt"))
     {
       return 1207;
     }
-    if (_red.Equals(v,"errBasis"))
+    if (Utils.Tools.Equals(v,"errBasis"))
     {
       return 1266;
     }
-    if (_red.Equals(v,"errMaxnumbarvar"))
+    if (Utils.Tools.Equals(v,"errMaxnumbarvar"))
     {
       return 1242;
     }
-    if (_red.Equals(v,"wrnAnaEmptyCols"))
+    if (Utils.Tools.Equals(v,"wrnAnaEmptyCols"))
     {
       return 902;
     }
-    if (_red.Equals(v,"trmInternal"))
+    if (Utils.Tools.Equals(v,"trmInternal"))
     {
       return 10030;
     }
-    if (_red.Equals(v,"errInvVarType"))
+    if (Utils.Tools.Equals(v,"errInvVarType"))
     {
       return 1258;
     }
-    if (_red.Equals(v,"errOpfNewVariable"))
+    if (Utils.Tools.Equals(v,"errOpfNewVariable"))
     {
       return 1169;
     }
-    if (_red.Equals(v,"errFlexlm"))
+    if (Utils.Tools.Equals(v,"errFlexlm"))
     {
       return 1014;
     }
-    if (_red.Equals(v,"errLpWriteGecoProblem"))
+    if (Utils.Tools.Equals(v,"errLpWriteGecoProblem"))
     {
       return 1164;
     }
     // trmInternalStop, at 10031, is the highest code the method returns.
-    if (_red.Equals(v,"trmInternalStop"))
+    if (Utils.Tools.Equals(v,"trmInternalStop"))
     {
       return 10031;
     }
-    if (_red.Equals(v,"wrnParamNameInt"))
+    if (Utils.Tools.Equals(v,"wrnParamNameInt"))
     {
       return 511;
     }
-    if (_red.Equals(v,"errConeRepVar"))
+    if (Utils.Tools.Equals(v,"errConeRepVar"))
     {
       return 1303;
     }
-    if (_red.Equals(v,"errInvProblem"))
+    if (Utils.Tools.Equals(v,"errInvProblem"))
     {
       return 1500;
     }
     // wrnNoDualizer, at 950, is the highest warning code, still below the first error code of
     // 1000.
-    if (_red.Equals(v,"wrnNoDualizer"))
+    if (Utils.Tools.Equals(v,"wrnNoDualizer"))
     {
       return 950;
     }
-    if (_red.Equals(v,"errMpsMulQobj"))
+    if (Utils.Tools.Equals(v,"errMpsMulQobj"))
     {
       return 1114;
     }
-    if (_red.Equals(v,"wrnParamIgnoredCmio"))
+    if (Utils.Tools.Equals(v,"wrnParamIgnoredCmio"))
     {
       return 516;
     }
-    if (_red.Equals(v,"errThreadMutexUnlock"))
+    if (Utils.Tools.Equals(v,"errThreadMutexUnlock"))
     {
       return 1047;
     }
-    if (_red.Equals(v,"errInvQconVal"))
+    if (Utils.Tools.Equals(v,"errInvQconVal"))
     {
       return 1407;
     }
-    if (_red.Equals(v,"errLuMaxNumTries"))
+    if (Utils.Tools.Equals(v,"errLuMaxNumTries"))
     {
       return 2800;
     }
-    if (_red.Equals(v,"wrnDroppedNzQobj"))
+    if (Utils.Tools.Equals(v,"wrnDroppedNzQobj"))
     {
       return 201;
     }
-    if (_red.Equals(v,"errBarVarDim"))
+    if (Utils.Tools.Equals(v,"errBarVarDim"))
     {
       return 3920;
     }
-    if (_red.Equals(v,"trmMioNearRelGap"))
+    if (Utils.Tools.Equals(v,"trmMioNearRelGap"))
     {
       return 10003;
     }
-    if (_red.Equals(v,"errSenInvalidRegexp"))
+    if (Utils.Tools.Equals(v,"errSenInvalidRegexp"))
     {
       return 3056;
     }
-    if (_red.Equals(v,"errLicenseVersion"))
+    if (Utils.Tools.Equals(v,"errLicenseVersion"))
     {
       return 1002;
     }
-    if (_red.Equals(v,"errSymMatInvalidValue"))
+    if (Utils.Tools.Equals(v,"errSymMatInvalidValue"))
     {
       return 3943;
     }
-    if (_red.Equals(v,"errDataFileExt"))
+    if (Utils.Tools.Equals(v,"errDataFileExt"))
     {
       return 1055;
     }
-    if (_red.Equals(v,"wrnLpDropVariable"))
+    if (Utils.Tools.Equals(v,"wrnLpDropVariable"))
     {
       return 85;
     }
-    if (_red.Equals(v,"errInfDouIndex"))
+    if (Utils.Tools.Equals(v,"errInfDouIndex"))
     {
       return 1219;
     }
-    if (_red.Equals(v,"errFactor"))
+    if (Utils.Tools.Equals(v,"errFactor"))
     {
       return 1650;
     }
-    if (_red.Equals(v,"errInvalidBranchPriority"))
+    if (Utils.Tools.Equals(v,"errInvalidBranchPriority"))
     {
       return 3201;
     }
-    if (_red.Equals(v,"wrnParamNameStr"))
+    if (Utils.Tools.Equals(v,"wrnParamNameStr"))
     {
       return 512;
     }
-    if (_red.Equals(v,"errMaxnumcon"))
+    if (Utils.Tools.Equals(v,"errMaxnumcon"))
     {
       return 1240;
     }
-    if (_red.Equals(v,"errLicenseFeature"))
+    if (Utils.Tools.Equals(v,"errLicenseFeature"))
     {
       return 1018;
     }
-    if (_red.Equals(v,"errReadLpNonexistingName"))
+    if (Utils.Tools.Equals(v,"errReadLpNonexistingName"))
     {
       return 1162;
     }
-    if (_red.Equals(v,"errMpsNullVarName"))
+    if (Utils.Tools.Equals(v,"errMpsNullVarName"))
     {
       return 1104;
     }
-    if (_red.Equals(v,"errMioInternal"))
+    if (Utils.Tools.Equals(v,"errMioInternal"))
     {
       return 5010;
     }
-    if (_red.Equals(v,"errLicenseNoServerSupport"))
+    if (Utils.Tools.Equals(v,"errLicenseNoServerSupport"))
     {
       return 1027;
     }
-    if (_red.Equals(v,"wrnSparMaxLen"))
+    if (Utils.Tools.Equals(v,"wrnSparMaxLen"))
     {
       return 66;
     }
-    if (_red.Equals(v,"errLicenseNoServerLine"))
+    if (Utils.Tools.Equals(v,"errLicenseNoServerLine"))
     {
       return 1028;
     }
-    if (_red.Equals(v,"errConeIndex"))
+    if (Utils.Tools.Equals(v,"errConeIndex"))
     {
       return 1300;
     }
-    if (_red.Equals(v,"errProItem"))
+    if (Utils.Tools.Equals(v,"errProItem"))
     {
       return 1281;
     }
-    if (_red.Equals(v,"errQconSubiTooSmall"))
+    if (Utils.Tools.Equals(v,"errQconSubiTooSmall"))
     {
       return 1408;
     }
-    if (_red.Equals(v,"trmNumMaxNumIntSolutions"))
+    if (Utils.Tools.Equals(v,"trmNumMaxNumIntSolutions"))
     {
       return 10015;
     }
-    if (_red.Equals(v,"errMpsTabInField2"))
+    if (Utils.Tools.Equals(v,"errMpsTabInField2"))
     {
       return 1125;
     }
-    if (_red.Equals(v,"wrnMioInfeasibleFinal"))
+    if (Utils.Tools.Equals(v,"wrnMioInfeasibleFinal"))
     {
       return 270;
     }
-    if (_red.Equals(v,"errNoSnxForBasSol"))
+    if (Utils.Tools.Equals(v,"errNoSnxForBasSol"))
     {
       return 2953;
     }
     // The field numbers skip 4, but the codes do not. Field2 is 1125, Field3 is 1126 and Field5 is
     // 1127.
-    if (_red.Equals(v,"errMpsTabInField5"))
+    if (Utils.Tools.Equals(v,"errMpsTabInField5"))
     {
       return 1127;
     }
-    if (_red.Equals(v,"wrnWriteDiscardedCfix"))
+    if (Utils.Tools.Equals(v,"wrnWriteDiscardedCfix"))
     {
       return 804;
     }
-    if (_red.Equals(v,"errInternalTestFailed"))
+    if (Utils.Tools.Equals(v,"errInternalTestFailed"))
     {
       return 3500;
     }
-    if (_red.Equals(v,"errFileOpen"))
+    if (Utils.Tools.Equals(v,"errFileOpen"))
     {
       return 1052;
     }
-    if (_red.Equals(v,"wrnIgnoreInteger"))
+    if (Utils.Tools.Equals(v,"wrnIgnoreInteger"))
     {
       return 250;
     }
-    if (_red.Equals(v,"errInvalidTask"))
+    if (Utils.Tools.Equals(v,"errInvalidTask"))
     {
       return 1064;
     }
     // The duplicate-name errors 4500 to 4503 follow the same order as the duplicate-name warnings
     // 850 to 853: constraint, variable, barvariable, cone. For example, constraints pair 4500 with
     // 850 and cones pair 4503 with 853. Keep both sets in step when adding a kind.
-    if (_red.Equals(v,"errDuplicateConstraintNames"))
+    if (Utils.Tools.Equals(v,"errDuplicateConstraintNames"))
     {
       return 4500;
     }
-    if (_red.Equals(v,"trmNumericalProblem"))
+    if (Utils.Tools.Equals(v,"trmNumericalProblem"))
     {
       return 10025;
     }
-    if (_red.Equals(v,"errApiFatalError"))
+    if (Utils.Tools.Equals(v,"errApiFatalError"))
     {
       return 3005;
     }
-    if (_red.Equals(v,"errInvOptimizer"))
+    if (Utils.Tools.Equals(v,"errInvOptimizer"))
     {
       return 1550;
     }
-    if (_red.Equals(v,"errRemoveConeVariable"))
+    if (Utils.Tools.Equals(v,"errRemoveConeVariable"))
     {
       return 1310;
     }
-    if (_red.Equals(v,"errSolFileInvalidNumber"))
+    if (Utils.Tools.Equals(v,"errSolFileInvalidNumber"))
     {
       return 1350;
     }
-    if (_red.Equals(v,"errFileRead"))
+    if (Utils.Tools.Equals(v,"errFileRead"))
     {
       return 1053;
     }
-    if (_red.Equals(v,"errUpperTriangle"))
+    if (Utils.Tools.Equals(v,"errUpperTriangle"))
     {
       // At 6020, errUpperTriangle is the highest error code in the table.
       // errUnhandledSolutionStatus takes 6010 just below it.
       return 6020;
     }
-    if (_red.Equals(v,"wrnSolFilter"))
+    if (Utils.Tools.Equals(v,"wrnSolFilter"))
     {
       return 300;
     }
-    if (_red.Equals(v,"errMpsNoObjective"))
+    if (Utils.Tools.Equals(v,"errMpsNoObjective"))
     {
       return 1110;
     }
-    if (_red.Equals(v,"errConeOverlap"))
+    if (Utils.Tools.Equals(v,"errConeOverlap"))
     {
       return 1302;
     }
-    if (_red.Equals(v,"errInvalidStream"))
+    if (Utils.Tools.Equals(v,"errInvalidStream"))
     {
       return 1062;
     }
-    if (_red.Equals(v,"errInvalidAmplStub"))
+    if (Utils.Tools.Equals(v,"errInvalidAmplStub"))
     {
       return 3700;
     }
-    if (_red.Equals(v,"wrnLargeConFx"))
+    if (Utils.Tools.Equals(v,"wrnLargeConFx"))
     {
       return 54;
     }
-    if (_red.Equals(v,"wrnAnaCZero"))
+    if (Utils.Tools.Equals(v,"wrnAnaCZero"))
     {
       return 901;
     }
-    if (_red.Equals(v,"errTaskInvalid"))
+    if (Utils.Tools.Equals(v,"errTaskInvalid"))
     {
       return 2561;
     }
-    if (_red.Equals(v,"errMpsInvConKey"))
+    if (Utils.Tools.Equals(v,"errMpsInvConKey"))
     {
       return 1107;
     }
-    if (_red.Equals(v,"errNoDualInfeasCer"))
+    if (Utils.Tools.Equals(v,"errNoDualInfeasCer"))
     {
       return 2001;
     }
-    if (_red.Equals(v,"errFeasrepairInconsistentBound"))
+    if (Utils.Tools.Equals(v,"errFeasrepairInconsistentBound"))
     {
       return 1702;
     }
-    if (_red.Equals(v,"errInvalidBranchDirection"))
+    if (Utils.Tools.Equals(v,"errInvalidBranchDirection"))
     {
       return 3200;
     }
-    if (_red.Equals(v,"errInfiniteBound"))
+    if (Utils.Tools.Equals(v,"errInfiniteBound"))
     {
       return 1400;
     }
-    if (_red.Equals(v,"errInvalidIdx"))
+    if (Utils.Tools.Equals(v,"errInvalidIdx"))
     {
       return 1246;
     }
-    if (_red.Equals(v,"errIdenticalTasks"))
+    if (Utils.Tools.Equals(v,"errIdenticalTasks"))
     {
       return 3101;
     }
-    if (_red.Equals(v,"errWriteMpsInvalidName"))
+    if (Utils.Tools.Equals(v,"errWriteMpsInvalidName"))
     {
       return 1153;
     }
-    if (_red.Equals(v,"errInvalidWhichsol"))
+    if (Utils.Tools.Equals(v,"errInvalidWhichsol"))
     {
       return 1228;
     }
-    if (_red.Equals(v,"wrnLicenseServer"))
+    if (Utils.Tools.Equals(v,"wrnLicenseServer"))
     {
       return 501;
     }
-    if (_red.Equals(v,"errMpsInvalidObjsense"))
+    if (Utils.Tools.Equals(v,"errMpsInvalidObjsense"))
     {
       return 1122;
     }
-    if (_red.Equals(v,"errInvSkStr"))
+    if (Utils.Tools.Equals(v,"errInvSkStr"))
     {
       return 1269;
     }
-    if (_red.Equals(v,"errDupName"))
+    if (Utils.Tools.Equals(v,"errDupName"))
     {
       return 1071;
     }
-    if (_red.Equals(v,"wrnLargeBound"))
+    if (Utils.Tools.Equals(v,"wrnLargeBound"))
     {
       return 51;
     }
-    if (_red.Equals(v,"errOptimizerLicense"))
+    if (Utils.Tools.Equals(v,"errOptimizerLicense"))
     {
       return 1013;
     }
-    if (_red.Equals(v,"errFileLicense"))
+    if (Utils.Tools.Equals(v,"errFileLicense"))
     {
       return 1007;
     }
-    if (_red.Equals(v,"errSolitem"))
+    if (Utils.Tools.Equals(v,"errSolitem"))
     {
       return 1237;
     }
-    if (_red.Equals(v,"errPostsolve"))
+    if (Utils.Tools.Equals(v,"errPostsolve"))
     {
       return 1580;
     }
-    if (_red.Equals(v,"errPlatformNotLicensed"))
+    if (Utils.Tools.Equals(v,"errPlatformNotLicensed"))
     {
       return 1019;
     }
-    if (_red.Equals(v,"errSenBoundInvalidLo"))
+    if (Utils.Tools.Equals(v,"errSenBoundInvalidLo"))
     {
       return 3054;
     }
-    if (_red.Equals(v,"errMpsSplittedVar"))
+    if (Utils.Tools.Equals(v,"errMpsSplittedVar"))
     {
       return 1111;
     }
-    if (_red.Equals(v,"errThreadCondInit"))
+    if (Utils.Tools.Equals(v,"errThreadCondInit"))
     {
       return 1049;
     }
-    if (_red.Equals(v,"errInvalidProblemType"))
+    if (Utils.Tools.Equals(v,"errInvalidProblemType"))
     {
       return 6000;
     }
-    if (_red.Equals(v,"errWhichitemNotAllowed"))
+    if (Utils.Tools.Equals(v,"errWhichitemNotAllowed"))
     {
       return 1238;
     }
-    if (_red.Equals(v,"errNewerDll"))
+    if (Utils.Tools.Equals(v,"errNewerDll"))
     {
       return 1036;
     }
-    if (_red.Equals(v,"errMaxLenIsTooSmall"))
+    if (Utils.Tools.Equals(v,"errMaxLenIsTooSmall"))
     {
       return 1289;
     }
-    if (_red.Equals(v,"wrnEmptyName"))
+    if (Utils.Tools.Equals(v,"wrnEmptyName"))
     {
       return 502;
     }
-    if (_red.Equals(v,"errProbLicense"))
+    if (Utils.Tools.Equals(v,"errProbLicense"))
     {
       return 1006;
     }
-    if (_red.Equals(v,"wrnAnaCloseBounds"))
+    if (Utils.Tools.Equals(v,"wrnAnaCloseBounds"))
     {
       return 903;
     }
-    if (_red.Equals(v,"errArgIsTooSmall"))
+    if (Utils.Tools.Equals(v,"errArgIsTooSmall"))
     {
       return 1226;
     }
-    if (_red.Equals(v,"errWriteLpNonUniqueName"))
+    if (Utils.Tools.Equals(v,"errWriteLpNonUniqueName"))
     {
       return 1161;
     }
-    if (_red.Equals(v,"errMpsInvSecName"))
+    if (Utils.Tools.Equals(v,"errMpsInvSecName"))
     {
       return 1109;
     }
-    if (_red.Equals(v,"errLpFileFormat"))
+    if (Utils.Tools.Equals(v,"errLpFileFormat"))
     {
       return 1157;
     }
-    if (_red.Equals(v,"errLicenseCannotConnect"))
+    if (Utils.Tools.Equals(v,"errLicenseCannotConnect"))
     {
       return 1021;
     }
-    if (_red.Equals(v,"errDuplicateVariableNames"))
+    if (Utils.Tools.Equals(v,"errDuplicateVariableNames"))
     {
       return 4501;
     }
-    if (_red.Equals(v,"errInvBk"))
+    if (Utils.Tools.Equals(v,"errInvBk"))
     {
       return 1255;
     }
-    if (_red.Equals(v,"errNanInDoubleData"))
+    if (Utils.Tools.Equals(v,"errNanInDoubleData"))
     {
       return 1450;
     }
-    if (_red.Equals(v,"errNameMaxLen"))
+    if (Utils.Tools.Equals(v,"errNameMaxLen"))
     {
       return 1750;
     }
-    if (_red.Equals(v,"errOrdInvalidBranchDir"))
+    if (Utils.Tools.Equals(v,"errOrdInvalidBranchDir"))
     {
       return 1130;
     }
-    if (_red.Equals(v,"errWritingFile"))
+    if (Utils.Tools.Equals(v,"errWritingFile"))
     {
       return 1166;
     }
-    if (_red.Equals(v,"errMpsUndefConName"))
+    if (Utils.Tools.Equals(v,"errMpsUndefConName"))
     {
       return 1105;
     }
-    if (_red.Equals(v,"errArgumentIsTooLarge"))
+    if (Utils.Tools.Equals(v,"errArgumentIsTooLarge"))
     {
       return 5005;
     }
     // trmMaxIterations, at 10000, is the lowest termination code. Every termination reason here is
     // at least 10000, so none can coincide with an error or warning code.
-    if (_red.Equals(v,"trmMaxIterations"))
+    if (Utils.Tools.Equals(v,"trmMaxIterations"))
     {
       return 10000;
     }
-    if (_red.Equals(v,"wrnSolFileIgnoredVar"))
+    if (Utils.Tools.Equals(v,"wrnSolFileIgnoredVar"))
     {
       return 352;
     }
-    if (_red.Equals(v,"errIndexIsTooSmall"))
+    if (Utils.Tools.Equals(v,"errIndexIsTooSmall"))
     {
       return 1203;
     }
-    if (_red.Equals(v,"trmMioNearAbsGap"))
+    if (Utils.Tools.Equals(v,"trmMioNearAbsGap"))
     {
       return 10004;
     }
-    if (_red.Equals(v,"errInvalidAccmode"))
+    if (Utils.Tools.Equals(v,"errInvalidAccmode"))
     {
       return 2520;
     }
     // errFirsti, errLasti, errFirstj and errLastj take four consecutive codes: 1285, 1286, 1287
     // and 1288. They are spread across the chain rather than grouped, so changing one means
     // finding all four separately.
-    if (_red.Equals(v,"errLasti"))
+    if (Utils.Tools.Equals(v,"errLasti"))
     {
       return 1286;
     }
-    if (_red.Equals(v,"errNoInitEnv"))
+    if (Utils.Tools.Equals(v,"errNoInitEnv"))
     {
       return 1063;
     }
-    if (_red.Equals(v,"errUndefSolution"))
+    if (Utils.Tools.Equals(v,"errUndefSolution"))
     {
       return 1265;
     }
-    if (_red.Equals(v,"errLastj"))
+    if (Utils.Tools.Equals(v,"errLastj"))
     {
       return 1288;
     }
-    if (_red.Equals(v,"wrnParamStrValue"))
+    if (Utils.Tools.Equals(v,"wrnParamStrValue"))
     {
       return 515;
     }
-    if (_red.Equals(v,"errInfLintName"))
+    if (Utils.Tools.Equals(v,"errInfLintName"))
     {
       return 1234;
     }
-    if (_red.Equals(v,"errMissingLicenseFile"))
+    if (Utils.Tools.Equals(v,"errMissingLicenseFile"))
     {
       return 1008;
     }
-    if (_red.Equals(v,"errSenNumerical"))
+    if (Utils.Tools.Equals(v,"errSenNumerical"))
     {
       return 3058;
     }
-    if (_red.Equals(v,"errNoDualForItgSol"))
+    if (Utils.Tools.Equals(v,"errNoDualForItgSol"))
     {
       return 2950;
     }
-    if (_red.Equals(v,"errOverflow"))
+    if (Utils.Tools.Equals(v,"errOverflow"))
     {
       return 1590;
     }
-    if (_red.Equals(v,"errFirsti"))
+    if (Utils.Tools.Equals(v,"errFirsti"))
     {
       return 1285;
     }
-    if (_red.Equals(v,"errMixedProblem"))
+    if (Utils.Tools.Equals(v,"errMixedProblem"))
     {
       return 1501;
     }
     // The symmetric-matrix errors take 3940 for the row index, 3941 for the column index, 3942 for
     // not lower triangular, 3943 for the value and 3944 for a duplicate.
-    if (_red.Equals(v,"errSymMatInvalidColIndex"))
+    if (Utils.Tools.Equals(v,"errSymMatInvalidColIndex"))
     {
       return 3941;
     }
-    if (_red.Equals(v,"errNanInBux"))
+    if (Utils.Tools.Equals(v,"errNanInBux"))
     {
       return 1472;
     }
-    if (_red.Equals(v,"errLicenseMoseklmDaemon"))
+    if (Utils.Tools.Equals(v,"errLicenseMoseklmDaemon"))
     {
       return 1017;
     }
-    if (_red.Equals(v,"errConeTypeStr"))
+    if (Utils.Tools.Equals(v,"errConeTypeStr"))
     {
       return 1306;
     }
-    if (_red.Equals(v,"errNanInBuc"))
+    if (Utils.Tools.Equals(v,"errNanInBuc"))
     {
       return 1462;
     }
-    if (_red.Equals(v,"errParamIndex"))
+    if (Utils.Tools.Equals(v,"errParamIndex"))
     {
       return 1210;
     }
     // errLicense, at 1000, is the lowest error code. The license entries spread across 1000 to
     // 1028, but not every number in that span is used.
-    if (_red.Equals(v,"errLicense"))
+    if (Utils.Tools.Equals(v,"errLicense"))
     {
       return 1000;
     }
-    if (_red.Equals(v,"errInvalidBarvarName"))
+    if (Utils.Tools.Equals(v,"errInvalidBarvarName"))
     {
       return 1079;
     }
-    if (_red.Equals(v,"errIndex"))
+    if (Utils.Tools.Equals(v,"errIndex"))
     {
       return 1235;
     }
-    if (_red.Equals(v,"errFirstj"))
+    if (Utils.Tools.Equals(v,"errFirstj"))
     {
       return 1287;
     }
-    if (_red.Equals(v,"errSenUnhandledProblemType"))
+    if (Utils.Tools.Equals(v,"errSenUnhandledProblemType"))
     {
       return 3080;
     }
     // errSizeLicenseNumcores, at 3900, sits well away from the other size-licence codes, which run
     // from 1010 to 1012.
-    if (_red.Equals(v,"errSizeLicenseNumcores"))
+    if (Utils.Tools.Equals(v,"errSizeLicenseNumcores"))
     {
       return 3900;
     }
-    if (_red.Equals(v,"errNoBarxForSolution"))
+    if (Utils.Tools.Equals(v,"errNoBarxForSolution"))
     {
       return 3915;
     }
     // errInvNumi and errInvNumj continue directly after the mark codes 2501 and 2502.
-    if (_red.Equals(v,"errInvNumi"))
+    if (Utils.Tools.Equals(v,"errInvNumi"))
     {
       return 2503;
     }
-    if (_red.Equals(v,"errInvNumj"))
+    if (Utils.Tools.Equals(v,"errInvNumj"))
     {
       return 2504;
     }
-    if (_red.Equals(v,"errAdInvalidOperator"))
+    if (Utils.Tools.Equals(v,"errAdInvalidOperator"))
     {
       return 3103;
     }
-    if (_red.Equals(v,"trmMioNumBranches"))
+    if (Utils.Tools.Equals(v,"trmMioNumBranches"))
     {
       return 10009;
     }
-    if (_red.Equals(v,"errLpDupSlackName"))
+    if (Utils.Tools.Equals(v,"errLpDupSlackName"))
     {
       return 1152;
     }
-    if (_red.Equals(v,"errWriteLpFormat"))
+    if (Utils.Tools.Equals(v,"errWriteLpFormat"))
     {
       return 1158;
     }
-    if (_red.Equals(v,"errMpsNullConName"))
+    if (Utils.Tools.Equals(v,"errMpsNullConName"))
     {
       return 1103;
     }
-    if (_red.Equals(v,"wrnEliminatorSpace"))
+    if (Utils.Tools.Equals(v,"wrnEliminatorSpace"))
     {
       return 801;
     }
-    if (_red.Equals(v,"wrnZerosInSparseCol"))
+    if (Utils.Tools.Equals(v,"wrnZerosInSparseCol"))
     {
       return 710;
     }
-    if (_red.Equals(v,"wrnIncompleteLinearDependencyCheck"))
+    if (Utils.Tools.Equals(v,"wrnIncompleteLinearDependencyCheck"))
     {
       return 800;
     }
-    if (_red.Equals(v,"errInvalidSymMatDim"))
+    if (Utils.Tools.Equals(v,"errInvalidSymMatDim"))
     {
       return 3950;
     }
-    if (_red.Equals(v,"errInvalidSurplus"))
+    if (Utils.Tools.Equals(v,"errInvalidSurplus"))
     {
       return 1275;
     }
-    if (_red.Equals(v,"errMaxnumqnz"))
+    if (Utils.Tools.Equals(v,"errMaxnumqnz"))
     {
       return 1243;
     }
-    if (_red.Equals(v,"errInvalidUtf8"))
+    if (Utils.Tools.Equals(v,"errInvalidUtf8"))
     {
       return 2900;
     }
-    if (_red.Equals(v,"errInvalidObjName"))
+    if (Utils.Tools.Equals(v,"errInvalidObjName"))
     {
       return 1075;
     }
     // errParamName is 1205. Its typed forms are errParamNameDou at 1206, errParamNameInt at 1207
     // and errParamNameStr at 1208.
-    if (_red.Equals(v,"errParamName"))
+    if (Utils.Tools.Equals(v,"errParamName"))
     {
       return 1205;
     }
     // The entries with the errAd prefix run from 3102 to 3106. They come after errIdenticalTasks
     // at 3101 and errUnbStepSize at 3100.
-    if (_red.Equals(v,"errAdInvalidCodelist"))
+    if (Utils.Tools.Equals(v,"errAdInvalidCodelist"))
     {
       return 3102;
     }
-    if (_red.Equals(v,"errConcurrentOptimizer"))
+    if (Utils.Tools.Equals(v,"errConcurrentOptimizer"))
     {
       return 3059;
     }
-    if (_red.Equals(v,"wrnLargeAij"))
+    if (Utils.Tools.Equals(v,"wrnLargeAij"))
     {
       return 62;
     }
     // The MPS reader entries mostly fall between 1100 and 1128, starting with errMpsFile at 1100.
-    if (_red.Equals(v,"errMpsFile"))
+    if (Utils.Tools.Equals(v,"errMpsFile"))
     {
       return 1100;
     }
-    if (_red.Equals(v,"wrnNoGlobalOptimizer"))
+    if (Utils.Tools.Equals(v,"wrnNoGlobalOptimizer"))
     {
       return 251;
     }
-    if (_red.Equals(v,"errFeasrepairSolvingRelaxed"))
+    if (Utils.Tools.Equals(v,"errFeasrepairSolvingRelaxed"))
     {
       return 1701;
     }
-    if (_red.Equals(v,"trmMaxNumSetbacks"))
+    if (Utils.Tools.Equals(v,"trmMaxNumSetbacks"))
     {
       return 10020;
     }
-    if (_red.Equals(v,"errSizeLicenseVar"))
+    if (Utils.Tools.Equals(v,"errSizeLicenseVar"))
     {
       return 1011;
     }
-    if (_red.Equals(v,"wrnMpsSplitBouVector"))
+    if (Utils.Tools.Equals(v,"wrnMpsSplitBouVector"))
     {
       return 72;
     }
     // The 64-bit to 32-bit conversion error has its own code, 3800, separate from the general
     // overflow entry errOverflow at 1590.
-    if (_red.Equals(v,"errInt64ToInt32Cast"))
+    if (Utils.Tools.Equals(v,"errInt64ToInt32Cast"))
     {
       return 3800;
     }
-    if (_red.Equals(v,"errAdMissingReturn"))
+    if (Utils.Tools.Equals(v,"errAdMissingReturn"))
     {
       return 3106;
     }
-    if (_red.Equals(v,"wrnLargeUpBound"))
+    if (Utils.Tools.Equals(v,"wrnLargeUpBound"))
     {
       return 53;
     }
-    if (_red.Equals(v,"errInfeasUndefined"))
+    if (Utils.Tools.Equals(v,"errInfeasUndefined"))
     {
       return 3910;
     }
-    if (_red.Equals(v,"wrnNoNonlinearFunctionWrite"))
+    if (Utils.Tools.Equals(v,"wrnNoNonlinearFunctionWrite"))
     {
       return 450;
     }
-    if (_red.Equals(v,"errQconUpperTriangle"))
+    if (Utils.Tools.Equals(v,"errQconUpperTriangle"))
     {
       return 1417;
     }
-    if (_red.Equals(v,"errMpsInvSecOrder"))
+    if (Utils.Tools.Equals(v,"errMpsInvSecOrder"))
     {
       return 1115;
     }
-    if (_red.Equals(v,"wrnConstructSolutionInfeas"))
+    if (Utils.Tools.Equals(v,"wrnConstructSolutionInfeas"))
     {
       return 805;
     }
-    if (_red.Equals(v,"errConQNotNsd"))
+    if (Utils.Tools.Equals(v,"errConQNotNsd"))
     {
       return 1294;
     }
-    if (_red.Equals(v,"errFixedBoundValues"))
+    if (Utils.Tools.Equals(v,"errFixedBoundValues"))
     {
       return 1425;
     }
-    if (_red.Equals(v,"wrnMpsSplitRhsVector"))
+    if (Utils.Tools.Equals(v,"wrnMpsSplitRhsVector"))
     {
       return 70;
     }
-    if (_red.Equals(v,"errYIsUndefined"))
+    if (Utils.Tools.Equals(v,"errYIsUndefined"))
     {
       return 1449;
     }
-    if (_red.Equals(v,"errLicenseCannotAllocate"))
+    if (Utils.Tools.Equals(v,"errLicenseCannotAllocate"))
     {
       return 1020;
     }
-    if (_red.Equals(v,"errMioNotLoaded"))
+    if (Utils.Tools.Equals(v,"errMioNotLoaded"))
     {
       return 1553;
     }
-    if (_red.Equals(v,"errTooSmallMaxnumanz"))
+    if (Utils.Tools.Equals(v,"errTooSmallMaxnumanz"))
     {
       return 1252;
     }
-    if (_red.Equals(v,"errTaskIncompatible"))
+    if (Utils.Tools.Equals(v,"errTaskIncompatible"))
     {
       return 2560;
     }
-    if (_red.Equals(v,"errInvalidObjectiveSense"))
+    if (Utils.Tools.Equals(v,"errInvalidObjectiveSense"))
     {
       return 1445;
     }
-    if (_red.Equals(v,"wrnDuplicateConeNames"))
+    if (Utils.Tools.Equals(v,"wrnDuplicateConeNames"))
     {
       return 853;
     }
-    if (_red.Equals(v,"wrnNameMaxLen"))
+    if (Utils.Tools.Equals(v,"wrnNameMaxLen"))
     {
       return 65;
     }
-    if (_red.Equals(v,"wrnWriteChangedNames"))
+    if (Utils.Tools.Equals(v,"wrnWriteChangedNames"))
     {
       return 803;
     }
     // The LP format entries mostly fall between 1150 and 1171. errLpFormat itself is 1160.
-    if (_red.Equals(v,"errLpFormat"))
+    if (Utils.Tools.Equals(v,"errLpFormat"))
     {
       return 1160;
     }
-    if (_red.Equals(v,"errInvalidFileFormatForGeneralNl"))
+    if (Utils.Tools.Equals(v,"errInvalidFileFormatForGeneralNl"))
     {
       return 4010;
     }
-    if (_red.Equals(v,"errMpsConeOverlap"))
+    if (Utils.Tools.Equals(v,"errMpsConeOverlap"))
     {
       return 1118;
     }
-    if (_red.Equals(v,"trmMioNumRelaxs"))
+    if (Utils.Tools.Equals(v,"trmMioNumRelaxs"))
     {
       return 10008;
     }
-    if (_red.Equals(v,"errInvalidSolFileName"))
+    if (Utils.Tools.Equals(v,"errInvalidSolFileName"))
     {
       return 1057;
     }
-    if (_red.Equals(v,"errUserNloEval"))
+    if (Utils.Tools.Equals(v,"errUserNloEval"))
     {
       return 1433;
     }
-    if (_red.Equals(v,"errOlderDll"))
+    if (Utils.Tools.Equals(v,"errOlderDll"))
     {
       return 1035;
     }
-    if (_red.Equals(v,"errMpsConeRepeat"))
+    if (Utils.Tools.Equals(v,"errMpsConeRepeat"))
     {
       return 1119;
     }
-    if (_red.Equals(v,"errInvQobjVal"))
+    if (Utils.Tools.Equals(v,"errInvQobjVal"))
     {
       return 1403;
     }
-    if (_red.Equals(v,"wrnMpsSplitRanVector"))
+    if (Utils.Tools.Equals(v,"wrnMpsSplitRanVector"))
     {
       return 71;
     }
-    if (_red.Equals(v,"errSpaceLeaking"))
+    if (Utils.Tools.Equals(v,"errSpaceLeaking"))
     {
       return 1080;
     }
-    if (_red.Equals(v,"errXmlInvalidProblemType"))
+    if (Utils.Tools.Equals(v,"errXmlInvalidProblemType"))
     {
       return 3600;
     }
-    if (_red.Equals(v,"errReadLpMissingEndTag"))
+    if (Utils.Tools.Equals(v,"errReadLpMissingEndTag"))
     {
       return 1159;
     }
-    if (_red.Equals(v,"trmMaxTime"))
+    if (Utils.Tools.Equals(v,"trmMaxTime"))
     {
       return 10001;
     }
     // The warnings for quadratic and rotated quadratic cones with a root fixed at zero are 930 and
     // 931.
-    if (_red.Equals(v,"wrnQuadConesWithRootFixedAtZero"))
+    if (Utils.Tools.Equals(v,"wrnQuadConesWithRootFixedAtZero"))
     {
       return 930;
     }
-    if (_red.Equals(v,"errWhichsol"))
+    if (Utils.Tools.Equals(v,"errWhichsol"))
     {
       return 1236;
     }
-    if (_red.Equals(v,"errConeOverlapAppend"))
+    if (Utils.Tools.Equals(v,"errConeOverlapAppend"))
     {
       return 1307;
     }
-    if (_red.Equals(v,"errBasisSingular"))
+    if (Utils.Tools.Equals(v,"errBasisSingular"))
     {
       return 1615;
     }
-    if (_red.Equals(v,"wrnTooManyThreadsConcurrent"))
+    if (Utils.Tools.Equals(v,"wrnTooManyThreadsConcurrent"))
     {
       return 750;
     }
-    if (_red.Equals(v,"errQconSubiTooLarge"))
+    if (Utils.Tools.Equals(v,"errQconSubiTooLarge"))
     {
       return 1409;
     }
     // The sensitivity errors share the 3050 to 3059 span, plus errSenUnhandledProblemType at 3080.
-    if (_red.Equals(v,"errSenUndefName"))
+    if (Utils.Tools.Equals(v,"errSenUndefName"))
     {
       return 3051;
     }
-    if (_red.Equals(v,"wrnLpOldQuadFormat"))
+    if (Utils.Tools.Equals(v,"wrnLpOldQuadFormat"))
     {
       return 80;
     }
-    if (_red.Equals(v,"errMpsInvMarker"))
+    if (Utils.Tools.Equals(v,"errMpsInvMarker"))
     {
       return 1102;
     }
-    if (_red.Equals(v,"errNegativeSurplus"))
+    if (Utils.Tools.Equals(v,"errNegativeSurplus"))
     {
       return 1263;
     }
-    if (_red.Equals(v,"errInvBkx"))
+    if (Utils.Tools.Equals(v,"errInvBkx"))
     {
       return 1257;
     }
-    if (_red.Equals(v,"errMpsInvalidObjName"))
+    if (Utils.Tools.Equals(v,"errMpsInvalidObjName"))
     {
       return 1128;
     }
-    if (_red.Equals(v,"errIndexArrIsTooLarge"))
+    if (Utils.Tools.Equals(v,"errIndexArrIsTooLarge"))
     {
       return 1222;
     }
-    if (_red.Equals(v,"errNoDualInfoForItgSol"))
+    if (Utils.Tools.Equals(v,"errNoDualInfoForItgSol"))
     {
       return 3300;
     }
-    if (_red.Equals(v,"trmObjectiveRange"))
+    if (Utils.Tools.Equals(v,"trmObjectiveRange"))
     {
       return 10002;
     }
-    if (_red.Equals(v,"wrnUndefSolFileName"))
+    if (Utils.Tools.Equals(v,"wrnUndefSolFileName"))
     {
       return 350;
     }
-    if (_red.Equals(v,"errInvBkc"))
+    if (Utils.Tools.Equals(v,"errInvBkc"))
     {
       return 1256;
     }
-    if (_red.Equals(v,"errBlankName"))
+    if (Utils.Tools.Equals(v,"errBlankName"))
     {
       return 1070;
     }
     // errFirst returns 1261, one below errLast. It is not the lowest error code in the table,
     // because errLicense returns 1000.
-    if (_red.Equals(v,"errFirst"))
+    if (Utils.Tools.Equals(v,"errFirst"))
     {
       return 1261;
     }
-    if (_red.Equals(v,"errHugeC"))
+    if (Utils.Tools.Equals(v,"errHugeC"))
     {
       return 1375;
     }
-    if (_red.Equals(v,"errUndefinedObjectiveSense"))
+    if (Utils.Tools.Equals(v,"errUndefinedObjectiveSense"))
     {
       return 1446;
     }
-    if (_red.Equals(v,"errTooSmallMaxNumNz"))
+    if (Utils.Tools.Equals(v,"errTooSmallMaxNumNz"))
     {
       return 1245;
     }
     // errInvMarki and errInvMarkj take 2501 and 2502. errInvNumi and errInvNumj, further up, take
     // 2503 and 2504.
-    if (_red.Equals(v,"errInvMarki"))
+    if (Utils.Tools.Equals(v,"errInvMarki"))
     {
       return 2501;
     }
-    if (_red.Equals(v,"errInvMarkj"))
+    if (Utils.Tools.Equals(v,"errInvMarkj"))
     {
       return 2502;
     }
-    if (_red.Equals(v,"errNameIsNull"))
+    if (Utils.Tools.Equals(v,"errNameIsNull"))
     {
       return 1760;
     }
