@@ -30,1675 +30,1675 @@ namespace evnerel.fusion
     // 0. A new entry can go anywhere in the chain, as long as its name is not already present.
     if (Utils.Tools.Equals(v,"errParamType"))
     {
-      return 1218;
+      return (int)evnerel.rescode.err_param_type;
     }
     if (Utils.Tools.Equals(v,"errInvSkx"))
     {
-      return 1268;
+      return (int)evnerel.rescode.err_inv_skx;
     }
     if (Utils.Tools.Equals(v,"errMulAElement"))
     {
-      return 1254;
+      return (int)evnerel.rescode.err_mul_a_element;
     }
     if (Utils.Tools.Equals(v,"errInvalidNameInSolFile"))
     {
-      return 1170;
+      return (int)evnerel.rescode.err_invalid_name_in_sol_file;
     }
     if (Utils.Tools.Equals(v,"errInvalidNetworkProblem"))
     {
-      return 1504;
+      return (int)evnerel.rescode.err_invalid_network_problem;
     }
     if (Utils.Tools.Equals(v,"errMpsMulQsec"))
     {
-      return 1113;
+      return (int)evnerel.rescode.err_mps_mul_qsec;
     }
     if (Utils.Tools.Equals(v,"errSenIndexInvalid"))
     {
-      return 3055;
+      return (int)evnerel.rescode.err_sen_index_invalid;
     }
     // errInvSkn, errInvSkc, errInvSkx, errInvSk and errInvSkStr differ only in their endings and
     // map to 1274, 1267, 1268, 1270 and 1269. Each check has to compare the whole name, or these
     // entries would capture one another.
     if (Utils.Tools.Equals(v,"errInvSkn"))
     {
-      return 1274;
+      return (int)evnerel.rescode.err_inv_skn;
     }
     if (Utils.Tools.Equals(v,"errInvSkc"))
     {
-      return 1267;
+      return (int)evnerel.rescode.err_inv_skc;
     }
     if (Utils.Tools.Equals(v,"errIndexIsTooLarge"))
     {
-      return 1204;
+      return (int)evnerel.rescode.err_index_is_too_large;
     }
     if (Utils.Tools.Equals(v,"errFeasrepairCannotRelax"))
     {
-      return 1700;
+      return (int)evnerel.rescode.err_feasrepair_cannot_relax;
     }
     if (Utils.Tools.Equals(v,"errInvConeTypeStr"))
     {
-      return 1271;
+      return (int)evnerel.rescode.err_inv_cone_type_str;
     }
     if (Utils.Tools.Equals(v,"wrnLicenseFeatureExpire"))
     {
-      return 505;
+      return (int)evnerel.rescode.wrn_license_feature_expire;
     }
     if (Utils.Tools.Equals(v,"errInvalidCompression"))
     {
-      return 1800;
+      return (int)evnerel.rescode.err_invalid_compression;
     }
     if (Utils.Tools.Equals(v,"wrnZerosInSparseRow"))
     {
-      return 705;
+      return (int)evnerel.rescode.wrn_zeros_in_sparse_row;
     }
     if (Utils.Tools.Equals(v,"wrnSolFileIgnoredCon"))
     {
-      return 351;
+      return (int)evnerel.rescode.wrn_sol_file_ignored_con;
     }
     if (Utils.Tools.Equals(v,"errArgIsTooLarge"))
     {
-      return 1227;
+      return (int)evnerel.rescode.err_arg_is_too_large;
     }
     if (Utils.Tools.Equals(v,"errUserNloFunc"))
     {
-      return 1432;
+      return (int)evnerel.rescode.err_user_nlo_func;
     }
     if (Utils.Tools.Equals(v,"wrnZeroAij"))
     {
-      return 63;
+      return (int)evnerel.rescode.wrn_zero_aij;
     }
     if (Utils.Tools.Equals(v,"errLpWriteConicProblem"))
     {
-      return 1163;
+      return (int)evnerel.rescode.err_lp_write_conic_problem;
     }
     if (Utils.Tools.Equals(v,"errUpperBoundIsANan"))
     {
-      return 1391;
+      return (int)evnerel.rescode.err_upper_bound_is_a_nan;
     }
     if (Utils.Tools.Equals(v,"errSymMatDuplicate"))
     {
-      return 3944;
+      return (int)evnerel.rescode.err_sym_mat_duplicate;
     }
     if (Utils.Tools.Equals(v,"errIndexArrIsTooSmall"))
     {
-      return 1221;
+      return (int)evnerel.rescode.err_index_arr_is_too_small;
     }
     if (Utils.Tools.Equals(v,"errLicenseMax"))
     {
-      return 1016;
+      return (int)evnerel.rescode.err_license_max;
     }
     // This warning, 850, is the first of the 850 to 853 set that mirrors the errors 4500 to 4503
     // in the same order.
     if (Utils.Tools.Equals(v,"wrnDuplicateConstraintNames"))
     {
-      return 850;
+      return (int)evnerel.rescode.wrn_duplicate_constraint_names;
     }
     if (Utils.Tools.Equals(v,"errInvalidFormatType"))
     {
-      return 1283;
+      return (int)evnerel.rescode.err_invalid_format_type;
     }
     if (Utils.Tools.Equals(v,"errNoPrimalInfeasCer"))
     {
-      return 2000;
+      return (int)evnerel.rescode.err_no_primal_infeas_cer;
     }
     if (Utils.Tools.Equals(v,"errTooManyConcurrentTasks"))
     {
-      return 3090;
+      return (int)evnerel.rescode.err_too_many_concurrent_tasks;
     }
     // Termination codes in this table do not form an unbroken run. For example, 10005 is not
     // returned by any entry, and after 10009 the next one is 10015.
     if (Utils.Tools.Equals(v,"trmStall"))
     {
-      return 10006;
+      return (int)evnerel.rescode.trm_stall;
     }
     if (Utils.Tools.Equals(v,"errOpfPrematureEof"))
     {
-      return 1172;
+      return (int)evnerel.rescode.err_opf_premature_eof;
     }
     if (Utils.Tools.Equals(v,"errLivingTasks"))
     {
-      return 1066;
+      return (int)evnerel.rescode.err_living_tasks;
     }
     if (Utils.Tools.Equals(v,"errMaxnumcone"))
     {
-      return 1304;
+      return (int)evnerel.rescode.err_maxnumcone;
     }
     if (Utils.Tools.Equals(v,"errNumvarlim"))
     {
-      return 1251;
+      return (int)evnerel.rescode.err_numvarlim;
     }
     if (Utils.Tools.Equals(v,"wrnUsingGenericNames"))
     {
-      return 503;
+      return (int)evnerel.rescode.wrn_using_generic_names;
     }
     if (Utils.Tools.Equals(v,"errRepairInvalidProblem"))
     {
-      return 1710;
+      return (int)evnerel.rescode.err_repair_invalid_problem;
     }
     if (Utils.Tools.Equals(v,"errParamValueStr"))
     {
-      return 1217;
+      return (int)evnerel.rescode.err_param_value_str;
     }
     if (Utils.Tools.Equals(v,"errQobjUpperTriangle"))
     {
-      return 1415;
+      return (int)evnerel.rescode.err_qobj_upper_triangle;
     }
     if (Utils.Tools.Equals(v,"errLowerBoundIsANan"))
     {
-      return 1390;
+      return (int)evnerel.rescode.err_lower_bound_is_a_nan;
     }
     if (Utils.Tools.Equals(v,"errNullPointer"))
     {
-      return 1065;
+      return (int)evnerel.rescode.err_null_pointer;
     }
     if (Utils.Tools.Equals(v,"errParamNameStr"))
     {
-      return 1208;
+      return (int)evnerel.rescode.err_param_name_str;
     }
     if (Utils.Tools.Equals(v,"errParamIsTooSmall"))
     {
-      return 1216;
+      return (int)evnerel.rescode.err_param_is_too_small;
     }
     if (Utils.Tools.Equals(v,"errSolverProbtype"))
     {
-      return 1259;
+      return (int)evnerel.rescode.err_solver_probtype;
     }
     if (Utils.Tools.Equals(v,"errInfIntIndex"))
     {
-      return 1220;
+      return (int)evnerel.rescode.err_inf_int_index;
     }
     // The Hessian evaluation entries use i for 1440 and j for 1441. errUserNloEval at 1433 and
     // errUserFuncRet at 1430 belong to the same group of user-function codes.
     if (Utils.Tools.Equals(v,"errUserNloEvalHessubi"))
     {
-      return 1440;
+      return (int)evnerel.rescode.err_user_nlo_eval_hessubi;
     }
     if (Utils.Tools.Equals(v,"errUserNloEvalHessubj"))
     {
-      return 1441;
+      return (int)evnerel.rescode.err_user_nlo_eval_hessubj;
     }
     if (Utils.Tools.Equals(v,"errOpenDl"))
     {
-      return 1030;
+      return (int)evnerel.rescode.err_open_dl;
     }
     // Despite its name, errLast is an ordinary entry with code 1262. It sits directly after
     // errFirst at 1261 and does not mark either end of the error range, which here runs from 1000
     // to 6020.
     if (Utils.Tools.Equals(v,"errLast"))
     {
-      return 1262;
+      return (int)evnerel.rescode.err_last;
     }
     if (Utils.Tools.Equals(v,"errLpEmpty"))
     {
-      return 1151;
+      return (int)evnerel.rescode.err_lp_empty;
     }
     if (Utils.Tools.Equals(v,"errLicenseServerVersion"))
     {
-      return 1026;
+      return (int)evnerel.rescode.err_license_server_version;
     }
     if (Utils.Tools.Equals(v,"errThreadMutexInit"))
     {
-      return 1045;
+      return (int)evnerel.rescode.err_thread_mutex_init;
     }
     if (Utils.Tools.Equals(v,"errInvNameItem"))
     {
-      return 1280;
+      return (int)evnerel.rescode.err_inv_name_item;
     }
     if (Utils.Tools.Equals(v,"wrnLargeLoBound"))
     {
-      return 52;
+      return (int)evnerel.rescode.wrn_large_lo_bound;
     }
     if (Utils.Tools.Equals(v,"errSenBoundInvalidUp"))
     {
-      return 3053;
+      return (int)evnerel.rescode.err_sen_bound_invalid_up;
     }
     if (Utils.Tools.Equals(v,"errDuplicateBarvariableNames"))
     {
-      return 4502;
+      return (int)evnerel.rescode.err_duplicate_barvariable_names;
     }
     if (Utils.Tools.Equals(v,"errConeType"))
     {
-      return 1305;
+      return (int)evnerel.rescode.err_cone_type;
     }
     if (Utils.Tools.Equals(v,"wrnAnaAlmostIntBounds"))
     {
-      return 904;
+      return (int)evnerel.rescode.wrn_ana_almost_int_bounds;
     }
     if (Utils.Tools.Equals(v,"wrnConstructInvalidSolItg"))
     {
-      return 807;
+      return (int)evnerel.rescode.wrn_construct_invalid_sol_itg;
     }
     if (Utils.Tools.Equals(v,"errNullTask"))
     {
-      return 1061;
+      return (int)evnerel.rescode.err_null_task;
     }
     if (Utils.Tools.Equals(v,"wrnLicenseExpire"))
     {
-      return 500;
+      return (int)evnerel.rescode.wrn_license_expire;
     }
     if (Utils.Tools.Equals(v,"errSpace"))
     {
-      return 1051;
+      return (int)evnerel.rescode.err_space;
     }
     if (Utils.Tools.Equals(v,"errNullEnv"))
     {
-      return 1060;
+      return (int)evnerel.rescode.err_null_env;
     }
     if (Utils.Tools.Equals(v,"errNumconlim"))
     {
-      return 1250;
+      return (int)evnerel.rescode.err_numconlim;
     }
     if (Utils.Tools.Equals(v,"errRepairOptimizationFailed"))
     {
-      return 1711;
+      return (int)evnerel.rescode.err_repair_optimization_failed;
     }
     if (Utils.Tools.Equals(v,"errUnhandledSolutionStatus"))
     {
-      return 6010;
+      return (int)evnerel.rescode.err_unhandled_solution_status;
     }
     // wrnOpenParamFile, at 50, is the lowest warning code. The warning codes start at 50, not 1,
     // so 1 to 49 are not returned by any entry.
     if (Utils.Tools.Equals(v,"wrnOpenParamFile"))
     {
-      return 50;
+      return (int)evnerel.rescode.wrn_open_param_file;
     }
     if (Utils.Tools.Equals(v,"errInvalidVarName"))
     {
-      return 1077;
+      return (int)evnerel.rescode.err_invalid_var_name;
     }
     // "ok" is the only name that maps to 0. It is the 67th entry, so looking it up first fails 66
     // comparisons.
     if (Utils.Tools.Equals(v,"ok"))
     {
-      return 0;
+      return (int)evnerel.rescode.ok;
     }
     if (Utils.Tools.Equals(v,"errSenSolutionStatus"))
     {
-      return 3057;
+      return (int)evnerel.rescode.err_sen_solution_status;
     }
     if (Utils.Tools.Equals(v,"errSizeLicenseCon"))
     {
-      return 1010;
+      return (int)evnerel.rescode.err_size_license_con;
     }
     if (Utils.Tools.Equals(v,"errReadFormat"))
     {
-      return 1090;
+      return (int)evnerel.rescode.err_read_format;
     }
     if (Utils.Tools.Equals(v,"wrnLargeCj"))
     {
-      return 57;
+      return (int)evnerel.rescode.wrn_large_cj;
     }
     if (Utils.Tools.Equals(v,"errLicenseExpired"))
     {
-      return 1001;
+      return (int)evnerel.rescode.err_license_expired;
     }
     if (Utils.Tools.Equals(v,"errArgumentDimension"))
     {
-      return 1201;
+      return (int)evnerel.rescode.err_argument_dimension;
     }
     // The NaN entries take these codes: Blc 1461, Buc 1462, C 1470, Blx 1471, Bux 1472, Aij 1473.
     // The more general errNanInDoubleData takes 1450.
     if (Utils.Tools.Equals(v,"errNanInBlc"))
     {
-      return 1461;
+      return (int)evnerel.rescode.err_nan_in_blc;
     }
     if (Utils.Tools.Equals(v,"errNanInBlx"))
     {
-      return 1471;
+      return (int)evnerel.rescode.err_nan_in_blx;
     }
     if (Utils.Tools.Equals(v,"errSymMatInvalidRowIndex"))
     {
-      return 3940;
+      return (int)evnerel.rescode.err_sym_mat_invalid_row_index;
     }
     if (Utils.Tools.Equals(v,"errNonUniqueArray"))
     {
-      return 5000;
+      return (int)evnerel.rescode.err_non_unique_array;
     }
     if (Utils.Tools.Equals(v,"errInvalidFileFormatForSymMat"))
     {
-      return 4000;
+      return (int)evnerel.rescode.err_invalid_file_format_for_sym_mat;
     }
     if (Utils.Tools.Equals(v,"errMpsMulConName"))
     {
-      return 1112;
+      return (int)evnerel.rescode.err_mps_mul_con_name;
     }
     if (Utils.Tools.Equals(v,"errLicenseServer"))
     {
-      return 1015;
+      return (int)evnerel.rescode.err_license_server;
     }
     if (Utils.Tools.Equals(v,"wrnTooFewBasisVars"))
     {
-      return 400;
+      return (int)evnerel.rescode.wrn_too_few_basis_vars;
     }
     if (Utils.Tools.Equals(v,"errMpsInvBoundKey"))
     {
-      return 1108;
+      return (int)evnerel.rescode.err_mps_inv_bound_key;
     }
     if (Utils.Tools.Equals(v,"errThreadCreate"))
     {
-      return 1048;
+      return (int)evnerel.rescode.err_thread_create;
     }
     if (Utils.Tools.Equals(v,"errInvalidMaxNum"))
     {
-      return 1247;
+      return (int)evnerel.rescode.err_invalid_max_num;
     }
     if (Utils.Tools.Equals(v,"errInvalidIomode"))
     {
-      return 1801;
+      return (int)evnerel.rescode.err_invalid_iomode;
     }
     if (Utils.Tools.Equals(v,"errApiArrayTooSmall"))
     {
-      return 3001;
+      return (int)evnerel.rescode.err_api_array_too_small;
     }
     if (Utils.Tools.Equals(v,"errConeSize"))
     {
-      return 1301;
+      return (int)evnerel.rescode.err_cone_size;
     }
     if (Utils.Tools.Equals(v,"errUserFuncRet"))
     {
-      return 1430;
+      return (int)evnerel.rescode.err_user_func_ret;
     }
     if (Utils.Tools.Equals(v,"errNanInAij"))
     {
-      return 1473;
+      return (int)evnerel.rescode.err_nan_in_aij;
     }
     if (Utils.Tools.Equals(v,"errMpsConeType"))
     {
-      return 1117;
+      return (int)evnerel.rescode.err_mps_cone_type;
     }
     if (Utils.Tools.Equals(v,"errParamIsTooLarge"))
     {
-      return 1215;
+      return (int)evnerel.rescode.err_param_is_too_large;
     }
     if (Utils.Tools.Equals(v,"wrnPresolveOutofspace"))
     {
-      return 802;
+      return (int)evnerel.rescode.wrn_presolve_outofspace;
     }
     if (Utils.Tools.Equals(v,"errSizeLicenseIntvar"))
     {
-      return 1012;
+      return (int)evnerel.rescode.err_size_license_intvar;
     }
     if (Utils.Tools.Equals(v,"errNoOptimizerVarType"))
     {
-      return 1552;
+      return (int)evnerel.rescode.err_no_optimizer_var_type;
     }
     if (Utils.Tools.Equals(v,"errGlobalInvConicProblem"))
     {
-      return 1503;
+      return (int)evnerel.rescode.err_global_inv_conic_problem;
     }
     if (Utils.Tools.Equals(v,"errMioNoOptimizer"))
     {
-      return 1551;
+      return (int)evnerel.rescode.err_mio_no_optimizer;
     }
     if (Utils.Tools.Equals(v,"errArgumentPermArray"))
     {
-      return 1299;
+      return (int)evnerel.rescode.err_argument_perm_array;
     }
     if (Utils.Tools.Equals(v,"errInvalidFileFormatForCones"))
     {
-      return 4005;
+      return (int)evnerel.rescode.err_invalid_file_format_for_cones;
     }
     if (Utils.Tools.Equals(v,"errObjQNotPsd"))
     {
-      return 1295;
+      return (int)evnerel.rescode.err_obj_q_not_psd;
     }
     if (Utils.Tools.Equals(v,"errInternal"))
     {
-      return 3000;
+      return (int)evnerel.rescode.err_internal;
     }
     if (Utils.Tools.Equals(v,"errLpInvalidVarName"))
     {
-      return 1154;
+      return (int)evnerel.rescode.err_lp_invalid_var_name;
     }
     if (Utils.Tools.Equals(v,"errLpIncompatible"))
     {
-      return 1150;
+      return (int)evnerel.rescode.err_lp_incompatible;
     }
     if (Utils.Tools.Equals(v,"errNoSolutionInCallback"))
     {
-      return 2500;
+      return (int)evnerel.rescode.err_no_solution_in_callback;
     }
     if (Utils.Tools.Equals(v,"errInfLintIndex"))
     {
-      return 1225;
+      return (int)evnerel.rescode.err_inf_lint_index;
     }
     if (Utils.Tools.Equals(v,"wrnTooManyBasisVars"))
     {
-      return 405;
+      return (int)evnerel.rescode.wrn_too_many_basis_vars;
     }
     if (Utils.Tools.Equals(v,"errSpaceNoInfo"))
     {
-      return 1081;
+      return (int)evnerel.rescode.err_space_no_info;
     }
     if (Utils.Tools.Equals(v,"wrnNzInUprTri"))
     {
-      return 200;
+      return (int)evnerel.rescode.wrn_nz_in_upr_tri;
     }
     // These three entries are listed i, k, j, but their codes run k=1404, i=1405, j=1406.
     // Neighbouring entries in this chain do not have neighbouring or ordered codes, so a code
     // cannot be inferred from an entry's position.
     if (Utils.Tools.Equals(v,"errInvQconSubi"))
     {
-      return 1405;
+      return (int)evnerel.rescode.err_inv_qcon_subi;
     }
     if (Utils.Tools.Equals(v,"errInvQconSubk"))
     {
-      return 1404;
+      return (int)evnerel.rescode.err_inv_qcon_subk;
     }
     if (Utils.Tools.Equals(v,"errInvQconSubj"))
     {
-      return 1406;
+      return (int)evnerel.rescode.err_inv_qcon_subj;
     }
     if (Utils.Tools.Equals(v,"errArgumentType"))
     {
-      return 1198;
+      return (int)evnerel.rescode.err_argument_type;
     }
     if (Utils.Tools.Equals(v,"errEndOfFile"))
     {
-      return 1059;
+      return (int)evnerel.rescode.err_end_of_file;
     }
     if (Utils.Tools.Equals(v,"errNonlinearEquality"))
     {
-      return 1290;
+      return (int)evnerel.rescode.err_nonlinear_equality;
     }
     if (Utils.Tools.Equals(v,"errNrArguments"))
     {
-      return 1199;
+      return (int)evnerel.rescode.err_nr_arguments;
     }
     if (Utils.Tools.Equals(v,"errConQNotPsd"))
     {
-      return 1293;
+      return (int)evnerel.rescode.err_con_q_not_psd;
     }
     if (Utils.Tools.Equals(v,"errInvalidConeName"))
     {
-      return 1078;
+      return (int)evnerel.rescode.err_invalid_cone_name;
     }
     if (Utils.Tools.Equals(v,"errInvalidConName"))
     {
-      return 1076;
+      return (int)evnerel.rescode.err_invalid_con_name;
     }
     if (Utils.Tools.Equals(v,"errNonlinearRanged"))
     {
-      return 1292;
+      return (int)evnerel.rescode.err_nonlinear_ranged;
     }
     if (Utils.Tools.Equals(v,"errWriteOpfInvalidVarName"))
     {
-      return 1156;
+      return (int)evnerel.rescode.err_write_opf_invalid_var_name;
     }
     if (Utils.Tools.Equals(v,"errSenFormat"))
     {
-      return 3050;
+      return (int)evnerel.rescode.err_sen_format;
     }
     if (Utils.Tools.Equals(v,"errNonconvex"))
     {
-      return 1291;
+      return (int)evnerel.rescode.err_nonconvex;
     }
     if (Utils.Tools.Equals(v,"errUnbStepSize"))
     {
-      return 3100;
+      return (int)evnerel.rescode.err_unb_step_size;
     }
     if (Utils.Tools.Equals(v,"errMpsUndefVarName"))
     {
-      return 1106;
+      return (int)evnerel.rescode.err_mps_undef_var_name;
     }
     if (Utils.Tools.Equals(v,"errInvalidFileName"))
     {
-      return 1056;
+      return (int)evnerel.rescode.err_invalid_file_name;
     }
     if (Utils.Tools.Equals(v,"errFileWrite"))
     {
-      return 1054;
+      return (int)evnerel.rescode.err_file_write;
     }
     if (Utils.Tools.Equals(v,"errMbtIncompatible"))
     {
-      return 2550;
+      return (int)evnerel.rescode.err_mbt_incompatible;
     }
     if (Utils.Tools.Equals(v,"errCannotHandleNl"))
     {
-      return 2506;
+      return (int)evnerel.rescode.err_cannot_handle_nl;
     }
     if (Utils.Tools.Equals(v,"errNoBasisSol"))
     {
-      return 1600;
+      return (int)evnerel.rescode.err_no_basis_sol;
     }
     if (Utils.Tools.Equals(v,"errOrdInvalid"))
     {
-      return 1131;
+      return (int)evnerel.rescode.err_ord_invalid;
     }
     if (Utils.Tools.Equals(v,"errApiCbConnect"))
     {
-      return 3002;
+      return (int)evnerel.rescode.err_api_cb_connect;
     }
     if (Utils.Tools.Equals(v,"errObjQNotNsd"))
     {
-      return 1296;
+      return (int)evnerel.rescode.err_obj_q_not_nsd;
     }
     if (Utils.Tools.Equals(v,"errUnknown"))
     {
-      return 1050;
+      return (int)evnerel.rescode.err_unknown;
     }
     if (Utils.Tools.Equals(v,"errInfType"))
     {
-      return 1232;
+      return (int)evnerel.rescode.err_inf_type;
     }
     if (Utils.Tools.Equals(v,"errLinkFileDll"))
     {
-      return 1040;
+      return (int)evnerel.rescode.err_link_file_dll;
     }
     if (Utils.Tools.Equals(v,"wrnDuplicateVariableNames"))
     {
-      return 851;
+      return (int)evnerel.rescode.wrn_duplicate_variable_names;
     }
     if (Utils.Tools.Equals(v,"errParamNameDou"))
     {
-      return 1206;
+      return (int)evnerel.rescode.err_param_name_dou;
     }
     if (Utils.Tools.Equals(v,"wrnDuplicateBarvariableNames"))
     {
-      return 852;
+      return (int)evnerel.rescode.wrn_duplicate_barvariable_names;
     }
     if (Utils.Tools.Equals(v,"errNoBarsForSolution"))
     {
-      return 3916;
+      return (int)evnerel.rescode.err_no_bars_for_solution;
     }
     if (Utils.Tools.Equals(v,"errThreadMutexLock"))
     {
-      return 1046;
+      return (int)evnerel.rescode.err_thread_mutex_lock;
     }
     if (Utils.Tools.Equals(v,"errNonlinearFunctionsNotAllowed"))
     {
-      return 1428;
+      return (int)evnerel.rescode.err_nonlinear_functions_not_allowed;
     }
     if (Utils.Tools.Equals(v,"errLpFreeConstraint"))
     {
-      return 1155;
+      return (int)evnerel.rescode.err_lp_free_constraint;
     }
     if (Utils.Tools.Equals(v,"errLicenseInvalidHostid"))
     {
-      return 1025;
+      return (int)evnerel.rescode.err_license_invalid_hostid;
     }
     if (Utils.Tools.Equals(v,"errInvConeType"))
     {
-      return 1272;
+      return (int)evnerel.rescode.err_inv_cone_type;
     }
     if (Utils.Tools.Equals(v,"errInfIntName"))
     {
-      return 1231;
+      return (int)evnerel.rescode.err_inf_int_name;
     }
     if (Utils.Tools.Equals(v,"errApiInternal"))
     {
-      return 3999;
+      return (int)evnerel.rescode.err_api_internal;
     }
     if (Utils.Tools.Equals(v,"errSenIndexRange"))
     {
-      return 3052;
+      return (int)evnerel.rescode.err_sen_index_range;
     }
     // The warnings wrnParamNameDou, wrnParamNameInt and wrnParamNameStr take 510, 511 and 512, in
     // the same order as the errors at 1206 to 1208.
     if (Utils.Tools.Equals(v,"wrnParamNameDou"))
     {
-      return 510;
+      return (int)evnerel.rescode.wrn_param_name_dou;
     }
     if (Utils.Tools.Equals(v,"errInvQobjSubi"))
     {
-      return 1401;
+      return (int)evnerel.rescode.err_inv_qobj_subi;
     }
     if (Utils.Tools.Equals(v,"errInvQobjSubj"))
     {
-      return 1402;
+      return (int)evnerel.rescode.err_inv_qobj_subj;
     }
     if (Utils.Tools.Equals(v,"trmUserCallback"))
     {
-      return 10007;
+      return (int)evnerel.rescode.trm_user_callback;
     }
     if (Utils.Tools.Equals(v,"errArgumentLenneq"))
     {
-      return 1197;
+      return (int)evnerel.rescode.err_argument_lenneq;
     }
     if (Utils.Tools.Equals(v,"errInArgument"))
     {
-      return 1200;
+      return (int)evnerel.rescode.err_in_argument;
     }
     if (Utils.Tools.Equals(v,"errMaxnumvar"))
     {
-      return 1241;
+      return (int)evnerel.rescode.err_maxnumvar;
     }
     if (Utils.Tools.Equals(v,"errMpsInvField"))
     {
-      return 1101;
+      return (int)evnerel.rescode.err_mps_inv_field;
     }
     if (Utils.Tools.Equals(v,"errAdInvalidOperand"))
     {
-      return 3104;
+      return (int)evnerel.rescode.err_ad_invalid_operand;
     }
     if (Utils.Tools.Equals(v,"errOpfFormat"))
     {
-      return 1168;
+      return (int)evnerel.rescode.err_opf_format;
     }
     if (Utils.Tools.Equals(v,"wrnAnaLargeBounds"))
     {
-      return 900;
+      return (int)evnerel.rescode.wrn_ana_large_bounds;
     }
     if (Utils.Tools.Equals(v,"errCannotCloneNl"))
     {
-      return 2505;
+      return (int)evnerel.rescode.err_cannot_clone_nl;
     }
     if (Utils.Tools.Equals(v,"errSymMatNotLowerTringular"))
     {
-      return 3942;
+      return (int)evnerel.rescode.err_sym_mat_not_lower_tringular;
     }
     if (Utils.Tools.Equals(v,"errMpsMulCsec"))
     {
-      return 1116;
+      return (int)evnerel.rescode.err_mps_mul_csec;
     }
     if (Utils.Tools.Equals(v,"errUserFuncRetData"))
     {
-      return 1431;
+      return (int)evnerel.rescode.err_user_func_ret_data;
     }
     if (Utils.Tools.Equals(v,"errInvConicProblem"))
     {
-      return 1502;
+      return (int)evnerel.rescode.err_inv_conic_problem;
     }
     if (Utils.Tools.Equals(v,"errInvAptre"))
     {
-      return 1253;
+      return (int)evnerel.rescode.err_inv_aptre;
     }
     if (Utils.Tools.Equals(v,"errBasisFactor"))
     {
-      return 1610;
+      return (int)evnerel.rescode.err_basis_factor;
     }
     if (Utils.Tools.Equals(v,"errInvalidWchar"))
     {
-      return 2901;
+      return (int)evnerel.rescode.err_invalid_wchar;
     }
     if (Utils.Tools.Equals(v,"wrnRquadConesWithRootFixedAtZero"))
     {
-      return 931;
+      return (int)evnerel.rescode.wrn_rquad_cones_with_root_fixed_at_zero;
     }
     if (Utils.Tools.Equals(v,"errSizeLicense"))
     {
-      return 1005;
+      return (int)evnerel.rescode.err_size_license;
     }
     if (Utils.Tools.Equals(v,"errNanInC"))
     {
-      return 1470;
+      return (int)evnerel.rescode.err_nan_in_c;
     }
     if (Utils.Tools.Equals(v,"errLpInvalidConName"))
     {
-      return 1171;
+      return (int)evnerel.rescode.err_lp_invalid_con_name;
     }
     if (Utils.Tools.Equals(v,"errHugeAij"))
     {
-      return 1380;
+      return (int)evnerel.rescode.err_huge_aij;
     }
     if (Utils.Tools.Equals(v,"errAdMissingOperand"))
     {
-      return 3105;
+      return (int)evnerel.rescode.err_ad_missing_operand;
     }
     if (Utils.Tools.Equals(v,"errDuplicateConeNames"))
     {
-      return 4503;
+      return (int)evnerel.rescode.err_duplicate_cone_names;
     }
     if (Utils.Tools.Equals(v,"errMbtInvalid"))
     {
-      return 2551;
+      return (int)evnerel.rescode.err_mbt_invalid;
     }
     if (Utils.Tools.Equals(v,"wrnConstructNoSolItg"))
     {
-      return 810;
+      return (int)evnerel.rescode.wrn_construct_no_sol_itg;
     }
     if (Utils.Tools.Equals(v,"errObjectiveRange"))
     {
-      return 1260;
+      return (int)evnerel.rescode.err_objective_range;
     }
     if (Utils.Tools.Equals(v,"errMpsTabInField3"))
     {
-      return 1126;
+      return (int)evnerel.rescode.err_mps_tab_in_field3;
     }
     if (Utils.Tools.Equals(v,"errInfDouName"))
     {
-      return 1230;
+      return (int)evnerel.rescode.err_inf_dou_name;
     }
     if (Utils.Tools.Equals(v,"errNegativeAppend"))
     {
-      return 1264;
+      return (int)evnerel.rescode.err_negative_append;
     }
     if (Utils.Tools.Equals(v,"errInvSk"))
     {
-      return 1270;
+      return (int)evnerel.rescode.err_inv_sk;
     }
     if (Utils.Tools.Equals(v,"errParamNameInt"))
     {
-      return 1207;
+      return (int)evnerel.rescode.err_param_name_int;
     }
     if (Utils.Tools.Equals(v,"errBasis"))
     {
-      return 1266;
+      return (int)evnerel.rescode.err_basis;
     }
     if (Utils.Tools.Equals(v,"errMaxnumbarvar"))
     {
-      return 1242;
+      return (int)evnerel.rescode.err_maxnumbarvar;
     }
     if (Utils.Tools.Equals(v,"wrnAnaEmptyCols"))
     {
-      return 902;
+      return (int)evnerel.rescode.wrn_ana_empty_cols;
     }
     if (Utils.Tools.Equals(v,"trmInternal"))
     {
-      return 10030;
+      return (int)evnerel.rescode.trm_internal;
     }
     if (Utils.Tools.Equals(v,"errInvVarType"))
     {
-      return 1258;
+      return (int)evnerel.rescode.err_inv_var_type;
     }
     if (Utils.Tools.Equals(v,"errOpfNewVariable"))
     {
-      return 1169;
+      return (int)evnerel.rescode.err_opf_new_variable;
     }
     if (Utils.Tools.Equals(v,"errFlexlm"))
     {
-      return 1014;
+      return (int)evnerel.rescode.err_flexlm;
     }
     if (Utils.Tools.Equals(v,"errLpWriteGecoProblem"))
     {
-      return 1164;
+      return (int)evnerel.rescode.err_lp_write_geco_problem;
     }
     // trmInternalStop, at 10031, is the highest code the method returns.
     if (Utils.Tools.Equals(v,"trmInternalStop"))
     {
-      return 10031;
+      return (int)evnerel.rescode.trm_internal_stop;
     }
     if (Utils.Tools.Equals(v,"wrnParamNameInt"))
     {
-      return 511;
+      return (int)evnerel.rescode.wrn_param_name_int;
     }
     if (Utils.Tools.Equals(v,"errConeRepVar"))
     {
-      return 1303;
+      return (int)evnerel.rescode.err_cone_rep_var;
     }
     if (Utils.Tools.Equals(v,"errInvProblem"))
     {
-      return 1500;
+      return (int)evnerel.rescode.err_inv_problem;
     }
     // wrnNoDualizer, at 950, is the highest warning code, still below the first error code of
     // 1000.
     if (Utils.Tools.Equals(v,"wrnNoDualizer"))
     {
-      return 950;
+      return (int)evnerel.rescode.wrn_no_dualizer;
     }
     if (Utils.Tools.Equals(v,"errMpsMulQobj"))
     {
-      return 1114;
+      return (int)evnerel.rescode.err_mps_mul_qobj;
     }
     if (Utils.Tools.Equals(v,"wrnParamIgnoredCmio"))
     {
-      return 516;
+      return (int)evnerel.rescode.wrn_param_ignored_cmio;
     }
     if (Utils.Tools.Equals(v,"errThreadMutexUnlock"))
     {
-      return 1047;
+      return (int)evnerel.rescode.err_thread_mutex_unlock;
     }
     if (Utils.Tools.Equals(v,"errInvQconVal"))
     {
-      return 1407;
+      return (int)evnerel.rescode.err_inv_qcon_val;
     }
     if (Utils.Tools.Equals(v,"errLuMaxNumTries"))
     {
-      return 2800;
+      return (int)evnerel.rescode.err_lu_max_num_tries;
     }
     if (Utils.Tools.Equals(v,"wrnDroppedNzQobj"))
     {
-      return 201;
+      return (int)evnerel.rescode.wrn_dropped_nz_qobj;
     }
     if (Utils.Tools.Equals(v,"errBarVarDim"))
     {
-      return 3920;
+      return (int)evnerel.rescode.err_bar_var_dim;
     }
     if (Utils.Tools.Equals(v,"trmMioNearRelGap"))
     {
-      return 10003;
+      return (int)evnerel.rescode.trm_mio_near_rel_gap;
     }
     if (Utils.Tools.Equals(v,"errSenInvalidRegexp"))
     {
-      return 3056;
+      return (int)evnerel.rescode.err_sen_invalid_regexp;
     }
     if (Utils.Tools.Equals(v,"errLicenseVersion"))
     {
-      return 1002;
+      return (int)evnerel.rescode.err_license_version;
     }
     if (Utils.Tools.Equals(v,"errSymMatInvalidValue"))
     {
-      return 3943;
+      return (int)evnerel.rescode.err_sym_mat_invalid_value;
     }
     if (Utils.Tools.Equals(v,"errDataFileExt"))
     {
-      return 1055;
+      return (int)evnerel.rescode.err_data_file_ext;
     }
     if (Utils.Tools.Equals(v,"wrnLpDropVariable"))
     {
-      return 85;
+      return (int)evnerel.rescode.wrn_lp_drop_variable;
     }
     if (Utils.Tools.Equals(v,"errInfDouIndex"))
     {
-      return 1219;
+      return (int)evnerel.rescode.err_inf_dou_index;
     }
     if (Utils.Tools.Equals(v,"errFactor"))
     {
-      return 1650;
+      return (int)evnerel.rescode.err_factor;
     }
     if (Utils.Tools.Equals(v,"errInvalidBranchPriority"))
     {
-      return 3201;
+      return (int)evnerel.rescode.err_invalid_branch_priority;
     }
     if (Utils.Tools.Equals(v,"wrnParamNameStr"))
     {
-      return 512;
+      return (int)evnerel.rescode.wrn_param_name_str;
     }
     if (Utils.Tools.Equals(v,"errMaxnumcon"))
     {
-      return 1240;
+      return (int)evnerel.rescode.err_maxnumcon;
     }
     if (Utils.Tools.Equals(v,"errLicenseFeature"))
     {
-      return 1018;
+      return (int)evnerel.rescode.err_license_feature;
     }
     if (Utils.Tools.Equals(v,"errReadLpNonexistingName"))
     {
-      return 1162;
+      return (int)evnerel.rescode.err_read_lp_nonexisting_name;
     }
     if (Utils.Tools.Equals(v,"errMpsNullVarName"))
     {
-      return 1104;
+      return (int)evnerel.rescode.err_mps_null_var_name;
     }
     if (Utils.Tools.Equals(v,"errMioInternal"))
     {
-      return 5010;
+      return (int)evnerel.rescode.err_mio_internal;
     }
     if (Utils.Tools.Equals(v,"errLicenseNoServerSupport"))
     {
-      return 1027;
+      return (int)evnerel.rescode.err_license_no_server_support;
     }
     if (Utils.Tools.Equals(v,"wrnSparMaxLen"))
     {
-      return 66;
+      return (int)evnerel.rescode.wrn_spar_max_len;
     }
     if (Utils.Tools.Equals(v,"errLicenseNoServerLine"))
     {
-      return 1028;
+      return (int)evnerel.rescode.err_license_no_server_line;
     }
     if (Utils.Tools.Equals(v,"errConeIndex"))
     {
-      return 1300;
+      return (int)evnerel.rescode.err_cone_index;
     }
     if (Utils.Tools.Equals(v,"errProItem"))
     {
-      return 1281;
+      return (int)evnerel.rescode.err_pro_item;
     }
     if (Utils.Tools.Equals(v,"errQconSubiTooSmall"))
     {
-      return 1408;
+      return (int)evnerel.rescode.err_qcon_subi_too_small;
     }
     if (Utils.Tools.Equals(v,"trmNumMaxNumIntSolutions"))
     {
-      return 10015;
+      return (int)evnerel.rescode.trm_num_max_num_int_solutions;
     }
     if (Utils.Tools.Equals(v,"errMpsTabInField2"))
     {
-      return 1125;
+      return (int)evnerel.rescode.err_mps_tab_in_field2;
     }
     if (Utils.Tools.Equals(v,"wrnMioInfeasibleFinal"))
     {
-      return 270;
+      return (int)evnerel.rescode.wrn_mio_infeasible_final;
     }
     if (Utils.Tools.Equals(v,"errNoSnxForBasSol"))
     {
-      return 2953;
+      return (int)evnerel.rescode.err_no_snx_for_bas_sol;
     }
     // The field numbers skip 4, but the codes do not. Field2 is 1125, Field3 is 1126 and Field5 is
     // 1127.
     if (Utils.Tools.Equals(v,"errMpsTabInField5"))
     {
-      return 1127;
+      return (int)evnerel.rescode.err_mps_tab_in_field5;
     }
     if (Utils.Tools.Equals(v,"wrnWriteDiscardedCfix"))
     {
-      return 804;
+      return (int)evnerel.rescode.wrn_write_discarded_cfix;
     }
     if (Utils.Tools.Equals(v,"errInternalTestFailed"))
     {
-      return 3500;
+      return (int)evnerel.rescode.err_internal_test_failed;
     }
     if (Utils.Tools.Equals(v,"errFileOpen"))
     {
-      return 1052;
+      return (int)evnerel.rescode.err_file_open;
     }
     if (Utils.Tools.Equals(v,"wrnIgnoreInteger"))
     {
-      return 250;
+      return (int)evnerel.rescode.wrn_ignore_integer;
     }
     if (Utils.Tools.Equals(v,"errInvalidTask"))
     {
-      return 1064;
+      return (int)evnerel.rescode.err_invalid_task;
     }
     // The duplicate-name errors 4500 to 4503 follow the same order as the duplicate-name warnings
     // 850 to 853: constraint, variable, barvariable, cone. For example, constraints pair 4500 with
     // 850 and cones pair 4503 with 853. Keep both sets in step when adding a kind.
     if (Utils.Tools.Equals(v,"errDuplicateConstraintNames"))
     {
-      return 4500;
+      return (int)evnerel.rescode.err_duplicate_constraint_names;
     }
     if (Utils.Tools.Equals(v,"trmNumericalProblem"))
     {
-      return 10025;
+      return (int)evnerel.rescode.trm_numerical_problem;
     }
     if (Utils.Tools.Equals(v,"errApiFatalError"))
     {
-      return 3005;
+      return (int)evnerel.rescode.err_api_fatal_error;
     }
     if (Utils.Tools.Equals(v,"errInvOptimizer"))
     {
-      return 1550;
+      return (int)evnerel.rescode.err_inv_optimizer;
     }
     if (Utils.Tools.Equals(v,"errRemoveConeVariable"))
     {
-      return 1310;
+      return (int)evnerel.rescode.err_remove_cone_variable;
     }
     if (Utils.Tools.Equals(v,"errSolFileInvalidNumber"))
     {
-      return 1350;
+      return (int)evnerel.rescode.err_sol_file_invalid_number;
     }
     if (Utils.Tools.Equals(v,"errFileRead"))
     {
-      return 1053;
+      return (int)evnerel.rescode.err_file_read;
     }
     if (Utils.Tools.Equals(v,"errUpperTriangle"))
     {
       // At 6020, errUpperTriangle is the highest error code in the table.
       // errUnhandledSolutionStatus takes 6010 just below it.
-      return 6020;
+      return (int)evnerel.rescode.err_upper_triangle;
     }
     if (Utils.Tools.Equals(v,"wrnSolFilter"))
     {
-      return 300;
+      return (int)evnerel.rescode.wrn_sol_filter;
     }
     if (Utils.Tools.Equals(v,"errMpsNoObjective"))
     {
-      return 1110;
+      return (int)evnerel.rescode.err_mps_no_objective;
     }
     if (Utils.Tools.Equals(v,"errConeOverlap"))
     {
-      return 1302;
+      return (int)evnerel.rescode.err_cone_overlap;
     }
     if (Utils.Tools.Equals(v,"errInvalidStream"))
     {
-      return 1062;
+      return (int)evnerel.rescode.err_invalid_stream;
     }
     if (Utils.Tools.Equals(v,"errInvalidAmplStub"))
     {
-      return 3700;
+      return (int)evnerel.rescode.err_invalid_ampl_stub;
     }
     if (Utils.Tools.Equals(v,"wrnLargeConFx"))
     {
-      return 54;
+      return (int)evnerel.rescode.wrn_large_con_fx;
     }
     if (Utils.Tools.Equals(v,"wrnAnaCZero"))
     {
-      return 901;
+      return (int)evnerel.rescode.wrn_ana_c_zero;
     }
     if (Utils.Tools.Equals(v,"errTaskInvalid"))
     {
-      return 2561;
+      return (int)evnerel.rescode.err_task_invalid;
     }
     if (Utils.Tools.Equals(v,"errMpsInvConKey"))
     {
-      return 1107;
+      return (int)evnerel.rescode.err_mps_inv_con_key;
     }
     if (Utils.Tools.Equals(v,"errNoDualInfeasCer"))
     {
-      return 2001;
+      return (int)evnerel.rescode.err_no_dual_infeas_cer;
     }
     if (Utils.Tools.Equals(v,"errFeasrepairInconsistentBound"))
     {
-      return 1702;
+      return (int)evnerel.rescode.err_feasrepair_inconsistent_bound;
     }
     if (Utils.Tools.Equals(v,"errInvalidBranchDirection"))
     {
-      return 3200;
+      return (int)evnerel.rescode.err_invalid_branch_direction;
     }
     if (Utils.Tools.Equals(v,"errInfiniteBound"))
     {
-      return 1400;
+      return (int)evnerel.rescode.err_infinite_bound;
     }
     if (Utils.Tools.Equals(v,"errInvalidIdx"))
     {
-      return 1246;
+      return (int)evnerel.rescode.err_invalid_idx;
     }
     if (Utils.Tools.Equals(v,"errIdenticalTasks"))
     {
-      return 3101;
+      return (int)evnerel.rescode.err_identical_tasks;
     }
     if (Utils.Tools.Equals(v,"errWriteMpsInvalidName"))
     {
-      return 1153;
+      return (int)evnerel.rescode.err_write_mps_invalid_name;
     }
     if (Utils.Tools.Equals(v,"errInvalidWhichsol"))
     {
-      return 1228;
+      return (int)evnerel.rescode.err_invalid_whichsol;
     }
     if (Utils.Tools.Equals(v,"wrnLicenseServer"))
     {
-      return 501;
+      return (int)evnerel.rescode.wrn_license_server;
     }
     if (Utils.Tools.Equals(v,"errMpsInvalidObjsense"))
     {
-      return 1122;
+      return (int)evnerel.rescode.err_mps_invalid_objsense;
     }
     if (Utils.Tools.Equals(v,"errInvSkStr"))
     {
-      return 1269;
+      return (int)evnerel.rescode.err_inv_sk_str;
     }
     if (Utils.Tools.Equals(v,"errDupName"))
     {
-      return 1071;
+      return (int)evnerel.rescode.err_dup_name;
     }
     if (Utils.Tools.Equals(v,"wrnLargeBound"))
     {
-      return 51;
+      return (int)evnerel.rescode.wrn_large_bound;
     }
     if (Utils.Tools.Equals(v,"errOptimizerLicense"))
     {
-      return 1013;
+      return (int)evnerel.rescode.err_optimizer_license;
     }
     if (Utils.Tools.Equals(v,"errFileLicense"))
     {
-      return 1007;
+      return (int)evnerel.rescode.err_file_license;
     }
     if (Utils.Tools.Equals(v,"errSolitem"))
     {
-      return 1237;
+      return (int)evnerel.rescode.err_solitem;
     }
     if (Utils.Tools.Equals(v,"errPostsolve"))
     {
-      return 1580;
+      return (int)evnerel.rescode.err_postsolve;
     }
     if (Utils.Tools.Equals(v,"errPlatformNotLicensed"))
     {
-      return 1019;
+      return (int)evnerel.rescode.err_platform_not_licensed;
     }
     if (Utils.Tools.Equals(v,"errSenBoundInvalidLo"))
     {
-      return 3054;
+      return (int)evnerel.rescode.err_sen_bound_invalid_lo;
     }
     if (Utils.Tools.Equals(v,"errMpsSplittedVar"))
     {
-      return 1111;
+      return (int)evnerel.rescode.err_mps_splitted_var;
     }
     if (Utils.Tools.Equals(v,"errThreadCondInit"))
     {
-      return 1049;
+      return (int)evnerel.rescode.err_thread_cond_init;
     }
     if (Utils.Tools.Equals(v,"errInvalidProblemType"))
     {
-      return 6000;
+      return (int)evnerel.rescode.err_invalid_problem_type;
     }
     if (Utils.Tools.Equals(v,"errWhichitemNotAllowed"))
     {
-      return 1238;
+      return (int)evnerel.rescode.err_whichitem_not_allowed;
     }
     if (Utils.Tools.Equals(v,"errNewerDll"))
     {
-      return 1036;
+      return (int)evnerel.rescode.err_newer_dll;
     }
     if (Utils.Tools.Equals(v,"errMaxLenIsTooSmall"))
     {
-      return 1289;
+      return (int)evnerel.rescode.err_max_len_is_too_small;
     }
     if (Utils.Tools.Equals(v,"wrnEmptyName"))
     {
-      return 502;
+      return (int)evnerel.rescode.wrn_empty_name;
     }
     if (Utils.Tools.Equals(v,"errProbLicense"))
     {
-      return 1006;
+      return (int)evnerel.rescode.err_prob_license;
     }
     if (Utils.Tools.Equals(v,"wrnAnaCloseBounds"))
     {
-      return 903;
+      return (int)evnerel.rescode.wrn_ana_close_bounds;
     }
     if (Utils.Tools.Equals(v,"errArgIsTooSmall"))
     {
-      return 1226;
+      return (int)evnerel.rescode.err_arg_is_too_small;
     }
     if (Utils.Tools.Equals(v,"errWriteLpNonUniqueName"))
     {
-      return 1161;
+      return (int)evnerel.rescode.err_write_lp_non_unique_name;
     }
     if (Utils.Tools.Equals(v,"errMpsInvSecName"))
     {
-      return 1109;
+      return (int)evnerel.rescode.err_mps_inv_sec_name;
     }
     if (Utils.Tools.Equals(v,"errLpFileFormat"))
     {
-      return 1157;
+      return (int)evnerel.rescode.err_lp_file_format;
     }
     if (Utils.Tools.Equals(v,"errLicenseCannotConnect"))
     {
-      return 1021;
+      return (int)evnerel.rescode.err_license_cannot_connect;
     }
     if (Utils.Tools.Equals(v,"errDuplicateVariableNames"))
     {
-      return 4501;
+      return (int)evnerel.rescode.err_duplicate_variable_names;
     }
     if (Utils.Tools.Equals(v,"errInvBk"))
     {
-      return 1255;
+      return (int)evnerel.rescode.err_inv_bk;
     }
     if (Utils.Tools.Equals(v,"errNanInDoubleData"))
     {
-      return 1450;
+      return (int)evnerel.rescode.err_nan_in_double_data;
     }
     if (Utils.Tools.Equals(v,"errNameMaxLen"))
     {
-      return 1750;
+      return (int)evnerel.rescode.err_name_max_len;
     }
     if (Utils.Tools.Equals(v,"errOrdInvalidBranchDir"))
     {
-      return 1130;
+      return (int)evnerel.rescode.err_ord_invalid_branch_dir;
     }
     if (Utils.Tools.Equals(v,"errWritingFile"))
     {
-      return 1166;
+      return (int)evnerel.rescode.err_writing_file;
     }
     if (Utils.Tools.Equals(v,"errMpsUndefConName"))
     {
-      return 1105;
+      return (int)evnerel.rescode.err_mps_undef_con_name;
     }
     if (Utils.Tools.Equals(v,"errArgumentIsTooLarge"))
     {
-      return 5005;
+      return (int)evnerel.rescode.err_argument_is_too_large;
     }
     // trmMaxIterations, at 10000, is the lowest termination code. Every termination reason here is
     // at least 10000, so none can coincide with an error or warning code.
     if (Utils.Tools.Equals(v,"trmMaxIterations"))
     {
-      return 10000;
+      return (int)evnerel.rescode.trm_max_iterations;
     }
     if (Utils.Tools.Equals(v,"wrnSolFileIgnoredVar"))
     {
-      return 352;
+      return (int)evnerel.rescode.wrn_sol_file_ignored_var;
     }
     if (Utils.Tools.Equals(v,"errIndexIsTooSmall"))
     {
-      return 1203;
+      return (int)evnerel.rescode.err_index_is_too_small;
     }
     if (Utils.Tools.Equals(v,"trmMioNearAbsGap"))
     {
-      return 10004;
+      return (int)evnerel.rescode.trm_mio_near_abs_gap;
     }
     if (Utils.Tools.Equals(v,"errInvalidAccmode"))
     {
-      return 2520;
+      return (int)evnerel.rescode.err_invalid_accmode;
     }
     // errFirsti, errLasti, errFirstj and errLastj take four consecutive codes: 1285, 1286, 1287
     // and 1288. They are spread across the chain rather than grouped, so changing one means
     // finding all four separately.
     if (Utils.Tools.Equals(v,"errLasti"))
     {
-      return 1286;
+      return (int)evnerel.rescode.err_lasti;
     }
     if (Utils.Tools.Equals(v,"errNoInitEnv"))
     {
-      return 1063;
+      return (int)evnerel.rescode.err_no_init_env;
     }
     if (Utils.Tools.Equals(v,"errUndefSolution"))
     {
-      return 1265;
+      return (int)evnerel.rescode.err_undef_solution;
     }
     if (Utils.Tools.Equals(v,"errLastj"))
     {
-      return 1288;
+      return (int)evnerel.rescode.err_lastj;
     }
     if (Utils.Tools.Equals(v,"wrnParamStrValue"))
     {
-      return 515;
+      return (int)evnerel.rescode.wrn_param_str_value;
     }
     if (Utils.Tools.Equals(v,"errInfLintName"))
     {
-      return 1234;
+      return (int)evnerel.rescode.err_inf_lint_name;
     }
     if (Utils.Tools.Equals(v,"errMissingLicenseFile"))
     {
-      return 1008;
+      return (int)evnerel.rescode.err_missing_license_file;
     }
     if (Utils.Tools.Equals(v,"errSenNumerical"))
     {
-      return 3058;
+      return (int)evnerel.rescode.err_sen_numerical;
     }
     if (Utils.Tools.Equals(v,"errNoDualForItgSol"))
     {
-      return 2950;
+      return (int)evnerel.rescode.err_no_dual_for_itg_sol;
     }
     if (Utils.Tools.Equals(v,"errOverflow"))
     {
-      return 1590;
+      return (int)evnerel.rescode.err_overflow;
     }
     if (Utils.Tools.Equals(v,"errFirsti"))
     {
-      return 1285;
+      return (int)evnerel.rescode.err_firsti;
     }
     if (Utils.Tools.Equals(v,"errMixedProblem"))
     {
-      return 1501;
+      return (int)evnerel.rescode.err_mixed_problem;
     }
     // The symmetric-matrix errors take 3940 for the row index, 3941 for the column index, 3942 for
     // not lower triangular, 3943 for the value and 3944 for a duplicate.
     if (Utils.Tools.Equals(v,"errSymMatInvalidColIndex"))
     {
-      return 3941;
+      return (int)evnerel.rescode.err_sym_mat_invalid_col_index;
     }
     if (Utils.Tools.Equals(v,"errNanInBux"))
     {
-      return 1472;
+      return (int)evnerel.rescode.err_nan_in_bux;
     }
     if (Utils.Tools.Equals(v,"errLicenseMoseklmDaemon"))
     {
-      return 1017;
+      return (int)evnerel.rescode.err_license_moseklm_daemon;
     }
     if (Utils.Tools.Equals(v,"errConeTypeStr"))
     {
-      return 1306;
+      return (int)evnerel.rescode.err_cone_type_str;
     }
     if (Utils.Tools.Equals(v,"errNanInBuc"))
     {
-      return 1462;
+      return (int)evnerel.rescode.err_nan_in_buc;
     }
     if (Utils.Tools.Equals(v,"errParamIndex"))
     {
-      return 1210;
+      return (int)evnerel.rescode.err_param_index;
     }
     // errLicense, at 1000, is the lowest error code. The license entries spread across 1000 to
     // 1028, but not every number in that span is used.
     if (Utils.Tools.Equals(v,"errLicense"))
     {
-      return 1000;
+      return (int)evnerel.rescode.err_license;
     }
     if (Utils.Tools.Equals(v,"errInvalidBarvarName"))
     {
-      return 1079;
+      return (int)evnerel.rescode.err_invalid_barvar_name;
     }
     if (Utils.Tools.Equals(v,"errIndex"))
     {
-      return 1235;
+      return (int)evnerel.rescode.err_index;
     }
     if (Utils.Tools.Equals(v,"errFirstj"))
     {
-      return 1287;
+      return (int)evnerel.rescode.err_firstj;
     }
     if (Utils.Tools.Equals(v,"errSenUnhandledProblemType"))
     {
-      return 3080;
+      return (int)evnerel.rescode.err_sen_unhandled_problem_type;
     }
     // errSizeLicenseNumcores, at 3900, sits well away from the other size-licence codes, which run
     // from 1010 to 1012.
     if (Utils.Tools.Equals(v,"errSizeLicenseNumcores"))
     {
-      return 3900;
+      return (int)evnerel.rescode.err_size_license_numcores;
     }
     if (Utils.Tools.Equals(v,"errNoBarxForSolution"))
     {
-      return 3915;
+      return (int)evnerel.rescode.err_no_barx_for_solution;
     }
     // errInvNumi and errInvNumj continue directly after the mark codes 2501 and 2502.
     if (Utils.Tools.Equals(v,"errInvNumi"))
     {
-      return 2503;
+      return (int)evnerel.rescode.err_inv_numi;
     }
     if (Utils.Tools.Equals(v,"errInvNumj"))
     {
-      return 2504;
+      return (int)evnerel.rescode.err_inv_numj;
     }
     if (Utils.Tools.Equals(v,"errAdInvalidOperator"))
     {
-      return 3103;
+      return (int)evnerel.rescode.err_ad_invalid_operator;
     }
     if (Utils.Tools.Equals(v,"trmMioNumBranches"))
     {
-      return 10009;
+      return (int)evnerel.rescode.trm_mio_num_branches;
     }
     if (Utils.Tools.Equals(v,"errLpDupSlackName"))
     {
-      return 1152;
+      return (int)evnerel.rescode.err_lp_dup_slack_name;
     }
     if (Utils.Tools.Equals(v,"errWriteLpFormat"))
     {
-      return 1158;
+      return (int)evnerel.rescode.err_write_lp_format;
     }
     if (Utils.Tools.Equals(v,"errMpsNullConName"))
     {
-      return 1103;
+      return (int)evnerel.rescode.err_mps_null_con_name;
     }
     if (Utils.Tools.Equals(v,"wrnEliminatorSpace"))
     {
-      return 801;
+      return (int)evnerel.rescode.wrn_eliminator_space;
     }
     if (Utils.Tools.Equals(v,"wrnZerosInSparseCol"))
     {
-      return 710;
+      return (int)evnerel.rescode.wrn_zeros_in_sparse_col;
     }
     if (Utils.Tools.Equals(v,"wrnIncompleteLinearDependencyCheck"))
     {
-      return 800;
+      return (int)evnerel.rescode.wrn_incomplete_linear_dependency_check;
     }
     if (Utils.Tools.Equals(v,"errInvalidSymMatDim"))
     {
-      return 3950;
+      return (int)evnerel.rescode.err_invalid_sym_mat_dim;
     }
     if (Utils.Tools.Equals(v,"errInvalidSurplus"))
     {
-      return 1275;
+      return (int)evnerel.rescode.err_invalid_surplus;
     }
     if (Utils.Tools.Equals(v,"errMaxnumqnz"))
     {
-      return 1243;
+      return (int)evnerel.rescode.err_maxnumqnz;
     }
     if (Utils.Tools.Equals(v,"errInvalidUtf8"))
     {
-      return 2900;
+      return (int)evnerel.rescode.err_invalid_utf8;
     }
     if (Utils.Tools.Equals(v,"errInvalidObjName"))
     {
-      return 1075;
+      return (int)evnerel.rescode.err_invalid_obj_name;
     }
     // errParamName is 1205. Its typed forms are errParamNameDou at 1206, errParamNameInt at 1207
     // and errParamNameStr at 1208.
     if (Utils.Tools.Equals(v,"errParamName"))
     {
-      return 1205;
+      return (int)evnerel.rescode.err_param_name;
     }
     // The entries with the errAd prefix run from 3102 to 3106. They come after errIdenticalTasks
     // at 3101 and errUnbStepSize at 3100.
     if (Utils.Tools.Equals(v,"errAdInvalidCodelist"))
     {
-      return 3102;
+      return (int)evnerel.rescode.err_ad_invalid_codelist;
     }
     if (Utils.Tools.Equals(v,"errConcurrentOptimizer"))
     {
-      return 3059;
+      return (int)evnerel.rescode.err_concurrent_optimizer;
     }
     if (Utils.Tools.Equals(v,"wrnLargeAij"))
     {
-      return 62;
+      return (int)evnerel.rescode.wrn_large_aij;
     }
     // The MPS reader entries mostly fall between 1100 and 1128, starting with errMpsFile at 1100.
     if (Utils.Tools.Equals(v,"errMpsFile"))
     {
-      return 1100;
+      return (int)evnerel.rescode.err_mps_file;
     }
     if (Utils.Tools.Equals(v,"wrnNoGlobalOptimizer"))
     {
-      return 251;
+      return (int)evnerel.rescode.wrn_no_global_optimizer;
     }
     if (Utils.Tools.Equals(v,"errFeasrepairSolvingRelaxed"))
     {
-      return 1701;
+      return (int)evnerel.rescode.err_feasrepair_solving_relaxed;
     }
     if (Utils.Tools.Equals(v,"trmMaxNumSetbacks"))
     {
-      return 10020;
+      return (int)evnerel.rescode.trm_max_num_setbacks;
     }
     if (Utils.Tools.Equals(v,"errSizeLicenseVar"))
     {
-      return 1011;
+      return (int)evnerel.rescode.err_size_license_var;
     }
     if (Utils.Tools.Equals(v,"wrnMpsSplitBouVector"))
     {
-      return 72;
+      return (int)evnerel.rescode.wrn_mps_split_bou_vector;
     }
     // The 64-bit to 32-bit conversion error has its own code, 3800, separate from the general
     // overflow entry errOverflow at 1590.
     if (Utils.Tools.Equals(v,"errInt64ToInt32Cast"))
     {
-      return 3800;
+      return (int)evnerel.rescode.err_int64_to_int32_cast;
     }
     if (Utils.Tools.Equals(v,"errAdMissingReturn"))
     {
-      return 3106;
+      return (int)evnerel.rescode.err_ad_missing_return;
     }
     if (Utils.Tools.Equals(v,"wrnLargeUpBound"))
     {
-      return 53;
+      return (int)evnerel.rescode.wrn_large_up_bound;
     }
     if (Utils.Tools.Equals(v,"errInfeasUndefined"))
     {
-      return 3910;
+      return (int)evnerel.rescode.err_infeas_undefined;
     }
     if (Utils.Tools.Equals(v,"wrnNoNonlinearFunctionWrite"))
     {
-      return 450;
+      return (int)evnerel.rescode.wrn_no_nonlinear_function_write;
     }
     if (Utils.Tools.Equals(v,"errQconUpperTriangle"))
     {
-      return 1417;
+      return (int)evnerel.rescode.err_qcon_upper_triangle;
     }
     if (Utils.Tools.Equals(v,"errMpsInvSecOrder"))
     {
-      return 1115;
+      return (int)evnerel.rescode.err_mps_inv_sec_order;
     }
     if (Utils.Tools.Equals(v,"wrnConstructSolutionInfeas"))
     {
-      return 805;
+      return (int)evnerel.rescode.wrn_construct_solution_infeas;
     }
     if (Utils.Tools.Equals(v,"errConQNotNsd"))
     {
-      return 1294;
+      return (int)evnerel.rescode.err_con_q_not_nsd;
     }
     if (Utils.Tools.Equals(v,"errFixedBoundValues"))
     {
-      return 1425;
+      return (int)evnerel.rescode.err_fixed_bound_values;
     }
     if (Utils.Tools.Equals(v,"wrnMpsSplitRhsVector"))
     {
-      return 70;
+      return (int)evnerel.rescode.wrn_mps_split_rhs_vector;
     }
     if (Utils.Tools.Equals(v,"errYIsUndefined"))
     {
-      return 1449;
+      return (int)evnerel.rescode.err_y_is_undefined;
     }
     if (Utils.Tools.Equals(v,"errLicenseCannotAllocate"))
     {
-      return 1020;
+      return (int)evnerel.rescode.err_license_cannot_allocate;
     }
     if (Utils.Tools.Equals(v,"errMioNotLoaded"))
     {
-      return 1553;
+      return (int)evnerel.rescode.err_mio_not_loaded;
     }
     if (Utils.Tools.Equals(v,"errTooSmallMaxnumanz"))
     {
-      return 1252;
+      return (int)evnerel.rescode.err_too_small_maxnumanz;
     }
     if (Utils.Tools.Equals(v,"errTaskIncompatible"))
     {
-      return 2560;
+      return (int)evnerel.rescode.err_task_incompatible;
     }
     if (Utils.Tools.Equals(v,"errInvalidObjectiveSense"))
     {
-      return 1445;
+      return (int)evnerel.rescode.err_invalid_objective_sense;
     }
     if (Utils.Tools.Equals(v,"wrnDuplicateConeNames"))
     {
-      return 853;
+      return (int)evnerel.rescode.wrn_duplicate_cone_names;
     }
     if (Utils.Tools.Equals(v,"wrnNameMaxLen"))
     {
-      return 65;
+      return (int)evnerel.rescode.wrn_name_max_len;
     }
     if (Utils.Tools.Equals(v,"wrnWriteChangedNames"))
     {
-      return 803;
+      return (int)evnerel.rescode.wrn_write_changed_names;
     }
     // The LP format entries mostly fall between 1150 and 1171. errLpFormat itself is 1160.
     if (Utils.Tools.Equals(v,"errLpFormat"))
     {
-      return 1160;
+      return (int)evnerel.rescode.err_lp_format;
     }
     if (Utils.Tools.Equals(v,"errInvalidFileFormatForGeneralNl"))
     {
-      return 4010;
+      return (int)evnerel.rescode.err_invalid_file_format_for_general_nl;
     }
     if (Utils.Tools.Equals(v,"errMpsConeOverlap"))
     {
-      return 1118;
+      return (int)evnerel.rescode.err_mps_cone_overlap;
     }
     if (Utils.Tools.Equals(v,"trmMioNumRelaxs"))
     {
-      return 10008;
+      return (int)evnerel.rescode.trm_mio_num_relaxs;
     }
     if (Utils.Tools.Equals(v,"errInvalidSolFileName"))
     {
-      return 1057;
+      return (int)evnerel.rescode.err_invalid_sol_file_name;
     }
     if (Utils.Tools.Equals(v,"errUserNloEval"))
     {
-      return 1433;
+      return (int)evnerel.rescode.err_user_nlo_eval;
     }
     if (Utils.Tools.Equals(v,"errOlderDll"))
     {
-      return 1035;
+      return (int)evnerel.rescode.err_older_dll;
     }
     if (Utils.Tools.Equals(v,"errMpsConeRepeat"))
     {
-      return 1119;
+      return (int)evnerel.rescode.err_mps_cone_repeat;
     }
     if (Utils.Tools.Equals(v,"errInvQobjVal"))
     {
-      return 1403;
+      return (int)evnerel.rescode.err_inv_qobj_val;
     }
     if (Utils.Tools.Equals(v,"wrnMpsSplitRanVector"))
     {
-      return 71;
+      return (int)evnerel.rescode.wrn_mps_split_ran_vector;
     }
     if (Utils.Tools.Equals(v,"errSpaceLeaking"))
     {
-      return 1080;
+      return (int)evnerel.rescode.err_space_leaking;
     }
     if (Utils.Tools.Equals(v,"errXmlInvalidProblemType"))
     {
-      return 3600;
+      return (int)evnerel.rescode.err_xml_invalid_problem_type;
     }
     if (Utils.Tools.Equals(v,"errReadLpMissingEndTag"))
     {
-      return 1159;
+      return (int)evnerel.rescode.err_read_lp_missing_end_tag;
     }
     if (Utils.Tools.Equals(v,"trmMaxTime"))
     {
-      return 10001;
+      return (int)evnerel.rescode.trm_max_time;
     }
     // The warnings for quadratic and rotated quadratic cones with a root fixed at zero are 930 and
     // 931.
     if (Utils.Tools.Equals(v,"wrnQuadConesWithRootFixedAtZero"))
     {
-      return 930;
+      return (int)evnerel.rescode.wrn_quad_cones_with_root_fixed_at_zero;
     }
     if (Utils.Tools.Equals(v,"errWhichsol"))
     {
-      return 1236;
+      return (int)evnerel.rescode.err_whichsol;
     }
     if (Utils.Tools.Equals(v,"errConeOverlapAppend"))
     {
-      return 1307;
+      return (int)evnerel.rescode.err_cone_overlap_append;
     }
     if (Utils.Tools.Equals(v,"errBasisSingular"))
     {
-      return 1615;
+      return (int)evnerel.rescode.err_basis_singular;
     }
     if (Utils.Tools.Equals(v,"wrnTooManyThreadsConcurrent"))
     {
-      return 750;
+      return (int)evnerel.rescode.wrn_too_many_threads_concurrent;
     }
     if (Utils.Tools.Equals(v,"errQconSubiTooLarge"))
     {
-      return 1409;
+      return (int)evnerel.rescode.err_qcon_subi_too_large;
     }
     // The sensitivity errors share the 3050 to 3059 span, plus errSenUnhandledProblemType at 3080.
     if (Utils.Tools.Equals(v,"errSenUndefName"))
     {
-      return 3051;
+      return (int)evnerel.rescode.err_sen_undef_name;
     }
     if (Utils.Tools.Equals(v,"wrnLpOldQuadFormat"))
     {
-      return 80;
+      return (int)evnerel.rescode.wrn_lp_old_quad_format;
     }
     if (Utils.Tools.Equals(v,"errMpsInvMarker"))
     {
-      return 1102;
+      return (int)evnerel.rescode.err_mps_inv_marker;
     }
     if (Utils.Tools.Equals(v,"errNegativeSurplus"))
     {
-      return 1263;
+      return (int)evnerel.rescode.err_negative_surplus;
     }
     if (Utils.Tools.Equals(v,"errInvBkx"))
     {
-      return 1257;
+      return (int)evnerel.rescode.err_inv_bkx;
     }
     if (Utils.Tools.Equals(v,"errMpsInvalidObjName"))
     {
-      return 1128;
+      return (int)evnerel.rescode.err_mps_invalid_obj_name;
     }
     if (Utils.Tools.Equals(v,"errIndexArrIsTooLarge"))
     {
-      return 1222;
+      return (int)evnerel.rescode.err_index_arr_is_too_large;
     }
     if (Utils.Tools.Equals(v,"errNoDualInfoForItgSol"))
     {
-      return 3300;
+      return (int)evnerel.rescode.err_no_dual_info_for_itg_sol;
     }
     if (Utils.Tools.Equals(v,"trmObjectiveRange"))
     {
-      return 10002;
+      return (int)evnerel.rescode.trm_objective_range;
     }
     if (Utils.Tools.Equals(v,"wrnUndefSolFileName"))
     {
-      return 350;
+      return (int)evnerel.rescode.wrn_undef_sol_file_name;
     }
     if (Utils.Tools.Equals(v,"errInvBkc"))
     {
-      return 1256;
+      return (int)evnerel.rescode.err_inv_bkc;
     }
     if (Utils.Tools.Equals(v,"errBlankName"))
     {
-      return 1070;
+      return (int)evnerel.rescode.err_blank_name;
     }
     // errFirst returns 1261, one below errLast. It is not the lowest error code in the table,
     // because errLicense returns 1000.
     if (Utils.Tools.Equals(v,"errFirst"))
     {
-      return 1261;
+      return (int)evnerel.rescode.err_first;
     }
     if (Utils.Tools.Equals(v,"errHugeC"))
     {
-      return 1375;
+      return (int)evnerel.rescode.err_huge_c;
     }
     if (Utils.Tools.Equals(v,"errUndefinedObjectiveSense"))
     {
-      return 1446;
+      return (int)evnerel.rescode.err_undefined_objective_sense;
     }
     if (Utils.Tools.Equals(v,"errTooSmallMaxNumNz"))
     {
-      return 1245;
+      return (int)evnerel.rescode.err_too_small_max_num_nz;
     }
     // errInvMarki and errInvMarkj take 2501 and 2502. errInvNumi and errInvNumj, further up, take
     // 2503 and 2504.
     if (Utils.Tools.Equals(v,"errInvMarki"))
     {
-      return 2501;
+      return (int)evnerel.rescode.err_inv_marki;
     }
     if (Utils.Tools.Equals(v,"errInvMarkj"))
     {
-      return 2502;
+      return (int)evnerel.rescode.err_inv_markj;
     }
     if (Utils.Tools.Equals(v,"errNameIsNull"))
     {
-      return 1760;
+      return (int)evnerel.rescode.err_name_is_null;
     }
     // Every branch above returns 0 or more, so -1 marks a name with no entry. Callers must test
     // for -1 before treating the result as a code, because passing it on as a real code would name
