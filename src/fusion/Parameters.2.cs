@@ -165,20 +165,20 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_liinfitem_value(System.String v)
     {
-      if (Tools.Equals(v, "biCleanPrimalIter")) return 6;
-      else if (Tools.Equals(v, "intpntFactorNumNz")) return 9;
-      else if (Tools.Equals(v, "mioIntpntIter")) return 10;
-      else if (Tools.Equals(v, "biCleanPrimalDualIter")) return 4;
-      else if (Tools.Equals(v, "biCleanPrimalDualDegIter")) return 3;
-      else if (Tools.Equals(v, "biCleanPrimalDegIter")) return 2;
-      else if (Tools.Equals(v, "biCleanDualIter")) return 1;
-      else if (Tools.Equals(v, "rdNumqnz")) return 13;
-      else if (Tools.Equals(v, "rdNumanz")) return 12;
-      else if (Tools.Equals(v, "biPrimalIter")) return 8;
-      else if (Tools.Equals(v, "biDualIter")) return 7;
-      else if (Tools.Equals(v, "biCleanDualDegIter")) return 0;
-      else if (Tools.Equals(v, "mioSimplexIter")) return 11;
-      else if (Tools.Equals(v, "biCleanPrimalDualSubIter")) return 5;
+      if (Tools.Equals(v, "biCleanPrimalIter")) return (int)evnerel.liinfitem.bi_clean_primal_iter;
+      else if (Tools.Equals(v, "intpntFactorNumNz")) return (int)evnerel.liinfitem.intpnt_factor_num_nz;
+      else if (Tools.Equals(v, "mioIntpntIter")) return (int)evnerel.liinfitem.mio_intpnt_iter;
+      else if (Tools.Equals(v, "biCleanPrimalDualIter")) return (int)evnerel.liinfitem.bi_clean_primal_dual_iter;
+      else if (Tools.Equals(v, "biCleanPrimalDualDegIter")) return (int)evnerel.liinfitem.bi_clean_primal_dual_deg_iter;
+      else if (Tools.Equals(v, "biCleanPrimalDegIter")) return (int)evnerel.liinfitem.bi_clean_primal_deg_iter;
+      else if (Tools.Equals(v, "biCleanDualIter")) return (int)evnerel.liinfitem.bi_clean_dual_iter;
+      else if (Tools.Equals(v, "rdNumqnz")) return (int)evnerel.liinfitem.rd_numqnz;
+      else if (Tools.Equals(v, "rdNumanz")) return (int)evnerel.liinfitem.rd_numanz;
+      else if (Tools.Equals(v, "biPrimalIter")) return (int)evnerel.liinfitem.bi_primal_iter;
+      else if (Tools.Equals(v, "biDualIter")) return (int)evnerel.liinfitem.bi_dual_iter;
+      else if (Tools.Equals(v, "biCleanDualDegIter")) return (int)evnerel.liinfitem.bi_clean_dual_deg_iter;
+      else if (Tools.Equals(v, "mioSimplexIter")) return (int)evnerel.liinfitem.mio_simplex_iter;
+      else if (Tools.Equals(v, "biCleanPrimalDualSubIter")) return (int)evnerel.liinfitem.bi_clean_primal_dual_sub_iter;
 
       // Unknown names give -1.
       return -1;
@@ -188,10 +188,10 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_streamtype_value(System.String v)
     {
-      if (Tools.Equals(v, "msg")) return 1;
-      else if (Tools.Equals(v, "wrn")) return 3;
-      else if (Tools.Equals(v, "log")) return 0;
-      else if (Tools.Equals(v, "err")) return 2;
+      if (Tools.Equals(v, "msg")) return (int)evnerel.streamtype.msg;
+      else if (Tools.Equals(v, "wrn")) return (int)evnerel.streamtype.wrn;
+      else if (Tools.Equals(v, "log")) return (int)evnerel.streamtype.log;
+      else if (Tools.Equals(v, "err")) return (int)evnerel.streamtype.err;
 
       // Unknown names give -1.
       return -1;
@@ -203,9 +203,9 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_simhotstart_value(System.String v)
     {
-      if (Tools.Equals(v, "none")) return 0;
-      else if (Tools.Equals(v, "statusKeys")) return 2;
-      else if (Tools.Equals(v, "free")) return 1;
+      if (Tools.Equals(v, "none")) return (int)evnerel.simhotstart.none;
+      else if (Tools.Equals(v, "statusKeys")) return (int)evnerel.simhotstart.status_keys;
+      else if (Tools.Equals(v, "free")) return (int)evnerel.simhotstart.free;
 
       // Unknown names give -1.
       return -1;
@@ -343,7 +343,7 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_symmattype_value(System.String v)
     {
-      if (Tools.Equals(v, "sparse")) return 0;
+      if (Tools.Equals(v, "sparse")) return (int)evnerel.symmattype.sparse;
 
       // Every other name gives -1.
       return -1;
@@ -353,10 +353,10 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_feature_value(System.String v)
     {
-      if (Tools.Equals(v, "ptom")) return 2;
-      else if (Tools.Equals(v, "pton")) return 1;
-      else if (Tools.Equals(v, "pts")) return 0;
-      else if (Tools.Equals(v, "ptox")) return 3;
+      if (Tools.Equals(v, "ptom")) return (int)evnerel.feature.ptom;
+      else if (Tools.Equals(v, "pton")) return (int)evnerel.feature.pton;
+      else if (Tools.Equals(v, "pts")) return (int)evnerel.feature.pts;
+      else if (Tools.Equals(v, "ptox")) return (int)evnerel.feature.ptox;
 
       // Unknown names give -1.
       return -1;
@@ -367,8 +367,8 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_mark_value(System.String v)
     {
-      if (Tools.Equals(v, "lo")) return 0;
-      else if (Tools.Equals(v, "up")) return 1;
+      if (Tools.Equals(v, "lo")) return (int)evnerel.mark.lo;
+      else if (Tools.Equals(v, "up")) return (int)evnerel.mark.up;
 
       // Unknown names give -1.
       return -1;
@@ -378,8 +378,8 @@ namespace evnerel.fusion
     /// </summary>
     static int String_to_conetype_value(System.String v)
     {
-      if (Tools.Equals(v, "quad")) return 0;
-      else if (Tools.Equals(v, "rquad")) return 1;
+      if (Tools.Equals(v, "quad")) return (int)evnerel.conetype.quad;
+      else if (Tools.Equals(v, "rquad")) return (int)evnerel.conetype.rquad;
 
       // Unknown names give -1.
       return -1;
