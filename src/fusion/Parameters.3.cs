@@ -133,10 +133,10 @@ namespace evnerel.fusion
         /// </summary>
         private static int String_to_parametertype_value(String v)
         {
-            if (Tools.Equals(v, "invalidType")) { return   0; }
-            if (Tools.Equals(v, "strType")) { return   3; }
-            if (Tools.Equals(v, "douType")) { return   1; }
-            if (Tools.Equals(v, "intType")) { return   2; }
+            if (Tools.Equals(v, "invalidType")) { return (int)evnerel.parametertype.invalid_type; }
+            if (Tools.Equals(v, "strType")) { return (int)evnerel.parametertype.str_type; }
+            if (Tools.Equals(v, "douType")) { return (int)evnerel.parametertype.dou_type; }
+            if (Tools.Equals(v, "intType")) { return (int)evnerel.parametertype.int_type; }
             return -1;
         }
 
@@ -146,11 +146,11 @@ namespace evnerel.fusion
         /// </summary>
         private static int String_to_rescodetype_value(String v)
         {
-            if (Tools.Equals(v, "wrn")) { return   1; }
-            if (Tools.Equals(v, "trm")) { return   2; }
-            if (Tools.Equals(v, "unk")) { return   4; }
-            if (Tools.Equals(v, "ok")) { return   0; }
-            if (Tools.Equals(v, "err")) { return   3; }
+            if (Tools.Equals(v, "wrn")) { return (int)evnerel.rescodetype.wrn; }
+            if (Tools.Equals(v, "trm")) { return (int)evnerel.rescodetype.trm; }
+            if (Tools.Equals(v, "unk")) { return (int)evnerel.rescodetype.unk; }
+            if (Tools.Equals(v, "ok")) { return (int)evnerel.rescodetype.ok; }
+            if (Tools.Equals(v, "err")) { return (int)evnerel.rescodetype.err; }
             return -1;
         }
 
@@ -161,18 +161,18 @@ namespace evnerel.fusion
         /// </summary>
         private static int String_to_prosta_value(String v)
         {
-            if (Tools.Equals(v, "primAndDualInfeas")) { return   6; }
-            if (Tools.Equals(v, "primInfeas")) { return   4; }
-            if (Tools.Equals(v, "illPosed")) { return   7; }
-            if (Tools.Equals(v, "unknown")) { return   0; }
-            if (Tools.Equals(v, "primFeas")) { return   2; }
-            if (Tools.Equals(v, "nearPrimAndDualFeas")) { return   8; }
-            if (Tools.Equals(v, "nearDualFeas")) { return   10; }
-            if (Tools.Equals(v, "primInfeasOrUnbounded")) { return   11; }
-            if (Tools.Equals(v, "primAndDualFeas")) { return   1; }
-            if (Tools.Equals(v, "dualInfeas")) { return   5; }
-            if (Tools.Equals(v, "nearPrimFeas")) { return   9; }
-            if (Tools.Equals(v, "dualFeas")) { return   3; }
+            if (Tools.Equals(v, "primAndDualInfeas")) { return (int)evnerel.prosta.prim_and_dual_infeas; }
+            if (Tools.Equals(v, "primInfeas")) { return (int)evnerel.prosta.prim_infeas; }
+            if (Tools.Equals(v, "illPosed")) { return (int)evnerel.prosta.ill_posed; }
+            if (Tools.Equals(v, "unknown")) { return (int)evnerel.prosta.unknown; }
+            if (Tools.Equals(v, "primFeas")) { return (int)evnerel.prosta.prim_feas; }
+            if (Tools.Equals(v, "nearPrimAndDualFeas")) { return (int)evnerel.prosta.near_prim_and_dual_feas; }
+            if (Tools.Equals(v, "nearDualFeas")) { return (int)evnerel.prosta.near_dual_feas; }
+            if (Tools.Equals(v, "primInfeasOrUnbounded")) { return (int)evnerel.prosta.prim_infeas_or_unbounded; }
+            if (Tools.Equals(v, "primAndDualFeas")) { return (int)evnerel.prosta.prim_and_dual_feas; }
+            if (Tools.Equals(v, "dualInfeas")) { return (int)evnerel.prosta.dual_infeas; }
+            if (Tools.Equals(v, "nearPrimFeas")) { return (int)evnerel.prosta.near_prim_feas; }
+            if (Tools.Equals(v, "dualFeas")) { return (int)evnerel.prosta.dual_feas; }
             return -1;
         }
 
