@@ -49,7 +49,7 @@ namespace evnerel.fusion
         {
             // ptrb_ has one more entry than there are rows, and its last entry is the number of
             // nonzeros.
-            Nrows = (int)(ptrb_.Length - 1);
+            Nrows = ptrb_.Length - 1;
             Nnz = ptrb_[ptrb_.Length - 1];
 
             Subj = new int[Nnz];

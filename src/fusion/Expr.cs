@@ -70,7 +70,7 @@ namespace evnerel.fusion
       this.Bfix = bfix_;
       // A null shape becomes a one-dimensional shape with one element per stored row.
       if (shape_ == null)
-        this.Shape = new IntSet((int)(ptrb_.Length - 1));
+        this.Shape = new IntSet(ptrb_.Length - 1);
       else
         this.Shape = shape_;
       this.Inst = inst_;
@@ -91,7 +91,7 @@ namespace evnerel.fusion
       long numnl = ptrb_[ptrb_.Length - 1];
       long nx = 0;
       if (v != null)
-        nx = (long)v.Shape.Size;
+        nx = v.Shape.Size;
 
       if (ptrb_.Length < 1)
         throw new ExpressionError("Array 'ptrb' in expression is too short");
@@ -221,10 +221,10 @@ namespace evnerel.fusion
 
       // calculate nonzeros in ptrb
       long numptrb = 0;
-      long numnz = (long)expr1.Cof.LongLength + (long)expr2.Cof.LongLength;
+      long numnz = expr1.Cof.LongLength + expr2.Cof.LongLength;
       if (expr1.Inst != null || expr2.Inst != null)
       {
-        numptrb = (long)expr1.Ptrb.LongLength - 1;
+        numptrb = expr1.Ptrb.LongLength - 1;
       }
       else
       {
@@ -363,7 +363,7 @@ namespace evnerel.fusion
         if (expr1.Inst == null && expr2.Inst == null && expr1.Bfix != null && expr2.Bfix != null)
         {
           bfix = new double[numptrb];
-          for (long i = (long)numptrb, p = 0; i > 0; --i, ++p)
+          for (long i = numptrb, p = 0; i > 0; --i, ++p)
             bfix[p] = expr1.Bfix[p] + expr2.Bfix[p];
         }
         else if (expr1.Inst == null && expr1.Bfix != null)
@@ -431,10 +431,10 @@ namespace evnerel.fusion
 
       // calculate nonzeros in ptrb
       long numptrb = 0;
-      long numnz = (long)expr1.Cof.LongLength + (long)expr2.Cof.LongLength;
+      long numnz = expr1.Cof.LongLength + expr2.Cof.LongLength;
       if (expr1.Inst != null || expr2.Inst != null)
       {
-        numptrb = (long)expr1.Ptrb.LongLength;
+        numptrb = expr1.Ptrb.LongLength;
       }
       else
       {
@@ -1069,7 +1069,7 @@ namespace evnerel.fusion
       long[] subj = new long[nz];
       double[] Ob1 = Tools.Ones((int)nz);
 
-      long nv = (long)vs.LongLength;
+      long nv = vs.LongLength;
       int pos = 0;
       for (long i = 0; i < sSz; ++i)
         for (long j = 0; j < nv; ++j)
@@ -1426,7 +1426,7 @@ namespace evnerel.fusion
       if (lhs == null)
         throw new ArgumentNullException("Argument lhs may not be null");
 
-      long size = (long)lhs.Shape.Size;
+      long size = lhs.Shape.Size;
 
       return new Expr(Tools.Range(0, size + 1), lhs,
         Tools.Range(0, size), Tools.Ones((int)size),
@@ -1691,7 +1691,7 @@ namespace evnerel.fusion
                 Tools.Arraycopy(tmpexprs[i].Cof, tmpexprs[i].Ptrb[gblock[i]],
                                 cof, dst_subjpos, stx);
                 if (tmpexprs[i].Bfix != null)
-                  Tools.Arraycopy(tmpexprs[i].Bfix, (long)gblock[i],
+                  Tools.Arraycopy(tmpexprs[i].Bfix, gblock[i],
                                   bfix, dst_ptrbpos, nrowsblock);
                 long iadd = tmpexprs[i].Ptrb[gblock[i]];
                 for (long j = 0; j < stx; ++j)
@@ -2545,7 +2545,7 @@ namespace evnerel.fusion
       if (tmpexpr.Shape.Realnd() != 1)
         throw new DimensionError("Dimensions of operands do not match");
 
-      long[] newPtrb = { 0, (long)tmpexpr.Subj.LongLength };
+      long[] newPtrb = { 0, tmpexpr.Subj.LongLength };
       double[] newCof = new double[tmpexpr.Cof.Length];
       long[] newSubj = Tools.Arraycopy(tmpexpr.Subj);
       double[] newBfix = null;

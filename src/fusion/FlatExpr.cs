@@ -50,11 +50,11 @@ namespace evnerel.fusion {
 
     public FlatExpr(FlatExpr e)
     {
-      Bfix = (e.Bfix!=null) ? (double[])evnerel.fusion.Utils.Tools.Arraycopy(e.Bfix) : null;
-      Ptrb = (long[])evnerel.fusion.Utils.Tools.Arraycopy(e.Ptrb);
-      Subj = (long[])evnerel.fusion.Utils.Tools.Arraycopy(e.Subj);
+      Bfix = (e.Bfix!=null) ? evnerel.fusion.Utils.Tools.Arraycopy(e.Bfix) : null;
+      Ptrb = evnerel.fusion.Utils.Tools.Arraycopy(e.Ptrb);
+      Subj = evnerel.fusion.Utils.Tools.Arraycopy(e.Subj);
       X = e.X;
-      Cof = (double[])evnerel.fusion.Utils.Tools.Arraycopy(e.Cof);
+      Cof = evnerel.fusion.Utils.Tools.Arraycopy(e.Cof);
       Nnz = e.Nnz;
       Shape = e.Shape;
       Inst = e.Inst;

@@ -102,7 +102,7 @@ public class Model : BaseModel {
           ++numFreevarIdx;
 
       /* Sort the nonzeros of each element by column index */
-      long[] sortidx = (long[])Tools.Range(acolindex.LongLength);
+      long[] sortidx = Tools.Range(acolindex.LongLength);
       // Nonzeros are sorted by column within each instruction only. Negative semidefinite codes
       // therefore come first in every range.
       foreach (int i in perm)
@@ -382,7 +382,7 @@ public class Model : BaseModel {
         long    [] ptrb = new long[n*(n+1)/2*m+1];
         double[] cof  = new double[fe.Subj.Length];
         long    [] subj = new long[fe.Subj.Length];
-        long    [] perm = (long[])Tools.Range(inst.LongLength);
+        long    [] perm = Tools.Range(inst.LongLength);
         double[] bfix = new double[n*(n+1)/2*m];
 
         int idx = 0;
@@ -483,7 +483,7 @@ public class Model : BaseModel {
           else instrilic[i] = fe.Inst[i];
         }
 
-        long[] order   = (long[]) Tools.Range(instrilic.LongLength);
+        long[] order   = Tools.Range(instrilic.LongLength);
 
         long[] ptrtmp = new long[m*n+1];
         // The first pass orders by block and row. The second pass then orders by column within
@@ -566,7 +566,7 @@ public class Model : BaseModel {
 
           }
         }
-        return Sdptrilcon(name,n,m,getorder2,instrilic2,(long[])Tools.Range(instrilic2.LongLength),subj2,cof2,bfix2, fe.X);
+        return Sdptrilcon(name,n,m,getorder2,instrilic2,Tools.Range(instrilic2.LongLength),subj2,cof2,bfix2, fe.X);
       } /* Non-constant expression */
     }
 
