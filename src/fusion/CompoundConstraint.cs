@@ -141,11 +141,11 @@ namespace evnerel.fusion
 			long[] idx1 = new long[1];
 			int[] multi = new int[Shape.Nd];
 
-			for (int i = idxs.Length, p = 0; p < i; ++p)
+			for (int p = 0; p < idxs.Length; ++p)
 			{
 				long key = idxs[p];
 
-				for (int j = Shape.Nd, q = 0; q < j; q++)
+				for (int q = 0; q < Shape.Nd; q++)
 				{
 					// Splits the flat index into one index per dimension, using the strides of the
 					// stacked shape.
@@ -171,16 +171,16 @@ namespace evnerel.fusion
 			int snd = strides.Length;
 			int n = nsize[0]; for (int d = 1; d < nsize.Length; ++d) n *= nsize[d];
 			long[] cidx = new long[nsize.Length];
-			for (int i = nsize.Length, p = 0; p < i; ++p) cidx[p] = start;
+			for (int p = 0; p < nsize.Length; ++p) cidx[p] = start;
 			int[] cdim = new int[nsize.Length];
 
 			int[] multi = new int[Shape.Nd];
 			long[] strds = new long[Shape.Nd]; strds[Shape.Nd - 1] = 1;
 			// Row-major strides of the stacked shape; for shape (5,4) they are (4,1).
-			for (int i = Shape.Nd, p = 1; p < i; ++p) strds[Shape.Nd - p - 1] = strds[Shape.Nd - p] * Shape.Dim(Shape.Nd - p);
+			for (int p = 1; p < Shape.Nd; ++p) strds[Shape.Nd - p - 1] = strds[Shape.Nd - p] * Shape.Dim(Shape.Nd - p);
 			long[] idx1 = new long[1];
 
-			for (int i = n, t = 0; t < i; ++t)
+			for (int t = 0; t < n; ++t)
 			{
 				long key = cidx[0];
 
@@ -218,11 +218,11 @@ namespace evnerel.fusion
 			long[] idx1 = new long[1];
 			int[] multi = new int[Shape.Nd];
 
-			for (int i = idxs.Length, p = 0; p < i; ++p)
+			for (int p = 0; p < idxs.Length; ++p)
 			{
 				long key = idxs[p];
 
-				for (int j = Shape.Nd, q = 0; q < j; q++)
+				for (int q = 0; q < Shape.Nd; q++)
 				{
 					multi[q] = (int)(key / Shape.Stride(q));
 					key -= multi[q] * Shape.Stride(q);
@@ -242,15 +242,15 @@ namespace evnerel.fusion
 			int snd = strides.Length;
 			int n = nsize[0]; for (int d = 1; d < nsize.Length; ++d) n *= nsize[d];
 			long[] cidx = new long[nsize.Length];
-			for (int i = nsize.Length, p = 0; p < i; ++p) cidx[p] = start;
+			for (int p = 0; p < nsize.Length; ++p) cidx[p] = start;
 			int[] cdim = new int[nsize.Length];
 
 			int[] multi = new int[Shape.Nd];
 			long[] strds = new long[Shape.Nd]; strds[Shape.Nd - 1] = 1;
-			for (int i = Shape.Nd, p = 1; p < i; ++p) strds[Shape.Nd - p - 1] = strds[Shape.Nd - p] * Shape.Dim(Shape.Nd - p);
+			for (int p = 1; p < Shape.Nd; ++p) strds[Shape.Nd - p - 1] = strds[Shape.Nd - p] * Shape.Dim(Shape.Nd - p);
 			long[] idx1 = new long[1];
 
-			for (int i = n, t = 0; t < i; ++t)
+			for (int t = 0; t < n; ++t)
 			{
 				long key = cidx[0];
 
@@ -288,21 +288,20 @@ namespace evnerel.fusion
 		protected internal override void Add_l(long[] subi, long[] ptrb, int[] subj, int[] subk, int[] subl, double[] cof, double[] bfix, long subibase, int srcoffset, int num)
 		{
 			long[] _subi = new long[num];
-			for (int i = num, j = 0; j < i; ++j) _subi[j] = subi[srcoffset + j] - subibase;
+			for (int j = 0; j < num; ++j) _subi[j] = subi[srcoffset + j] - subibase;
 			long[] p = new long[num];
-			for (int i = num, j = 0; j < i; ++j) p[j] = j;
+			for (int j = 0; j < num; ++j) p[j] = j;
 			long[] keys = new long[num];
 			// Sort key is each row's coordinate on the stacking dimension, after subibase has been
 			// taken off.
-			for (int i = num, j = 0; j < i; ++j) keys[j] = Shape.Idxtokey(subi[srcoffset + j] - subibase)[Stackdim];
+			for (int j = 0; j < num; ++j) keys[j] = Shape.Idxtokey(subi[srcoffset + j] - subibase)[Stackdim];
 			CommonTools.ArgQsort(p, keys, _subi, 0, num);
 			int[] offsets = new int[num];
 			int c = 0;
 			while (Consb[c] < keys[p[0]])
 				++c;
 			offsets[0] = c;
-			int cnt = num;
-			for (int i = 1; i < cnt; ++i)
+			for (int i = 1; i < num; ++i)
 			{
 				while (Consb[c] < keys[p[i]])
 					++c;
@@ -321,7 +320,7 @@ namespace evnerel.fusion
 			double[] cbfix = null;
 			if (bfix != null) cbfix = new double[cnum];
 			cptrb[0] = (0);
-			for (int i = num, j = 0; j < i; ++j)
+			for (int j = 0; j < num; ++j)
 			{
 				int off = offsets[j];
 				if (Cons[off].Shape.Size == 1)
@@ -346,7 +345,7 @@ namespace evnerel.fusion
 			}
 			if (bfix != null)
 			{
-				for (int i = num, j = 0; j < i; ++j)
+				for (int j = 0; j < num; ++j)
 					cbfix[j] = bfix[p[j]];
 			}
 

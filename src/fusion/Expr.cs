@@ -4141,7 +4141,7 @@ namespace evnerel.fusion
         subj = new long[nnz];
 
         MM.GetDataAsTriplets(subi, subj2, val);
-        for (long i = nnz, e = 0; e < i; ++e)
+        for (long e = 0; e < nnz; ++e)
           subj[e] = subi[e] * MM.Dimj + subj2[e];
 
         r = new Expr(ptrb, X, subj, val, null, shape, subj);

@@ -49,8 +49,7 @@ public class Model : BaseModel {
         Tools.Arraycopy(Natvarmap_idx, 0, new_idx, 0, Natvarmap_num);
 
         ModelVariable[] new_arr = new ModelVariable[size];
-        int num_ = Natvarmap_num;
-        for (int i = 0; i < num_; i++)
+        for (int i = 0; i < Natvarmap_num; i++)
           new_arr[i] = Natvarmap_Var[i];
 
         Natvarmap_idx = new_idx;
@@ -1334,7 +1333,7 @@ public class Model : BaseModel {
             {
               StringBuffer sb = new StringBuffer();
               IndexCounter ic = new IndexCounter(vshp);
-              for (long i = vshp.Size, j = 0; j < i; ++j)
+              for (long j = 0; j < vshp.Size; ++j)
               {
                 sb.Clear().A(name).A("[").A(vshp.IndexToString(j)).A("]");
                 int projidx = (int)j+var0;
@@ -1479,7 +1478,7 @@ public class Model : BaseModel {
 
           double[] lb = new double[n];
           double[] ub = new double[n];
-          for (long k = n, l = 0; l < k; l++)
+          for (long l = 0; l < n; l++)
           {
             lb[l] = dom.Get_lb_item(l);
             ub[l] = dom.Get_lb_item(l);
@@ -1498,7 +1497,7 @@ public class Model : BaseModel {
           {
             StringBuffer sb = new StringBuffer();
             IndexCounter ic = new IndexCounter(vshp);
-            for (long i = vshp.Size, j = 0; j < i; ++j)
+            for (long j = 0; j < vshp.Size; ++j)
             {
               sb.Clear().A(name).A("[").A(vshp.IndexToString(j)).A("]");
               int projidx = (int)j+var0;

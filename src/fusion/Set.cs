@@ -326,7 +326,7 @@ namespace evnerel.fusion
                 throw new SetDefinitionError("invalid range arrays");
 
             long sum = 1;
-            for (int i = startx.Length, d = 0; d < i; d++)
+            for (int d = 0; d < startx.Length; d++)
             {
                 if (stopx[d] < startx[d])
                     throw new SetDefinitionError("invalid range arrays");
@@ -338,7 +338,7 @@ namespace evnerel.fusion
         private static long sumdims(int[] stopx)
         {
             long sum = 1;
-            for (int i = stopx.Length, d = 0; d < i; d++)
+            for (int d = 0; d < stopx.Length; d++)
             {
                 if (stopx[d] < 0)
                 {
@@ -491,7 +491,7 @@ namespace evnerel.fusion
             : base(computedims(ss))
         {
             Sets = new Set[ss.Length];
-            for (int i = ss.Length, d = 0; d < i; d++) Sets[d] = ss[d];
+            for (int d = 0; d < ss.Length; d++) Sets[d] = ss[d];
         }
 
         /// <summary>
@@ -500,13 +500,13 @@ namespace evnerel.fusion
         private static int[] computedims(Set[] ss)
         {
             int size = 0;
-            for (int i = ss.Length, d = 0; d < i; d++) size += ss[d].Nd;
+            for (int d = 0; d < ss.Length; d++) size += ss[d].Nd;
 
             int[] dims = new int[size];
             int idx = 0;
 
-            for (int d = ss.Length, i = 0; i < d; i++)
-                for (int j = ss[i].Nd, t = 0; t < j; t++)
+            for (int i = 0; i < ss.Length; i++)
+                for (int t = 0; t < ss[i].Nd; t++)
                 {
                     dims[idx] = ss[i].Dim(t);
                     idx++;
@@ -526,7 +526,7 @@ namespace evnerel.fusion
             int[] key = Idxtokey(index);
 
             int[] compkey = new int[Sets[0].Nd];
-            for (int d = compkey.Length, i = 0; i < d; i++)
+            for (int i = 0; i < compkey.Length; i++)
                 compkey[i] = key[i];
 
             // Sets[0].Linearidx needs at least one entry in compkey, so Sets[0].Nd must be at
@@ -540,7 +540,7 @@ namespace evnerel.fusion
                 int oldpos = pos;
                 pos += Sets[i].Nd;
                 compkey = new int[pos - oldpos];
-                for (int d2 = compkey.Length, j = 0; j < d2; j++) compkey[j] = key[j + oldpos];
+                for (int j = 0; j < compkey.Length; j++) compkey[j] = key[j + oldpos];
 
                 buf.A(",").A(Sets[i].IndexToString(Sets[i].Linearidx(compkey)));
 
