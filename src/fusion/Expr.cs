@@ -1025,10 +1025,8 @@ namespace evnerel.fusion
         ptrb[0] = 0;
       }
 
-      Set dims = lhs.Shape;
-
       return new Expr(ptrb, x, subj, cof, bfix,
-        dims, inst);
+        lhs.Shape, inst);
     }
 
 
@@ -2883,7 +2881,6 @@ namespace evnerel.fusion
         throw new ArgumentNullException("Arguments for mul may not be null");
 
       Variable V = v;
-      Matrix mx1 = mx;
       int p = mx.NumColumns();
       long lnz = mx.NumNonzeros();
       int n, q;
@@ -2894,7 +2891,7 @@ namespace evnerel.fusion
       else
         if (V.Shape.Nd == 1)
       {
-        if (mx1.Dimi != V.Shape.Size)
+        if (mx.Dimi != V.Shape.Size)
           throw new LengthError("Operand shapes do not match.");
         q = 1;
         n = V.Shape.Dim(0);
@@ -3134,11 +3131,10 @@ namespace evnerel.fusion
       if (v == null)
         throw new ArgumentNullException("Arguments for mul may not be null");
 
-      double s = val;
       Variable V = v;
 
       long[] ptrb = Tools.Range(0, V.Shape.Size + 1);
-      double[] cof = Tools.Makevector(s, (int)V.Shape.Size);
+      double[] cof = Tools.Makevector(val, (int)V.Shape.Size);
       long[] subj = Tools.Range(0, V.Shape.Size);
       double[] bfix = null;
 
@@ -4388,10 +4384,9 @@ namespace evnerel.fusion
         throw new ArgumentNullException("Arguments for mulDiag may not be null");
 
       Matrix mxarg = mx;
-      Expression exprarg = expr;
       Expression r;
 
-      FlatExpr pex = exprarg.Eval();
+      FlatExpr pex = expr.Eval();
       if (pex.Shape.Nd != 2)
         throw new DimensionError("Expression operand must have 2 dimensions");
 
@@ -4634,11 +4629,10 @@ namespace evnerel.fusion
       if (mx == null || expr == null)
         throw new ArgumentNullException("Arguments for mulDiag may not be null");
 
-      Expression exprarg = expr;
       Matrix mxarg = mx;
       Expression r;
 
-      FlatExpr pex = exprarg.Eval();
+      FlatExpr pex = expr.Eval();
       if (pex.Shape.Nd != 2)
         throw new DimensionError("Expression operand must have 2 dimensions");
 
