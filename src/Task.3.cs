@@ -29,15 +29,11 @@ namespace evnerel
       IntPtr task = Native;
       
       byte[] str_local;
-      int str_len_local1;
-      int str_len_local2;
       
       
       // The output buffer is a fixed 1024 bytes: Max(1024,1) is always 1024. The native side
       // writes a UTF-8 string into it, and the text is read from that buffer.
-      str_len_local1 = System.Math.Max(1024,1);
-      str_len_local2 = str_len_local1;
-      str_local = new byte[str_len_local2];
+      str_local = new byte[System.Math.Max(1024,1)];
       
 
       
@@ -84,15 +80,11 @@ namespace evnerel
       IntPtr task = Native;
       
       byte[] str_local;
-      int str_len_local1;
-      int str_len_local2;
       
       
       // Same fixed 1024-byte UTF-8 buffer as in probtypetostr. The text for a prosta key is read
       // only from the bytes the native call fills.
-      str_len_local1 = System.Math.Max(1024,1);
-      str_len_local2 = str_len_local1;
-      str_local = new byte[str_len_local2];
+      str_local = new byte[System.Math.Max(1024,1)];
       
 
       

@@ -881,13 +881,9 @@ namespace evnerel
                 rescode res = rescode.ok;
                 IntPtr task = Native;
                 byte[] _str = null;
-                int str_len = 0;
-                int str_sizelen = 0;
                 // The native call writes into a fixed 1024-byte buffer. The decoded text is read
                 // from that buffer.
-                str_len = 1024;
-                str_sizelen = str_len;
-                _str = new byte[str_sizelen];
+                _str = new byte[1024];
 
                 res = MSK_XX_sktostr(task, sk, _str);
                 handle_res(res);
@@ -911,12 +907,8 @@ namespace evnerel
                 rescode res = rescode.ok;
                 IntPtr task = Native;
                 byte[] _str = null;
-                int str_len = 0;
-                int str_sizelen = 0;
                 // Same fixed 1024-byte buffer as sktostr. The builder's previous text is replaced.
-                str_len = 1024;
-                str_sizelen = str_len;
-                _str = new byte[str_sizelen];
+                _str = new byte[1024];
 
                 res = MSK_XX_solstatostr(task, solsta, _str);
                 handle_res(res);

@@ -329,26 +329,14 @@ namespace evnerel {
             rescode res = rescode.ok;
 
             byte[] buildstate_ = null;
-            int n_buildstate = 0;
-            int n2_buildstate = 0;
             byte[] builddate_ = null;
-            int n_builddate = 0;
-            int n2_builddate = 0;
             byte[] buildtool_ = null;
-            int n_buildtool = 0;
-            int n2_buildtool = 0;
 
             // Each output buffer is max_str_len (1024) bytes, and the native call fills it with a
             // UTF-8 string.
-            n_buildstate = Val.max_str_len;
-            n2_buildstate = n_buildstate;
-            buildstate_ = new byte[n2_buildstate];
-            n_builddate = Val.max_str_len;
-            n2_builddate = n_builddate;
-            builddate_ = new byte[n2_builddate];
-            n_buildtool = Val.max_str_len;
-            n2_buildtool = n_buildtool;
-            buildtool_ = new byte[n2_buildtool];
+            buildstate_ = new byte[Val.max_str_len];
+            builddate_ = new byte[Val.max_str_len];
+            buildtool_ = new byte[Val.max_str_len];
 
             res = MSK_XX_getbuildinfo(buildstate_,
                              builddate_,
@@ -397,19 +385,11 @@ namespace evnerel {
             rescode res = rescode.ok;
 
             byte[] symname_ = null;
-            int n_symname = 0;
-            int n2_symname = 0;
             byte[] str_ = null;
-            int n_str = 0;
-            int n2_str = 0;
 
             // Both the symbolic name and the description get a 1024-byte buffer.
-            n_symname = Val.max_str_len;
-            n2_symname = n_symname;
-            symname_ = new byte[n2_symname];
-            n_str = Val.max_str_len;
-            n2_str = n_str;
-            str_ = new byte[n2_str];
+            symname_ = new byte[Val.max_str_len];
+            str_ = new byte[Val.max_str_len];
 
             res = MSK_XX_getcodedesc(code,
                             symname_,
