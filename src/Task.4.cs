@@ -883,7 +883,7 @@ namespace evnerel
                 byte[] _str = null;
                 // The native call writes into a fixed 1024-byte buffer. The decoded text is read
                 // from that buffer.
-                _str = new byte[1024];
+                _str = new byte[Val.max_str_len];
 
                 res = MSK_XX_sktostr(task, sk, _str);
                 handle_res(res);
@@ -908,7 +908,7 @@ namespace evnerel
                 IntPtr task = Native;
                 byte[] _str = null;
                 // Same fixed 1024-byte buffer as sktostr. The builder's previous text is replaced.
-                _str = new byte[1024];
+                _str = new byte[Val.max_str_len];
 
                 res = MSK_XX_solstatostr(task, solsta, _str);
                 handle_res(res);
