@@ -12,8 +12,8 @@ public class Utils {
     UTF8Encoding utf8 = new UTF8Encoding();
     byte[] utf8_s     = new byte[utf8.GetByteCount(s)+1];
 
-    int nan = utf8.GetBytes(s,0,s.Length,utf8_s,0);
-    utf8_s[nan] = 0;
+    int nbytes = utf8.GetBytes(s,0,s.Length,utf8_s,0);
+    utf8_s[nbytes] = 0;
     return utf8_s;
   }
 

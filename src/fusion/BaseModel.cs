@@ -499,7 +499,7 @@ namespace evnerel.fusion
       // exclusive in subj and cof.
       int n = last - first;
       long[] ptb = new long[n];
-      long[] ptbConstrAim1 = new long[n];
+      long[] pte = new long[n];
       int[] ridxj = new int[n];
 
       // A row may hold a column more than once, as x - x does, while the task takes each entry
@@ -529,10 +529,10 @@ namespace evnerel.fusion
             ++nz;
           }
         }
-        ptbConstrAim1[i] = nz;
+        pte[i] = nz;
       }
 
-      task.putarowlist(ridxj, ptb, ptbConstrAim1, msubj, mcof);
+      task.putarowlist(ridxj, ptb, pte, msubj, mcof);
     }
 
     protected internal void Task_putaijlist(int[] subi, int[] subj, double[] cof, long num)

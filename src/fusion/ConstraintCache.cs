@@ -298,18 +298,18 @@ namespace evnerel.fusion
         {
 
             // Buffer length once the new nonzeros are added.
-            long t1 = Nunordered + ptrb_[Nrows];
-            long t2 = ptrb_[Nrows];
+            long newlen = Nunordered + ptrb_[Nrows];
+            long addnz = ptrb_[Nrows];
 
             int[] tsubi, tsubj;
             double[] tcof;
             // The buffer only grows, to exactly the size needed, and only when it is too small;
             // otherwise new entries are written after the valid ones that are already there.
-            if (Buffer_cof == null || Buffer_cof.Length < t1)
+            if (Buffer_cof == null || Buffer_cof.Length < newlen)
             {
-                tsubi = new int[t1];
-                tsubj = new int[t1];
-                tcof = new double[t1];
+                tsubi = new int[newlen];
+                tsubj = new int[newlen];
+                tcof = new double[newlen];
 
                 if (Buffer_cof != null)
                 {
@@ -328,8 +328,8 @@ namespace evnerel.fusion
             for (int i = 0, e = Nrows; i < e; ++i)
                 for (long k = ptrb_[i + 1], kp = ptrb_[i]; kp < k; ++kp)
                     tsubi[Nunordered + kp] = i;
-            Tools.Arraycopy(subj_, 0, tsubj, Nunordered, t2);
-            Tools.Arraycopy(cof_, 0, tcof, Nunordered, t2);
+            Tools.Arraycopy(subj_, 0, tsubj, Nunordered, addnz);
+            Tools.Arraycopy(cof_, 0, tcof, Nunordered, addnz);
 
             Buffer_subi = tsubi;
             Buffer_subj = tsubj;
@@ -341,10 +341,10 @@ namespace evnerel.fusion
                 for (int i = 0, e = Nrows; i < e; ++i) Bfix[i] += bfix_[i];
             }
 
-            Nunordered = t1;
+            Nunordered = newlen;
             // Nnz counts every nonzero ever added, including buffered duplicates that a flush will
             // merge.
-            Nnz += t2;
+            Nnz += addnz;
         }
 
         protected internal virtual void Unchecked_add_fx(double[] bfix_)

@@ -1065,7 +1065,7 @@ namespace evnerel.fusion
       Variable X = Variable.Vstack(vs);
 
       long[] subj = new long[nz];
-      double[] Ob1 = Tools.Ones((int)nz);
+      double[] ones = Tools.Ones((int)nz);
 
       long nv = vs.LongLength;
       int pos = 0;
@@ -1075,7 +1075,7 @@ namespace evnerel.fusion
           subj[pos] = i + j * sSz;
           ++pos;
         }
-      return new Expr(ptrb, X, subj, Ob1, null, shp, null, 1);
+      return new Expr(ptrb, X, subj, ones, null, shp, null, 1);
     }
 
     /// <summary>
@@ -2979,10 +2979,10 @@ namespace evnerel.fusion
               long t = oldt;
               while (t < lnz && subj1[idxsort[t]] == current_col)
                 ++t;
-              for (long q3 = oldt; q3 < t; ++q3)
+              for (long k = oldt; k < t; ++k)
               {
-                subj[nextptrb] = ((long)xi) * ((long)n) + subi1[idxsort[q3]];
-                cof[nextptrb] = cof1[idxsort[q3]];
+                subj[nextptrb] = ((long)xi) * ((long)n) + subi1[idxsort[k]];
+                cof[nextptrb] = cof1[idxsort[k]];
                 ++nextptrb;
               }
               ptrb[col + 1] = nextptrb;
@@ -3479,7 +3479,7 @@ namespace evnerel.fusion
       if (ebfix != null)
       {
         nbfix = new double[numnz];
-        int p3 = 0;
+        int bfixpos = 0;
         for (int i = 0, P = 0; i < einstlen; i = P)
         {
           P = i;
@@ -3512,7 +3512,7 @@ namespace evnerel.fusion
             }
             if (snnz > 0)
             {
-              nbfix[p3++] = v;
+              nbfix[bfixpos++] = v;
             }
           }
         }
@@ -4856,14 +4856,14 @@ namespace evnerel.fusion
                 ptrb[lptrb] = ptrb[lptrb - 1];
                 oldRow = row;
               }
-              long wat = pex.Ptrb[ki1 + 1] - pex.Ptrb[ki1];
+              long rownz = pex.Ptrb[ki1 + 1] - pex.Ptrb[ki1];
               double mel = val[perm[ki2]];
-              Tools.Arraycopy(pex.Subj, pex.Ptrb[ki1], subj, ptrb[lptrb], wat);
-              for (int m = 0; m < wat; ++m)
+              Tools.Arraycopy(pex.Subj, pex.Ptrb[ki1], subj, ptrb[lptrb], rownz);
+              for (int m = 0; m < rownz; ++m)
                 cof[ptrb[lptrb] + m] = mel * pex.Cof[pex.Ptrb[ki1] + m];
               if (bfix != null)
                 bfix[lptrb - 1] += mel * pex.Bfix[ki1];
-              ptrb[lptrb] += wat;
+              ptrb[lptrb] += rownz;
               ++ki1; ++ki2;
             }
           }
