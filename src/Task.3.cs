@@ -31,9 +31,9 @@ namespace evnerel
       byte[] str_local;
       
       
-      // The output buffer is a fixed 1024 bytes: Max(1024,1) is always 1024. The native side
-      // writes a UTF-8 string into it, and the text is read from that buffer.
-      str_local = new byte[System.Math.Max(Val.max_str_len,1)];
+      // The output buffer is a fixed Val.max_str_len (1024) bytes. The native side writes a UTF-8
+      // string into it, and the text is read from that buffer.
+      str_local = new byte[Val.max_str_len];
       
 
       
@@ -84,7 +84,7 @@ namespace evnerel
       
       // Same fixed 1024-byte UTF-8 buffer as in probtypetostr. The text for a prosta key is read
       // only from the bytes the native call fills.
-      str_local = new byte[System.Math.Max(Val.max_str_len,1)];
+      str_local = new byte[Val.max_str_len];
       
 
       
