@@ -178,11 +178,10 @@ namespace evnerel
               ss[0] += strides_[nd - 1];
 
               // Carry like an odometer. Ii[k_] counts dimension nd-1-k_, so digit 0 is the last
-              // dimension.
+              // dimension; a carry moves the next digit's offset on by its stride.
               for (; k_ < nd - 1 && ii[k_] >= nsize[nd - 1 - k_]; ++k_)
               {
-                ss[k_] = 0;
-                ss[k_] += strides_[nd - 1 - k_];
+                ss[k_ + 1] += strides_[nd - 2 - k_];
                 ii[k_] = 0;
                 ii[k_ + 1]++;
               }
@@ -287,8 +286,7 @@ namespace evnerel
 
               for (; k_ < nd - 1 && ii[k_] >= nsize[nd - 1 - k_]; ++k_)
               {
-                ss[k_] = 0;
-                ss[k_] += strides_[nd - 1 - k_];
+                ss[k_ + 1] += strides_[nd - 2 - k_];
                 ii[k_] = 0;
                 ii[k_ + 1]++;
               }

@@ -117,8 +117,8 @@ namespace evnerel
         {
           for (long t = 0; t < count; ++t)
           {
-            if (Idxmap.HasItem(cnt.Get())) target[t]=xc[Idxmap.GetItem(cnt.Get())] + Cache_bfix[cnt.Get()];
-            else target[t]=Dom.Get_rhs_item(cnt.Get());
+            if (Idxmap.HasItem(cnt.Get())) target[t+offset]=xc[Idxmap.GetItem(cnt.Get())] + Cache_bfix[cnt.Get()];
+            else target[t+offset]=Dom.Get_rhs_item(cnt.Get());
             cnt.Inc();
           }
         }
@@ -162,8 +162,8 @@ namespace evnerel
         {
           for (long t = 0; t < count; ++t)
           {
-            if (Idxmap.HasItem(cnt.Get())) target[t]=y[Idxmap.GetItem(cnt.Get())];
-            else target[t]=Dom.Get_rhs_item(cnt.Get());
+            if (Idxmap.HasItem(cnt.Get())) target[t+offset]=y[Idxmap.GetItem(cnt.Get())];
+            else target[t+offset]=Dom.Get_rhs_item(cnt.Get());
             cnt.Inc();
           }
         }

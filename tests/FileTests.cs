@@ -17,13 +17,14 @@ namespace evnerel.Tests
         [Fact]
         public void ModelWriteTaskWritesByExtension()
         {
-            // max x0 + 2 x1 + y  s.t.  c: x0 + x1 + y <= 4,  x in [0, 3],  y >= 1.
+            // max x0 + 2 x1 + y  s.t.  c: x0 + x1 + y <= 4,  x in [0, 3],  y >= 1,  u in [1, 5] unused.
             // x1 earns most per unit of c: x1 = 3; y >= 1 takes the rest: x = (0, 3), y = 1, obj 7.
             string opf = Temp(".opf"), mps = Temp(".mps");
             using (Model m = new Model("wt"))
             {
                 Variable x = m.Variable("x", 2, Domain.InRange(0.0, 3.0));
                 Variable y = m.Variable("y", Domain.GreaterThan(1.0));
+                m.Variable("u", Domain.InRange(1.0, 5.0));
                 m.Constraint("c", Expr.Add(Expr.Sum(x), y), Domain.LessThan(4.0));
                 m.Objective(ObjectiveSense.Maximize, Expr.Add(Expr.Dot(new[] { 1.0, 2.0 }, x), y));
                 m.Solve();
@@ -38,16 +39,17 @@ namespace evnerel.Tests
                     {
                         task.readdata(file);
                         File.Delete(file);
-                        Assert.Equal(new[] { 3, 1 }, new[] { task.getnumvar(), task.getnumcon() });
+                        Assert.Equal(new[] { 4, 1 }, new[] { task.getnumvar(), task.getnumcon() });
+                        Assert.Equal("u[0]", task.getvarname(3));
                         Assert.Equal("c[0]", task.getconname(0));
                         // The own format carries the solution along (WriteTask switches it on); the
-                        // mps file is solved again. The model numbers its variables as it uses them.
+                        // mps file is solved again.
                         if (file == mps)
                         {
                             Assert.Equal(0, task.solutiondef(soltype.bas));
                             task.optimize();
                         }
-                        double[] xx = new double[3];
+                        double[] xx = new double[4];
                         task.getxx(soltype.bas, xx);
                         var level = new Dictionary<string, double>();
                         for (int j = 0; j < 3; j++) level[task.getvarname(j)] = Math.Round(xx[j], 7);

@@ -150,9 +150,9 @@ namespace evnerel.fusion
                                                     int[] vals1, int[] vals2,
                                                     long first, long last)
         {
-            // Stack of size 2*idx.Length holds the pending (left,right) pairs; an empty idx sorts
-            // nothing.
-            long[] stack = new long[2 * idx.Length];
+            // Stack of size 2*idx.Length+2 holds the pending half-open (left,right) pairs, at most
+            // one more than the pivots; an empty idx sorts nothing.
+            long[] stack = new long[2 * idx.Length + 2];
             int sp = 0;
             if (idx.Length > 0)
             {
@@ -163,19 +163,19 @@ namespace evnerel.fusion
             while (sp > 0)
             {
                 // pop left and right from stack
-                long left = stack[--sp];
                 long right = stack[--sp];
+                long left = stack[--sp];
 
                 if (right > left)
                 {
                     long pivotIndex = (left + (right - left) / 2);
                     long new_pivotIndex = QsortPartition(idx, vals1, vals2, left, right, pivotIndex);
 
-                    // Insert [left,new_pivotIndex - 1]
+                    // Insert [left,new_pivotIndex)
                     stack[sp++] = left;
-                    stack[sp++] = new_pivotIndex - 1;
+                    stack[sp++] = new_pivotIndex;
 
-                    // Insert [new_pivotIndex + 1,right]
+                    // Insert [new_pivotIndex + 1,right)
                     stack[sp++] = new_pivotIndex + 1;
                     stack[sp++] = right;
                 }

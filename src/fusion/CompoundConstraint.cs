@@ -298,12 +298,12 @@ namespace evnerel.fusion
 			CommonTools.ArgQsort(p, keys, _subi, 0, num);
 			int[] offsets = new int[num];
 			int c = 0;
-			while (Consb[c] < keys[p[0]])
+			while (keys[p[0]] >= Consb[c + 1])
 				++c;
 			offsets[0] = c;
 			for (int i = 1; i < num; ++i)
 			{
-				while (Consb[c] < keys[p[i]])
+				while (keys[p[i]] >= Consb[c + 1])
 					++c;
 				offsets[i] = c;
 			}
@@ -318,7 +318,7 @@ namespace evnerel.fusion
 			int[] cisubl = new int[cnum];
 			double[] ccof = new double[cnum];
 			double[] cbfix = null;
-			if (bfix != null) cbfix = new double[cnum];
+			if (bfix != null) cbfix = new double[num];
 			cptrb[0] = (0);
 			for (int j = 0; j < num; ++j)
 			{
@@ -336,17 +336,17 @@ namespace evnerel.fusion
 					_multisubi[Stackdim] -= Consb[off];
 					cisubi[j] = Cons[off].Shape.Linearidx(_multisubi);
 				}
-				long cl = ptrb[p[j] + 1] - ptrb[p[j]];
+				long cl = ptrb[srcoffset + p[j] + 1] - ptrb[srcoffset + p[j]];
 				cptrb[j + 1] = cptrb[j] + cl;
-				Tools.Arraycopy(subj, ptrb[p[j]], cisubj, cptrb[j], cl);
-				Tools.Arraycopy(subk, ptrb[p[j]], cisubk, cptrb[j], cl);
-				Tools.Arraycopy(subl, ptrb[p[j]], cisubl, cptrb[j], cl);
-				Tools.Arraycopy(cof, ptrb[p[j]], ccof, cptrb[j], cl);
+				Tools.Arraycopy(subj, ptrb[srcoffset + p[j]], cisubj, cptrb[j], cl);
+				Tools.Arraycopy(subk, ptrb[srcoffset + p[j]], cisubk, cptrb[j], cl);
+				Tools.Arraycopy(subl, ptrb[srcoffset + p[j]], cisubl, cptrb[j], cl);
+				Tools.Arraycopy(cof, ptrb[srcoffset + p[j]], ccof, cptrb[j], cl);
 			}
 			if (bfix != null)
 			{
 				for (int j = 0; j < num; ++j)
-					cbfix[j] = bfix[p[j]];
+					cbfix[j] = bfix[srcoffset + p[j]];
 			}
 
 			int k = 0;

@@ -436,7 +436,7 @@ namespace evnerel.fusion {
       ToStringArray(evnerel.fusion.Utils.Tools.Range(sz),0,arr);
 
       evnerel.fusion.Utils.StringBuffer buf = new evnerel.fusion.Utils.StringBuffer();
-      buf.A(arr[0]);
+      if (arr.Length > 0) buf.A(arr[0]);
 
       for (int i = 1; i < arr.Length; ++i) {
         buf.A(",")

@@ -1496,8 +1496,7 @@ namespace evnerel.fusion
         }
         dims[dim] += e.Shape.Dim(dim);
 
-        // Along a dimension other than 0 the operands are interleaved as dense blocks.
-        tmpexprs[i] = dim == 0 ? exprs[i].Eval() : exprs[i].Eval().Dense();
+        tmpexprs[i] = exprs[i].Eval();
         instIsNull = instIsNull && tmpexprs[i].Inst == null;
         bfixNotNull = bfixNotNull || tmpexprs[i].Bfix != null;
 
@@ -1591,6 +1590,7 @@ namespace evnerel.fusion
         long[] subj = new long[nnz];
         double[] cof = new double[nnz];
         long[] inst = null;
+        if (!instIsNull) inst = new long[ptrb_len];
         long dst_ptrbpos = 0, dst_subjpos = 0, dst_instpos = 0;
 
         // prod_outer is the number of index combinations before dim. step_X[i] is how many
@@ -1665,21 +1665,22 @@ namespace evnerel.fusion
                 for (long j = 0; j < stx; ++j)
                   subj[dst_subjpos + j] = tmpexprs[i].Subj[iadd + j] + xshifts[i];
                 for (int j = 0; j < step_X[i]; ++j)
-                  ptrb[dst_ptrbpos + j] = tmpexprs[i].Ptrb[
-                    gblock[i] + j
-                    ] + ptrb[dst_ptrbpos];
+                  ptrb[dst_ptrbpos + j + 1] = tmpexprs[i].Ptrb[
+                    gblock[i] + j + 1
+                    ] - tmpexprs[i].Ptrb[gblock[i]] + ptrb[dst_ptrbpos];
                 for (int j = 0; j < step_X[i]; ++j)
                   inst[dst_ptrbpos +
                     j] = dst_instpos + j;
                 dst_subjpos += stx;
                 dst_ptrbpos += step_X[i];
-                dst_instpos += tmpexprs[i].Shape.Size;
+                dst_instpos += step_X[i];
                 gblock[i] += step_X[i];
               }
               else
               {
                 long nrowsblock = 0;
-                while (tmpexprs[i].Inst[gblock[i] + nrowsblock] < instlimit[i] + step_X[i])
+                while (gblock[i] + nrowsblock < tmpexprs[i].Inst.Length &&
+                       tmpexprs[i].Inst[gblock[i] + nrowsblock] < instlimit[i] + step_X[i])
                   ++nrowsblock;
                 long stx = tmpexprs[i].Ptrb[
                   gblock[i] + nrowsblock
@@ -1701,10 +1702,10 @@ namespace evnerel.fusion
                     gblock[i] + j
                     ] + ptrb[dst_ptrbpos + j];
                 for (long j = 0; j < nrowsblock; ++j)
-                  inst[dst_ptrbpos + j] = tmpexprs[i].Inst[j] + dst_instpos;
+                  inst[dst_ptrbpos + j] = tmpexprs[i].Inst[gblock[i] + j] - instlimit[i] + dst_instpos;
                 dst_subjpos += stx;
                 dst_ptrbpos += nrowsblock;
-                dst_instpos += tmpexprs[i].Shape.Size;
+                dst_instpos += step_X[i];
                 gblock[i] += nrowsblock;
                 instlimit[i] += step_X[i];
               }
@@ -4281,7 +4282,7 @@ namespace evnerel.fusion
           long[] perm = new long[Ninstnz];
           for (long i = 0; i < Ninstnz; ++i)
             perm[i] = i;
-          Sort.Argsort(perm, subjs, subis);
+          Sort.Argsort(perm, subis, subjs);
 
           for (long i = 0; i < Ninstnz; ++i)
           {
@@ -4292,7 +4293,7 @@ namespace evnerel.fusion
 
           long nnzarr = 0, nnzendst = 0;
           int flatp1 = 0, flatp2 = 0;
-          while (flatp1 < Ninstnz)
+          while (flatp1 < Ninstnz && flatp2 < flatExpr.Inst.Length)
           {
             int id1 = instsubi[flatp1] * mx1.Dimj + instsubj[flatp1];
             if (id1 < flatExpr.Inst[flatp2])
@@ -4311,18 +4312,18 @@ namespace evnerel.fusion
             }
           }
 
-          long[] newptr = new long[nnzarr + 1];
+          long[] newptr = new long[nnzendst + 1];
           newptr[0] = 0;
           double[] newbfix = null;
           if (flatExpr.Bfix != null)
-            newbfix = new double[nnzarr];
-          long[] newsubj = new long[nnzendst];
-          double[] newcof = new double[nnzendst];
+            newbfix = new double[nnzendst];
+          long[] newsubj = new long[nnzarr];
+          double[] newcof = new double[nnzarr];
           long[] perm2 = new long[nnzendst];
 
           int idx1 = 0, idx2 = 0, pos2 = 0;
 
-          while (idx1 < Ninstnz)
+          while (idx1 < Ninstnz && idx2 < flatExpr.Inst.Length)
           {
             long id1 = instsubi[idx1] * mx1.Dimj + instsubj[idx1];
             if (id1 < flatExpr.Inst[idx2])
@@ -4341,13 +4342,13 @@ namespace evnerel.fusion
 
               for (int i = 0; i < l1; ++i)
               {
-                newsubj[w1 + l1] = flatExpr.Subj[flatExpr.Ptrb[idx2] + l1];
-                newcof[w1 + l1] = flatExpr.Cof[flatExpr.Ptrb[idx2] + l1] * val[idx1];
+                newsubj[w1 + i] = flatExpr.Subj[flatExpr.Ptrb[idx2] + i];
+                newcof[w1 + i] = flatExpr.Cof[flatExpr.Ptrb[idx2] + i] * val[idx1];
               }
               perm2[pos2] = id1;
               if (newbfix != null)
               {
-                newbfix[pos2] = flatExpr.Bfix[pos2] * val[idx1];
+                newbfix[pos2] = flatExpr.Bfix[idx2] * val[idx1];
               }
               ++idx1; ++idx2; ++pos2;
             }

@@ -1470,7 +1470,7 @@ public class Model : BaseModel {
         int n = (int)vshp.Size;
         int var0 = 0; 
 
-        if (sparse)
+        if (!sparse)
         {
           var0 = Task_append_var(n);
           this.Natvarmap_ensure(n);
@@ -1481,7 +1481,7 @@ public class Model : BaseModel {
           for (long l = 0; l < n; l++)
           {
             lb[l] = dom.Get_lb_item(l);
-            ub[l] = dom.Get_lb_item(l);
+            ub[l] = dom.Get_ub_item(l);
           }
 
           Task_var_putboundslice_ra(var0,var0+n,lb,ub);
@@ -1510,6 +1510,11 @@ public class Model : BaseModel {
           v = new RangedVariable(this,name,vshp,dom,acclist, NumVariables());
         else
           v = new IntegerRangedVariable(this,name,vshp,dom,acclist, NumVariables());
+
+        // As for a linear variable, every column names itself through the variable.
+        if (!sparse)
+          for (int i = 0; i < n; i++)
+            Natvarmap_Var[i+var0] = (ModelVariable)v;
       }
       finally {
         if (v == null)

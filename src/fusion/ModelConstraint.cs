@@ -91,14 +91,14 @@ namespace evnerel.fusion
       // a negative subj refer to semidefinite variables.
 
 
-      // Check that the target indexes are strictly increasing
+      // Check that the target indexes of the num rows from srcoffset are strictly increasing
       {
-        int expected = 0;
-        while (expected+1 < subi.Length &&
+        int expected = srcoffset;
+        while (expected+1 < srcoffset+num &&
                subi[expected] < subi[expected+1])
           ++expected;
         ++expected;
-        if (expected < subi.Length)
+        if (expected < srcoffset+num)
           throw new UnimplementedError("Not supported: Non-contiguous index ranges in ModelConstraint.add_l");
       }
 
@@ -142,7 +142,7 @@ namespace evnerel.fusion
         _ptrb[0] = 0;
         for (int i = 0, ri = srcoffset; i < Cache.Nrows; ++i)
         {
-          if (ri < num && subi[ri]-subibase==i)
+          if (ri < srcoffset+num && subi[ri]-subibase==i)
           {
             long nnz = _ptrb[i];
             for (long j = ptrb[ri]; j < ptrb[ri+1]; ++j)
@@ -422,7 +422,7 @@ namespace evnerel.fusion
       ToStringArray(evnerel.fusion.Utils.Tools.Range(Shape.Size),0,tmp);
 
       StringBuffer buf = new StringBuffer();
-      buf.A(tmp[0]);
+      if (tmp.Length > 0) buf.A(tmp[0]);
 
       for (int j = 1; j < tmp.Length; ++j)
       {

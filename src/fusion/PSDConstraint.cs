@@ -71,9 +71,9 @@ namespace evnerel.fusion
         long             ci      = rem - (ri * Conesize);
 
         if (ci > ri)
-          target[i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
         else
-          target[i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
 
         ++dims[0];
         cidx[0] += strides[nd-1];
@@ -140,9 +140,9 @@ namespace evnerel.fusion
         long             ci      = rem - (ri * Conesize);
 
         if (ci > ri)
-          target[i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ri*Conesize+ci-(ri*(ri+1)/2))];
         else
-          target[i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
+          target[offset+i] = values[Coneidx + itemidx][(int)(ci*Conesize+ri-(ci*(ci+1)/2))];
 
         ++dims[0];
         cidx[0] += strides[nd-1];

@@ -66,12 +66,12 @@ namespace evnerel.fusion {
 
 
         /// <summary>
-        /// The first statement calls this same method with the same arguments, so it recurses
-        /// before any bound update runs.
+        /// Adds the terms through ModelConstraint.Add_l, then resets the range bounds of the rows
+        /// whose fixed terms changed.
         /// </summary>
         protected internal virtual void Add_l(long[] esubi, long[] eptrb, int[] esubj, int[] esubk, int[] esubl,
                 double[] ecof, double[] ebfix, int subibase, int srcoffset, int num) {
-            Add_l(esubi,eptrb,esubj,esubk,esubl,ecof,ebfix, subibase,srcoffset,num);
+            base.Add_l(esubi,eptrb,esubj,esubk,esubl,ecof,ebfix, subibase,srcoffset,num);
             if (ebfix != null) {
                 // The bound arrays are sized to the domain, while only the first num entries are
                 // filled and sent on.
