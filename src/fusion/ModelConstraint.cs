@@ -110,7 +110,7 @@ namespace evnerel.fusion
       // Sort within each item (only permute entries of origperm)
       for (int i = 0; i < num; ++i)
         CommonTools.ArgQsort(origperm, subj, null,
-                             ptrb[srcoffset+i], ptrb[srcoffset+i+1]-ptrb[srcoffset+i]);
+                             ptrb[srcoffset+i]-ptrb[srcoffset], ptrb[srcoffset+i+1]-ptrb[srcoffset]);
 
 
       // Count the linear and the semidefinite terms.
@@ -187,9 +187,9 @@ namespace evnerel.fusion
 
         // Count number of semidefinite terms
         for (int i = 0; i < num; ++i)
-          if (subj[origperm[ptrb[srcoffset]-startix]] < 0)
+          if (ptrb[srcoffset+i] < ptrb[srcoffset+i+1] && subj[origperm[ptrb[srcoffset+i]-startix]] < 0)
           {
-            numdim = 1;
+            ++numdim;
             for (long j = ptrb[srcoffset+i]-startix+1; j < ptrb[srcoffset+i+1]-startix; ++j)
               if ((subj[origperm[j]] < 0 && subj[origperm[j]] != subj[origperm[j-1]]))
                 ++numdim;
@@ -207,12 +207,12 @@ namespace evnerel.fusion
         {
           long isubp = ptrb[srcoffset+i]   - ptrb0;
           long iendp = ptrb[srcoffset+i+1] - ptrb0;
-          if (subj[origperm[isubp]] < 0)
+          if (isubp < iendp && subj[origperm[isubp]] < 0)
           {
             while (isubp < iendp && subj[origperm[isubp]] < 0)
             {
-              barsubi_[nbar] = (int)subi[srcoffset+i];
-              barsubk_[nbar] = 1-subj[origperm[isubp]];
+              barsubi_[nbar] = Nativeindexes[(int)(subi[srcoffset+i]-subibase)];
+              barsubk_[nbar] = -1-subj[origperm[isubp]];
 
               long jsubp_p = isubp;
 
@@ -225,43 +225,43 @@ namespace evnerel.fusion
               double [] matcof = null;
               if (isubp-jsubp_p > 1)
               {
-                CommonTools.ArgQsort(origperm, subk, subl, jsubp_p, isubp-jsubp_p);
+                CommonTools.ArgQsort(origperm, subk, subl, jsubp_p, isubp);
                 int matnnz = 1;
                 for (long k = 1; k < isubp-jsubp_p; ++k)
-                  if (subk[origperm[isubp+k-1]] != subk[origperm[isubp+k]] ||
-                      subl[origperm[isubp+k-1]] != subl[origperm[isubp+k]])
+                  if (subk[origperm[jsubp_p+k-1]] != subk[origperm[jsubp_p+k]] ||
+                      subl[origperm[jsubp_p+k-1]] != subl[origperm[jsubp_p+k]])
                     ++matnnz;
 
                 matsubk = new int[matnnz];
                 matsubl = new int[matnnz];
                 matcof  = new double[matnnz];
 
-                matsubk[0] = subk[origperm[0]];
-                matsubl[0] = subl[origperm[0]];
-                matcof[0]  = cof[origperm[0]];
+                matsubk[0] = subk[origperm[jsubp_p]];
+                matsubl[0] = subl[origperm[jsubp_p]];
+                matcof[0]  = matsubk[0] == matsubl[0] ? cof[origperm[jsubp_p]] : 0.5*cof[origperm[jsubp_p]];
 
                 int matpos = 0;
                 for (long k = 1; k < isubp-jsubp_p; ++k)
                 {
-                  if (matsubk[origperm[isubp+k-1]]!=matsubk[origperm[isubp+k]] ||
-                      matsubl[origperm[isubp+k-1]]!=matsubl[origperm[isubp+k]])
+                  if (subk[origperm[jsubp_p+k-1]]!=subk[origperm[jsubp_p+k]] ||
+                      subl[origperm[jsubp_p+k-1]]!=subl[origperm[jsubp_p+k]])
                   {
                     ++matpos;
-                    matsubk[matpos] = subk[origperm[isubp+k]];
-                    matsubl[matpos] = subl[origperm[isubp+k]];
+                    matsubk[matpos] = subk[origperm[jsubp_p+k]];
+                    matsubl[matpos] = subl[origperm[jsubp_p+k]];
                   }
-                  matcof[matpos]   = matcof[matpos] + cof[origperm[isubp+k]];
+                  matcof[matpos]   = matcof[matpos] + (matsubk[matpos] == matsubl[matpos] ? cof[origperm[jsubp_p+k]] : 0.5*cof[origperm[jsubp_p+k]]);
                 }
               }
               else
               {
                 matsubk = new int[]{subk[origperm[jsubp_p]]};
                 matsubl = new int[]{subl[origperm[jsubp_p]]};
-                matcof  = new double[]{cof[origperm[jsubp_p]]};
+                matcof  = new double[]{matsubk[0] == matsubl[0] ? cof[origperm[jsubp_p]] : 0.5*cof[origperm[jsubp_p]]};
               }
 
               symmatidx[nbar] = Model.Task_append_barmatrix
-                (Model.Task_barvardim(barsubk_[isubp]),
+                (Model.Task_barvardim(barsubk_[nbar]),
                  matsubk,
                  matsubl,
                  matcof);
@@ -294,12 +294,13 @@ namespace evnerel.fusion
 
               ++num_tot;
             }
+            num_tot += (Barsubi.Length-i) + (barsubi_.Length-j);
           }
 
 
           int [] barsubi_p  = Barsubi;
           int [] barsubj_p  = Barsubj;
-          int [][] barsymmatidx_p = Barsymmatidx;
+          int [][] barsymmatidx_p = (int[][])Barsymmatidx.Clone();
 
           if (num_tot > Barsubi.Length)
           {
@@ -313,11 +314,12 @@ namespace evnerel.fusion
             int i = 0;
             int j = 0;
             int p = 0;
-            while (i < Barsubi.Length && j < barsubi_.Length)
+            while (i < barsubi_p.Length || j < barsubi_.Length)
             {
-              if (Barsubi[i] < barsubi_[j] ||
-                  (Barsubi[i]  == barsubi_[j] &&
-                   Barsubj[i] < barsubk_[j]))
+              if (j == barsubi_.Length || i < barsubi_p.Length &&
+                  (barsubi_p[i] < barsubi_[j] ||
+                  (barsubi_p[i]  == barsubi_[j] &&
+                   barsubj_p[i] < barsubk_[j])))
               {
                 // Point from the old array is smallest.
                 Barsubi[p] = barsubi_p[i];
@@ -325,9 +327,9 @@ namespace evnerel.fusion
                 Barsymmatidx[p] = barsymmatidx_p[i];
                 ++i;
               }
-              else if (Barsubi[i] > barsubi_[j] ||
-                       (Barsubi[i]  == barsubi_[j] &&
-                        Barsubj[i] > barsubk_[j]))
+              else if (i == barsubi_p.Length || barsubi_p[i] > barsubi_[j] ||
+                       (barsubi_p[i]  == barsubi_[j] &&
+                        barsubj_p[i] > barsubk_[j]))
               {
                 // Point from the new array is smallest.
                 Barsubi[p] = barsubi_[j];
