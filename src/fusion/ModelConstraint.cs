@@ -284,11 +284,11 @@ namespace evnerel.fusion
             {
               if (Barsubi[i]   < barsubi_[j] ||
                   (Barsubi[i] == barsubi_[j] &&
-                   Barsubj[i] < barsubk_[j]))
+                   Barsubj[i] > barsubk_[j]))
                 ++i;
               else if (Barsubi[i] > barsubi_[j] ||
                        (Barsubi[i]   == barsubi_[j] &&
-                        Barsubj[i] > barsubk_[j]))
+                        Barsubj[i] < barsubk_[j]))
                 ++j;
               else { ++i; ++j; }
 
@@ -319,9 +319,10 @@ namespace evnerel.fusion
               if (j == barsubi_.Length || i < barsubi_p.Length &&
                   (barsubi_p[i] < barsubi_[j] ||
                   (barsubi_p[i]  == barsubi_[j] &&
-                   barsubj_p[i] < barsubk_[j])))
+                   barsubj_p[i] > barsubk_[j])))
               {
-                // Point from the old array is smallest.
+                // Point from the old array comes first: rows rise and, within a row, the
+                // semidefinite variables fall, as Model and the sort by subj leave them.
                 Barsubi[p] = barsubi_p[i];
                 Barsubj[p] = barsubj_p[i];
                 Barsymmatidx[p] = barsymmatidx_p[i];
@@ -329,9 +330,9 @@ namespace evnerel.fusion
               }
               else if (i == barsubi_p.Length || barsubi_p[i] > barsubi_[j] ||
                        (barsubi_p[i]  == barsubi_[j] &&
-                        barsubj_p[i] > barsubk_[j]))
+                        barsubj_p[i] < barsubk_[j]))
               {
-                // Point from the new array is smallest.
+                // Point from the new array comes first.
                 Barsubi[p] = barsubi_[j];
                 Barsubj[p] = barsubk_[j];
                 Barsymmatidx[p] = new int[]{symmatidx[j]};
