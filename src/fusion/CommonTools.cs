@@ -150,8 +150,8 @@ namespace evnerel.fusion
                                                     int[] vals1, int[] vals2,
                                                     long first, long last)
         {
-            // Stack of size 2*idx.Length+2 holds the pending half-open (left,right) pairs, at most
-            // one more than the pivots; an empty idx sorts nothing.
+            // Stack of size 2*idx.Length+2 holds the pending half-open (left,right) pairs, of which
+            // there are at most one more than elements; an empty idx sorts nothing.
             long[] stack = new long[2 * idx.Length + 2];
             int sp = 0;
             if (idx.Length > 0)
