@@ -312,7 +312,7 @@ namespace evnerel
         Utils.Tools.Arraycopy(bfix, srcoffset, origBfix, 0, num);
         for (int i = 0; i < num; i++)
         {
-          int[] idx = Shape.Idxtokey(subi[srcoffset + i]);
+          int[] idx = Shape.Idxtokey(subi[srcoffset + i] - subibase);
           long off = First;
           for (int l = 0; l < idx.Length; l++)
             off += idx[l] * Strides[l];

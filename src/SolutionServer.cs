@@ -985,9 +985,9 @@ namespace evnerel
         if (last_-first_ > tgt.Length-offset)
           throw new SliceError("Wrong target array length");
 
-        // Unlike Dual_values, last_ must lie strictly inside idxs. Each idxs entry is an offset
-        // from First_slack.
-        if (last_ < first_ || last_ >= idxs.Length)
+        // The slice [first_, last_) of idxs is read. Each idxs entry is an offset from
+        // First_slack.
+        if (last_ < first_ || last_ > idxs.Length)
           throw new SliceError("Slice indexes out of bounds");
 
         double[] snx = Model.GetSolution_snx(SolutionType.Default);

@@ -266,7 +266,7 @@ namespace evnerel
       /// Sorts perm, according to val using a bucketsort. Afterwards, ptrb, and is the vector
       /// of boundaries effectively turning val into a compressed format.
       ///
-      /// perm must be 0,..,nnz-1 on entry.
+      /// The sort is stable, so a second call on a more significant key keeps the order of the first.
       /// </summary>
       /// <param name="perm">Sorts this permutation. Must have range [0,n) </param>
       /// <param name="ptrb">Bucket counts. Must have dimension at least 1 + (max(val)+1)/(n*p).</param>
@@ -291,13 +291,12 @@ namespace evnerel
           ptrb[i + 1] += ptrb[i];
 
         // The copy is needed because perm is overwritten while tmp still holds the original order.
-        // Because perm is required to be 0..nnz-1, tmp[i] equals i.
         long[] tmp = Utils.Tools.Arraycopy(perm);
 
         for (long i = 0, nz = val.LongLength; i < nz; ++i)
         {
           long p_ = (val[tmp[i]] / (n * p)) * p + (val[tmp[i]] % p);
-          perm[ptrb[p_]] = i;
+          perm[ptrb[p_]] = tmp[i];
           // Once the loop ends, ptrb[b] holds the end of bucket b, which is the start of bucket
           // b+1.
           ptrb[p_]++;

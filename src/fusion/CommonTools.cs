@@ -512,8 +512,8 @@ namespace evnerel.fusion
             long k;
             for (k = 0; k != nelm; ++k)
             {
-                ++colptr[subj[k] + 2];
-                ++rowptr[subi[k] + 2];
+                ++colptr[subj[k] + 1];
+                ++rowptr[subi[k] + 1];
             }
 
             // Compute exclusive scan
@@ -561,8 +561,8 @@ namespace evnerel.fusion
             long k;
             for (k = 0; k != nelm; ++k)
             {
-                ++colptr[subj[k] + 2];
-                ++rowptr[subi[k] + 2];
+                ++colptr[subj[k] + 1];
+                ++rowptr[subi[k] + 1];
             }
 
             // Compute exclusive scan

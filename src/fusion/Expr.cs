@@ -1115,7 +1115,7 @@ namespace evnerel.fusion
       // Prefix sums of X sizes give each operand's column offset. For example, sizes 3, 4 and 2
       // give offsets 0, 3 and 7.
       for (int i = 1, E = exps.Length; i < E; ++i)
-        nx[i] = nx[i - 1] + fexps[i - 1].X.Size();
+        nx[i] = nx[i - 1] + (fexps[i - 1].X == null ? 0 : fexps[i - 1].X.Size());
 
       Set shape = null;
       if (exps[0].Shape != null) shape = exps[0].Shape;
@@ -3227,7 +3227,7 @@ namespace evnerel.fusion
           newbfix[j] = values[j] * ebfix[0];
       }
 
-      e = new Expr(ptrb, x, newsubj, newcof, newbfix, new NDSet(rm, rn), null);
+      e = new Expr(ptrb, x, newsubj, newcof, newbfix, new NDSet(rm, rn), newinst);
 
       return e;
     }
@@ -3309,8 +3309,8 @@ namespace evnerel.fusion
       int nwrows = mdimi, nwcols = edimj;
       long len = (long)nwrows * (long)nwcols;
       long[] ptrb = new long[len + 1];
-      long[] nsubj = new long[esubj.Length * mdimj];
-      double[] ncof = new double[esubj.Length * mdimj];
+      long[] nsubj = new long[esubj.Length * mdimi];
+      double[] ncof = new double[esubj.Length * mdimi];
       double[] nbfix = null;
 
       long dpos = 0;

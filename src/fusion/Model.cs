@@ -167,7 +167,7 @@ public class Model : BaseModel {
           {
             long ptr_idx = aptrb[j];
 
-            if (j == atag[tagpos])
+            if (tagpos < atag.Length && j == atag[tagpos])
             {
               long alim = ptrb[perm[tagpos]+1];
               /* Find the first free lin.var */
@@ -463,7 +463,7 @@ public class Model : BaseModel {
         for (int i = 0; i < fe.Inst.Length; i++)
           getorder[(int)fe.Inst[i]/(n*n)+1]++;
 
-        for (int i = 0; i < getorder.Length; i++)
+        for (int i = 0; i+1 < getorder.Length; i++)
           getorder[i+1] += getorder[i];
 
         /* Create trilic instructions */
@@ -485,10 +485,10 @@ public class Model : BaseModel {
         long[] order   = Tools.Range(instrilic.LongLength);
 
         long[] ptrtmp = new long[m*n+1];
-        // The first pass orders by block and row. The second pass then orders by column within
-        // each row, which leaves order sorting instrilic ascending.
+        // The first pass orders by block and column. The second pass then orders by block and row,
+        // keeping the column order within each row, which leaves order sorting instrilic ascending.
         Sort.ArgTransposeSort(order, ptrtmp, m, n, n, instrilic);
-        Sort.ArgTransposeSort(order, ptrtmp, m*n, n, 1, instrilic);
+        Sort.ArgTransposeSort(order, new long[m*n+1], m*n, n, 1, instrilic);
 
         // This counts the strict increases between neighbours in sorted order, that is, the number
         // of distinct targets minus one.
@@ -504,11 +504,11 @@ public class Model : BaseModel {
                             fe.Ptrb, instrilic, order, fe.Subj, fe.Cof, fe.Bfix, fe.X);
         }
 
-        long[] getorder2  = new long[count+1];
-        long[] instrilic2 = new long[count];
+        long[] getorder2  = new long[count+2];
+        long[] instrilic2 = new long[count+1];
         long[] subj2      = new long[fe.Subj.Length];
         double[] cof2     = new double[fe.Subj.Length];
-        double[] bfix2    = new double[count];
+        double[] bfix2    = new double[count+1];
 
         int pos = 0;
         // The first sorted instruction seeds entry 0. Each later change of target opens a new
@@ -527,7 +527,9 @@ public class Model : BaseModel {
           getorder2[pos+1] += fe.Ptrb[order[l]+1] - fe.Ptrb[order[l]];
           instrilic2[pos] = instrilic[order[l]];
         }
-          
+        // The counts become starts: getorder2[pos] is where entry pos begins.
+        for (int l = 0; l <= count; l++)
+          getorder2[l+1] += getorder2[l];
 
         pos = 0;
         for (int l = 0; l < order.Length; l++)
@@ -549,6 +551,10 @@ public class Model : BaseModel {
           // getorder2[pos] acts as a write cursor, advanced by each copied block of nonzeros.
           getorder2[pos] += nz;
         }
+        // Each cursor now holds its entry's end; moved up one place they are the starts again.
+        for (int l = count+1; l > 0; l--)
+          getorder2[l] = getorder2[l-1];
+        getorder2[0] = 0;
         if (fe.Bfix != null)
         {
           pos = 0;
@@ -964,7 +970,7 @@ public class Model : BaseModel {
             }
           }
 
-          c = new ConicConstraint(this, name, dom, cshp, Tools.Range(kons0,kons1), var0, var1, conedim, cone, numcones, getorder, subj, fe.Cof, fe.Bfix, barsubi, barsubj, barsubk);
+          c = new ConicConstraint(this, name, dom, cshp, Tools.Range(kons0,kons1), var0, var1, conedim, cone, numcones, getorder, subj, cof, fe.Bfix, barsubi, barsubj, barsubk);
         }
         else
         {
